@@ -1,0 +1,579 @@
+using System;
+using System.IO;
+using System.Text;
+using Aspose.Email.Storage.Pst;
+using System.Windows.Forms;
+using System.Text.RegularExpressions;
+using QWJbYaNwECSLKqZsG6;
+
+namespace BRAROVO
+{
+
+    /// <summary>
+    /// Form that writes mail data into a personal storage file and into single message files. One
+    /// store is held open in _personalStorage until ReleaseStore is called.
+    /// </summary>
+    public class SaveData : Form
+    {
+        private CheckBox chkSaveDataAsEml;
+        private PersonalStorage _personalStorage;
+        private FolderInfo _folderInfo;
+        private string path_pst;
+
+        /// <summary>
+        /// A null string gives 0 because the exception from reading Length is caught.
+        /// </summary>
+        private int getCount(string num)
+        {
+            int count = 0;
+            try
+            {
+                count = num.Length;
+            }
+            catch
+            {
+
+            }
+            return count;
+        }
+        /// <summary>
+        /// Removes each listed substring in turn. The order matters, because an earlier removal can
+        /// join text that a later pattern then matches.
+        /// </summary>
+        private string get_string(string in_str)
+        {
+            in_str = in_str.Replace(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(11556), "");
+            in_str = in_str.Replace(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(11980), "");
+            in_str = in_str.Replace(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(11986), "");
+            in_str = in_str.Replace(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(11556), "");
+            in_str = in_str.Replace(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(25214), "");
+            in_str = in_str.Replace(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(12024), "");
+            in_str = in_str.Replace(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(25220), "");
+            in_str = in_str.Replace(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(25226), "");
+            in_str = in_str.Replace(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(25120), "");
+            in_str = in_str.Replace(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(4870), string.Empty);
+            return in_str;
+        }
+        /// <summary>
+        /// FileMode.Create overwrites an existing file of that name. On any failure the error goes
+        /// to the console and false is returned, so callers must check the result.
+        /// </summary>
+        public bool ByteArrayToFile(string _FileName, byte[] _ByteArray)
+        {
+            try
+            {
+                // Open file for writing
+                FileStream _FileStream =
+                   new FileStream(_FileName, FileMode.Create, FileAccess.Write);
+                // Writes a block of bytes to this stream using data from
+                // a byte array.
+                _FileStream.Write(_ByteArray, 0, _ByteArray.Length);
+
+                // close file stream
+                _FileStream.Close();
+
+                return true;
+            }
+            catch (Exception _Exception)
+            {
+                // Error
+                Console.WriteLine(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(12066), _Exception.ToString());
+            }
+
+            // error occured, return false
+            return false;
+        }
+        /// <summary>
+        /// Walks the path one segment at a time from the root folder, reusing a child whose display
+        /// name matches and adding it otherwise. For a path of the form A, separator, B, this
+        /// reuses or creates A under the root, then B under A.
+        /// </summary>
+        private FolderInfo CreateFolders(string folderName)
+        {
+            try
+            {
+                string[] folders = folderName.Split(Path.DirectorySeparatorChar);
+                FolderInfo inbox = _personalStorage.RootFolder;
+
+                foreach (string folder in folders)
+                {
+                    if (_personalStorage != null)
+                    {
+                        try
+                        {
+                            //one additional iteration but assure the individual folder existence
+                            var subfolderkk = inbox.EnumerateFolders();
+                            bool flagcol = false;
+                            foreach (Aspose.Email.Storage.Pst.FolderInfo ab in subfolderkk)
+                            {
+                                // No break, so when several children share a name the last one
+                                // enumerated is used.
+                                if (ab.DisplayName == folder)
+                                {
+                                    flagcol = true;
+                                    inbox = ab;
+                                }
+                            }
+                            if (!flagcol)
+                            {
+                                inbox = inbox.AddSubFolder(folder);
+                            }
+                        }
+                        catch
+                        {
+                        }
+                    }
+                }
+                _folderInfo = inbox;
+            }
+            catch
+            {
+
+            }
+
+            // If the walk fails before it starts, the folder returned is whatever an earlier call
+            // left in _folderInfo, possibly null.
+            return _folderInfo;
+        }
+        public void CreatePST(string Path, string PSTStoreName)
+        {
+            if (chkSaveDataAsEml.Checked)
+            {
+                PSTStoreName = path_pst;
+            }
+            else
+            {
+                PSTStoreName = path_pst;
+            }
+            // A missing file is created in Unicode format; an existing file is opened and extended
+            // instead of replaced.
+            if (!System.IO.File.Exists(Path))
+            {
+                _personalStorage = PersonalStorage.Create(Path, FileFormatVersion.Unicode);
+            }
+            else
+            {
+                _personalStorage = PersonalStorage.FromFile(Path, true);
+            }
+            // The display name is changed and standard folders are added only for a non-empty
+            // store name.
+            if (PSTStoreName != "")
+            {
+                _personalStorage.Store.ChangeDisplayName(PSTStoreName);
+                // All standard folders share one try block, so a failure on one skips every folder
+                // after it in this list.
+                try
+                {
+                    _personalStorage.CreatePredefinedFolder(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(5906), StandardIpmFolder.Inbox);
+                    _personalStorage.CreatePredefinedFolder(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(5858), StandardIpmFolder.Journal);
+                    _personalStorage.CreatePredefinedFolder(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(6004), StandardIpmFolder.Outbox);
+                    _personalStorage.CreatePredefinedFolder(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(5814), StandardIpmFolder.Appointments);
+                    _personalStorage.CreatePredefinedFolder(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(25232), StandardIpmFolder.DeletedItems);
+                    _personalStorage.CreatePredefinedFolder(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(5770), StandardIpmFolder.Drafts);
+                    _personalStorage.CreatePredefinedFolder(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(5828), StandardIpmFolder.Notes);
+                }
+                catch
+                {
+
+                }
+            }
+        }
+        /// <summary>
+        /// Errors while disposing are swallowed, including the case where no store was ever
+        /// created.
+        /// </summary>
+        public void ReleaseStore()
+        {
+            try
+            {
+                _personalStorage.Dispose();
+            }
+            catch
+            {
+            }
+        }
+        /// <summary>
+        /// Maps several accepted spellings of a folder type onto one canonical type string before
+        /// the walk.
+        /// </summary>
+        public string AddFolder(string folderPath, string FolderType)
+        {
+            string[] folders = folderPath.Split(Path.DirectorySeparatorChar);
+
+            if (FolderType == Pncv9MMPr7sTeetCxZ.O3uGprB2bk(23642) || FolderType == Pncv9MMPr7sTeetCxZ.O3uGprB2bk(11578))
+            {
+                FolderType = Pncv9MMPr7sTeetCxZ.O3uGprB2bk(308);
+            }
+            else if (FolderType == Pncv9MMPr7sTeetCxZ.O3uGprB2bk(23668) || FolderType == Pncv9MMPr7sTeetCxZ.O3uGprB2bk(11662))
+            {
+                FolderType = Pncv9MMPr7sTeetCxZ.O3uGprB2bk(23688);
+            }
+            else if (FolderType == Pncv9MMPr7sTeetCxZ.O3uGprB2bk(22538) || FolderType == Pncv9MMPr7sTeetCxZ.O3uGprB2bk(426))
+            {
+                FolderType = Pncv9MMPr7sTeetCxZ.O3uGprB2bk(386);
+            }
+            else if (FolderType == Pncv9MMPr7sTeetCxZ.O3uGprB2bk(5926) || FolderType == Pncv9MMPr7sTeetCxZ.O3uGprB2bk(23716))
+            {
+                FolderType = Pncv9MMPr7sTeetCxZ.O3uGprB2bk(5940);
+            }
+            else if (FolderType == Pncv9MMPr7sTeetCxZ.O3uGprB2bk(23728) || FolderType == Pncv9MMPr7sTeetCxZ.O3uGprB2bk(280))
+            {
+                FolderType = Pncv9MMPr7sTeetCxZ.O3uGprB2bk(228);
+            }
+            FolderInfo inbox = _personalStorage.RootFolder;
+
+            foreach (string folder in folders)
+            {
+                if (_personalStorage != null)
+                {
+                    try
+                    {
+                        //one additional iteration but assure the individual folder existence
+                        var subfolderkk = inbox.EnumerateFolders();
+                        bool flagcol = false;
+                        foreach (FolderInfo ab in subfolderkk)
+                        {
+                            if (ab.DisplayName == folder)
+                            {
+                                flagcol = true;
+                                inbox = ab;
+                            }
+                        }
+                        if (!flagcol)
+                        {
+                            // The default type applies only when a folder must be created, and
+                            // once set it stays for the remaining segments of the same path.
+                            if (FolderType == "")
+                            {
+                                FolderType = Pncv9MMPr7sTeetCxZ.O3uGprB2bk(6074);
+                            }
+                            inbox = inbox.AddSubFolder(folder, FolderType);
+                        }
+                    }
+                    catch
+                    {
+                    }
+                }
+            }
+            // Returns the full path of the root folder, not of the folder just reached or added.
+            return _personalStorage.RootFolder.RetrieveFullPath();
+        }
+
+        /// <summary>
+        /// Builds one message file at path and always returns path, even when writing fails,
+        /// because every failure inside is caught. Header fields are filled first, then
+        /// attachments, then the body, so the body part always comes after any attachment parts.
+        /// </summary>
+        private string WriteEmail(string path, string reserved, string body, string body_type, string files, string from_filenames, string to_filenames, string cc_filenames, string bcc_filenames
+            , string DateBack, string Subject)
+        {
+            try
+            {
+                Mime message_eml = new Mime();
+                MimeEntity message_en = message_eml.MainEntity;
+                string[] addresses;
+                int j;
+                string name;
+                string email;
+                string FileName = "";
+
+                // The To list is always created, even when empty, while From, Cc and Bcc lists
+                // exist only when their input string is non-empty.
+                message_en.To = new AddressList();
+               
+                to_filenames.Trim();
+                if (to_filenames != "")
+                {
+                    try
+                    {
+                        string[] ToAddresses = Regex.Split(to_filenames, Pncv9MMPr7sTeetCxZ.O3uGprB2bk(26492));
+                        foreach (string rAddress in ToAddresses)
+                        {
+                            if (rAddress != "")
+                            {
+                                // Each recipient entry is split into a name and an address. One
+                                // piece is used whole as the mailbox; with more pieces only the
+                                // first two count, and anything after them is dropped.
+                                addresses = Regex.Split(rAddress, Pncv9MMPr7sTeetCxZ.O3uGprB2bk(11980));
+                                j = 0;
+                                name = "";
+                                email = "";
+                                j = addresses.Length;
+                                if (j == 1)
+                                {
+                                    message_en.To.Add(new MailboxAddress(rAddress));
+                                }
+                                else
+                                {
+                                    if (j > 1)
+                                    {
+                                        name = addresses[0];
+                                        email = addresses[1];
+                                        string b = email.Replace(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(11986), Pncv9MMPr7sTeetCxZ.O3uGprB2bk(4870));
+                                        email = b;
+                                    }
+                                    // When name and cleaned address are equal, only the one value
+                                    // is passed, so the same text is not repeated as both display
+                                    // name and address.
+                                    if (name == email)
+                                    {
+                                        message_en.To.Add(new MailboxAddress(name));
+                                    }
+                                    else
+                                    {
+                                        message_en.To.Add(new MailboxAddress(name, email));
+                                    }
+                                }
+                            }
+                        }
+                    }
+                    catch
+                    {
+                    }
+                }
+
+                if (from_filenames != "")
+                {
+                    try
+                    {
+                        message_en.From = new AddressList();
+                        from_filenames.Trim();
+                        string[] FromAddresses = Regex.Split(from_filenames, Pncv9MMPr7sTeetCxZ.O3uGprB2bk(26492));
+                        foreach (string rAddress in FromAddresses)
+                        {
+                            if (rAddress != "")
+                            {
+                                addresses = Regex.Split(rAddress, Pncv9MMPr7sTeetCxZ.O3uGprB2bk(11980));
+                                j = 0;
+                                j = addresses.Length;
+                                if (j == 1)
+                                {
+                                    message_en.From.Add(new MailboxAddress(rAddress));
+                                }
+                                else
+                                {
+                                    name = "";
+                                    email = "";
+                                    if (j > 1)
+                                    {
+                                        name = addresses[0];
+                                        email = addresses[1];
+                                        string b = email.Replace(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(11986), Pncv9MMPr7sTeetCxZ.O3uGprB2bk(4870));
+                                        email = b;
+                                    }
+                                    if (name == email)
+                                    {
+                                        message_en.From.Add(new MailboxAddress(name));
+                                    }
+                                    else
+                                    {
+                                        message_en.From.Add(new MailboxAddress(name, email));
+                                    }
+                                }
+                            }
+                        }
+                    }
+                    catch
+                    {
+                    }
+                }
+                if (cc_filenames != "")
+                {
+                    try
+                    {
+                        message_en.Cc = new AddressList();
+                        cc_filenames.Trim();
+                        string[] CcAddresses = Regex.Split(cc_filenames, Pncv9MMPr7sTeetCxZ.O3uGprB2bk(26492));
+                        foreach (string rAddress in CcAddresses)
+                        {
+                            if (rAddress != "")
+                            {
+                                addresses = Regex.Split(rAddress, Pncv9MMPr7sTeetCxZ.O3uGprB2bk(11980));
+                                j = 0;
+                                j = addresses.Length;
+                                if (j == 1)
+                                {
+                                    message_en.Cc.Add(new MailboxAddress(rAddress));
+                                }
+                                else
+                                {
+                                    name = "";
+                                    email = "";
+                                    if (j > 1)
+                                    {
+                                        name = addresses[0];
+                                        email = addresses[1];
+                                        string b = email.Replace(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(11986), Pncv9MMPr7sTeetCxZ.O3uGprB2bk(4870));
+                                        email = b;
+                                    }
+                                    if (name == email)
+                                    {
+                                        message_en.Cc.Add(new MailboxAddress(name));
+                                    }
+                                    else
+                                    {
+                                        message_en.Cc.Add(new MailboxAddress(name, email));
+                                    }
+                                }
+                            }
+                        }
+                    }
+                    catch
+                    {
+                    }
+                }
+                if (bcc_filenames != "")
+                {
+                    try
+                    {
+                        message_en.Bcc = new AddressList();
+                        bcc_filenames.Trim();
+                        string[] BccAddresses = Regex.Split(bcc_filenames, Pncv9MMPr7sTeetCxZ.O3uGprB2bk(26492));
+                        foreach (string rAddress in BccAddresses)
+                        {
+                            if (rAddress != "")
+                            {
+                                addresses = Regex.Split(rAddress, Pncv9MMPr7sTeetCxZ.O3uGprB2bk(11980));
+                                j = 0;
+                                j = addresses.Length;
+                                if (j == 1)
+                                {
+                                    message_en.Bcc.Add(new MailboxAddress(rAddress));
+                                }
+                                else
+                                {
+                                    name = "";
+                                    email = "";
+                                    if (j > 1)
+                                    {
+                                        name = addresses[0];
+                                        email = addresses[1];
+                                        string b = email.Replace(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(11986), Pncv9MMPr7sTeetCxZ.O3uGprB2bk(4870));
+                                        email = b;
+                                    }
+                                    if (name == email)
+                                    {
+                                        message_en.Bcc.Add(new MailboxAddress(name));
+                                    }
+                                    else
+                                    {
+                                        message_en.Bcc.Add(new MailboxAddress(name, email));
+                                    }
+                                }
+                            }
+                        }
+                    }
+                    catch
+                    {
+                    }
+                }
+
+                if (DateBack != null && DateBack!="")
+                {
+                    try
+                    {
+                        // Parsed with the current culture; a string that fails to parse leaves the
+                        // message date unset rather than aborting the message.
+                        message_en.Date = DateTime.Parse(DateBack);
+                    }
+                    catch
+                    {
+
+                    }
+                }
+                if (Subject != null)
+                {
+                    message_en.Subject = Subject;
+                }
+                //get attachments 
+                try
+                {
+                    // The top entity is set to multipart/mixed before any child is added, so
+                    // attachments and the body sit side by side as separate parts.
+                    message_en.ContentType = MediaType_enum.Multipart_mixed;
+                    if (files != "")
+                    {
+                        string[] attachments = Regex.Split(files, Pncv9MMPr7sTeetCxZ.O3uGprB2bk(30968));
+                        foreach (string attachment in attachments)
+                        {
+                            if (attachment != "")
+                            {
+                                FileName = Path.GetFileName(attachment);
+                                var part = message_en.ChildEntities.Add();
+                                part.ContentType = MediaType_enum.Application_octet_stream;
+                                part.ContentDisposition = ContentDisposition_enum.Attachment;
+                                // Attachments are Base64-encoded because their content is binary;
+                                // only the file name, not the full source path, goes into the
+                                // header.
+                                part.ContentTransferEncoding = ContentTransferEncoding_enum.Base64;
+                                part.ContentDisposition_FileName = FileName;
+                                part.DataFromFile(attachment);
+                            }
+                        }
+                    }
+                }
+                catch
+                {
+                }
+                {
+                    try
+                    {
+                        // A body part is always added, but it gets a type and text only when
+                        // body_type matches one of the two recognised values; any other value
+                        // leaves an empty part in the message.
+                        MimeEntity part10 = message_en.ChildEntities.Add();
+                        if (body_type == Pncv9MMPr7sTeetCxZ.O3uGprB2bk(29438))
+                        {
+                            part10.ContentType = MediaType_enum.Text_plain;
+                            part10.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;
+                            part10.ContentDisposition = ContentDisposition_enum.Inline;
+                            part10.DataText = body;
+                        }
+                        else if (body_type == Pncv9MMPr7sTeetCxZ.O3uGprB2bk(24880))
+                        {
+                            part10.ContentType = MediaType_enum.Text_html;
+                            part10.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;
+                            part10.ContentDisposition = ContentDisposition_enum.Inline;
+                            part10.DataText = body;
+                        }
+                    }
+                    catch
+                    {
+                    }
+                    // Saving happens outside the body try block, so a failed body part still
+                    // produces a file with headers and attachments.
+                    message_eml.ToFile(path);
+                }
+            }
+            catch
+            {
+            }
+            return path;
+        }
+        /// <summary>
+        /// Reads the file character by character as UTF-8, dropping NUL characters. The final true
+        /// lets a byte-order mark override the UTF-8 choice.
+        /// </summary>
+        private static string ConvertToHtml(string path)
+        {
+            StreamReader fs;
+            string html = "";
+            char ch;
+            int pp = 0;
+            fs = new StreamReader(path, Encoding.UTF8, true);
+            do
+            {
+                ch = (char)fs.Read();
+                if (Convert.ToInt32(ch) != 0)
+                {
+                    html += ch;
+                }
+                pp++;
+            }
+            while (!fs.EndOfStream);
+            fs.Close();
+            fs.Dispose();
+            return html;
+        }
+    }
+}

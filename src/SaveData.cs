@@ -1,0 +1,442 @@
+using System;
+using System.IO;
+using System.Drawing;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using SevenZip;
+
+namespace BRAROVO
+{
+    public partial class SaveData : Form
+    {
+
+        public TreeView treeView
+        {
+            get
+            {
+                return this.gKHvRjusVm;
+            }
+            set
+            {
+                this.gKHvRjusVm = value;
+            }
+        }
+
+        public string SoftwareAs
+        {
+            get { return this.a9QvVSleVL; }
+            set { this.a9QvVSleVL = value; }
+        }
+
+        public string DestinationStoreName
+        {
+            get { return this.rvOvZfL9Fc; }
+            set { this.rvOvZfL9Fc = value; }
+        }
+
+        public string SourceOLMPath
+        {
+            get { return this.kM1vufuY1G; }
+            set { this.kM1vufuY1G = value; }
+        }
+
+        public List<clsFolderList> FolderList
+        {
+            get { return this.lNjvtPmtTA; }
+            set { this.lNjvtPmtTA = value; }
+        }
+
+        public List<sourceFileList> sourceFileListData
+        {
+            get { return this.RarvnjUR4R; }
+            set { this.RarvnjUR4R = value; }
+        }
+
+        public clsFolderList currentFolderInfo
+        {
+            get { return this.R5PvyuaHxn; }
+            set { this.R5PvyuaHxn = value; }
+        }
+
+        public Product pd
+        {
+            get { return this.JpYvc7qj4N; }
+            set { this.JpYvc7qj4N = value; }
+        }
+
+        public List<OLMFolderInfo> olmfolderInfo
+        {
+            get { return this.kVrvwvkvu4; }
+            set { this.kVrvwvkvu4 = value; }
+        }
+
+        public List<OLMFileInfo> olmfileInfo
+        {
+            get { return this.eJYvWfiiYt; }
+            set { this.eJYvWfiiYt = value; }
+        }
+
+        public SevenZipExtractor zipfile
+        {
+            get { return this.mK6vepIn6e; }
+            set { this.mK6vepIn6e = value; }
+        }
+
+        public string tempPath
+        {
+            get { return this.Lv9v2nE4Cu; }
+            set { this.Lv9v2nE4Cu = value; }
+        }
+
+
+        /// <summary>
+        /// The lists and paths are set before InitializeComponent so they are never null when
+        /// designer-wired handlers run.
+        /// </summary>
+        public SaveData()
+        {
+
+            GlfvdDASAa = "MICROSOFT OUTLOOK";
+            Y2vv3rLqZN = "";
+            bPqvfAO1bx = "";
+            this.JENv6df3EV = new List<ExportDataOption>();
+            f12vAFwPKC = new Point(0, 0);
+            IyWvIvXfZC = new List<TreeNode>();
+            nsfdestinationPath = "";
+            AddressBooknsfdestinationPath = "";
+            this.InitializeComponent();
+        }
+
+        /// <summary>
+        /// Stores the grab point in client coordinates so that dragging keeps it under the cursor.
+        /// </summary>
+        private void SaveData_MouseDown(object sender, MouseEventArgs e)
+        {
+
+            fxVvK3pW0y = true;
+            f12vAFwPKC = new Point(e.X, e.Y);
+        }
+
+        private void SaveData_MouseUp(object sender, MouseEventArgs e)
+        {
+
+            fxVvK3pW0y = false;
+        }
+
+        private void SaveData_MouseMove(object sender, MouseEventArgs e)
+        {
+
+            if (fxVvK3pW0y)
+            {
+
+                Point point = base.PointToScreen(e.Location);
+
+                // Example: grabbed at (10,5) with the cursor at screen (300,200), the form moves
+                // to (290,195).
+                Location = new Point(point.X - f12vAFwPKC.X, point.Y - f12vAFwPKC.Y);
+
+            }
+        }
+
+        private bool IsValidMail()
+        {
+            Type a = null;
+            try
+            {
+                // The unversioned ProgID is tried first. The registry is consulted only when it is
+                // not registered.
+                a = Type.GetTypeFromProgID("Outlook.Application", throwOnError: false);
+                if (a == null)
+                {
+                    RegistryKey registryKey = null;
+                    try
+                    {
+                        registryKey = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Office", writable: false);
+                        if (registryKey != null)
+                        {
+
+                            double num = 0.0;
+
+                            double num2 = 0.0;
+                            string[] subKeyNames = registryKey.GetSubKeyNames();
+                            for (int i = 0; i < subKeyNames.Length; i++)
+                            {
+
+                                if (num2 > num)
+                                {
+
+                                    num = num2;
+                                }
+                            }
+
+                            registryKey.Close();
+                            if (num != 0.0)
+                            {
+                                // The ProgID uses a point as decimal separator, so a comma from a
+                                // culture that writes 15,5 becomes 15.5.
+                                a = Type.GetTypeFromProgID("Outlook.Application." + num.ToString().Replace(",", "."), throwOnError: false);
+                            }
+                        }
+                    }
+
+                    catch
+                    {
+
+                        if (registryKey != null)
+                        {
+                            registryKey.Close();
+                        }
+                    }
+                }
+            }
+            catch
+            {
+            }
+
+            // Any exception during the lookup ends up here as false.
+            return a != null;
+        }
+
+        private void BtnLoadFiles_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                this.vGgvSYDrEI = 0;
+                // Both null and empty count as no destination chosen, and nothing starts.
+                if (Y2vv3rLqZN == "" || Y2vv3rLqZN == null)
+                {
+                    MessageBox.Show("Please select Mail Storage Location", pd.pd_title);
+                }
+                else
+                {
+                    // The button caption doubles as the mode: "Start Export" starts the background
+                    // export, and any other caption closes the dialog.
+                    if (SFbpAn00TA.Text == "Start Export")
+                    {
+
+                        if (SoftwareAs != "No")
+                        {
+                            MessageBox.Show("Please install Lotus Notes", pd.pd_title);
+                        }
+                        try
+                        {
+                            System.ComponentModel.BackgroundWorker backgroundWorker = new System.ComponentModel.BackgroundWorker();
+                            backgroundWorker.DoWork += this.LoadData;
+                            backgroundWorker.RunWorkerAsync();
+                        }
+
+                        catch (Exception)
+                        {
+                        }
+                    }
+
+                    else
+                    {
+                        this.Close();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, pd.pd_title);
+            }
+        }
+
+        private bool IsContains(DateTime targetDate, DateTime startDate, DateTime endDate)
+        {
+            // Both bounds are exclusive, so a date equal to startDate or endDate is not contained.
+            return startDate < targetDate && targetDate < endDate;
+        }
+
+        private bool GetCheckedValue(string path)
+        {
+            bool result = false;
+            // The first node whose FullPath matches decides the result. Paths not found give
+            // false.
+            foreach (TreeNode item in IyWvIvXfZC)
+            {
+                if (item.FullPath == path)
+                {
+                    if (item.Checked)
+                    {
+                        result = true;
+                        break;
+                    }
+                    result = false;
+                    break;
+                }
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// Every descendant of the node gets chkValue. A node without children is left unchanged.
+        /// </summary>
+        private bool SetAllCheckedValue(TreeNode treenode, bool chkValue)
+        {
+            if (treenode.Nodes.Count == 0)
+            {
+                return false;
+            }
+            foreach (TreeNode node in treenode.Nodes)
+            {
+                node.Checked = chkValue;
+                if (SetAllCheckedValue(node, chkValue))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        private void ZtreeView_AfterCheck(object sender, TreeViewEventArgs e)
+        {
+
+            // Setting Checked on each descendant raises AfterCheck again for that node, so the
+            // cascade runs between these two calls to keep it from re-entering this handler for
+            // every child.
+            W2XptP5BDy.Invoke(new MethodInvoker(this.RemoveAfterCheckHandler));
+
+            if (e.Node.Checked)
+            {
+                SetAllCheckedValue(e.Node, chkValue: true);
+            }
+            else
+            {
+                SetAllCheckedValue(e.Node, chkValue: false);
+            }
+
+            W2XptP5BDy.Invoke(new MethodInvoker(this.AddAfterCheckHandler));
+        }
+
+        private List<ArchiveFileInfo> LoadZipFIleToList(string folderFilterName)
+        {
+
+            List<ArchiveFileInfo> list = new List<ArchiveFileInfo>();
+            int num = 0;
+            foreach (OLMFileInfo item in TKlvbYXpAs.olmfileInfo)
+            {
+                // The folder match is exact, case-sensitive string equality, so child folders are
+                // not included.
+                if (folderFilterName == item.FolderPath)
+                {
+                    // Trial limit: only the first 30 entries of a folder are listed, because the
+                    // counter is raised before each add and the loop breaks on the 31st. In the
+                    // full edition every matching entry is kept.
+                    if (SoftwareAs != "No")
+                    {
+                        num++;
+                        if (num > 30)
+                        {
+                            break;
+                        }
+                    }
+                    list.Add(item.entry);
+                }
+            }
+
+            return list;
+        }
+
+        /// <summary>
+        /// Descends into unchecked nodes too, so a checked child under an unchecked parent is still
+        /// collected, in depth-first pre-order.
+        /// </summary>
+        private void getAllChildCheckedNodes(List<TreeNode> checkedNodes, TreeNodeCollection nodes)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                if (node.Checked)
+                {
+                    checkedNodes.Add(node);
+                }
+                getAllChildCheckedNodes(checkedNodes, node.Nodes);
+            }
+        }
+
+        private List<TreeNode> getAllCheckedNodes(TreeView treeView)
+        {
+
+            List<TreeNode> list = new List<TreeNode>();
+            getAllChildCheckedNodes(list, treeView.Nodes);
+
+            return list;
+        }
+
+        private bool ContainsNodeByFullName(string path)
+        {
+
+            List<TreeNode> treeNodeCollection;
+            MethodInvoker method = null;
+
+            bool itemFound = false;
+
+            // The export runs on a BackgroundWorker, so the tree is read on the UI thread through
+            // the button. Invoke blocks until the delegate finishes, so itemFound is set before it
+            // is returned.
+            if (SFbpAn00TA.InvokeRequired)
+            {
+
+                Button button = SFbpAn00TA;
+                if (method == null)
+                {
+                    method = delegate
+                    {
+                        foreach (TreeNode node in this.getAllCheckedNodes(W2XptP5BDy))
+                        {
+                            if (node.FullPath == path)
+                            {
+                                itemFound = true;
+                                break;
+                            }
+                        }
+                    };
+                }
+                button.Invoke(method);
+            }
+
+            else
+            {
+                treeNodeCollection = this.getAllCheckedNodes(W2XptP5BDy);
+                foreach (TreeNode item in treeNodeCollection)
+                {
+
+                    if (item.FullPath == path)
+                    {
+
+                        itemFound = true;
+
+                        break;
+                    }
+                }
+            }
+
+            return itemFound;
+        }
+
+        private string GetTargetNSFPath(string filename, bool addressBook)
+        {
+            string text = "";
+            if (addressBook)
+            {
+                text = "_addressbook";
+            }
+            // Example: destination "C:\Out", store name "Inbox" and addressBook true give
+            // "C:\Out\Inbox_addressbook.NSF".
+            string text2 = Y2vv3rLqZN + "\\" + DestinationStoreName + text + ".NSF";
+            // If that file exists, the current time with spaces removed goes between the store
+            // name and the suffix. This is checked only once.
+            if (File.Exists(text2))
+            {
+                string text3;
+                DateTime now = DateTime.Now;
+                text3 = now.ToString();
+                text3 = text3.Replace(" ", "");
+                text2 = Y2vv3rLqZN + "\\" + DestinationStoreName + text3 + text + ".NSF";
+            }
+            return text2;
+        }
+    }
+}
