@@ -24,26 +24,26 @@ namespace BRAROVO
         {
             SaveData f2 = new SaveData();
             f2.Owner = this;
-            f2.tempPath = FBukqkHS3k;
-            f2.treeView = this.bQm98864wn;
-            f2.SoftwareAs = Y73k7Hdfb0;
-            f2.SourceOLMPath = p7ikr9BY7X;
-            f2.FolderList = jmtk3DrVLe;
-            f2.sourceFileListData = rNjkgHykJ4;
-            f2.currentFolderInfo = K0ZkBqnM2a;
+            f2.tempPath = tempFolderPath;
+            f2.treeView = this.treeView1;
+            f2.SoftwareAs = editionMode;
+            f2.SourceOLMPath = sourceFilePath;
+            f2.FolderList = folderList;
+            f2.sourceFileListData = sourceFiles;
+            f2.currentFolderInfo = currentFolder;
             f2.pd = pd;
             f2.olmfolderInfo = olmfolderInfo;
             f2.olmfileInfo = olmfileInfo;
-            f2.zipfile = nNFkSX2R5H;
-            f2.DestinationStoreName = l8qkP7CQUS;
+            f2.zipfile = extractor;
+            f2.DestinationStoreName = destinationStoreName;
             f2.StartPosition = FormStartPosition.CenterParent;
             // The FormClosed handler is created once, kept in a field and reused. Every later
             // dialog attaches the same delegate instance instead of a new one.
-            if (B5x9Alau36 == null)
+            if (saveDataClosedHandler == null)
             {
-                B5x9Alau36 = new FormClosedEventHandler(LEkkDUOSWM);
+                saveDataClosedHandler = new FormClosedEventHandler(Form1_FormClosed);
             }
-            f2.FormClosed += B5x9Alau36;
+            f2.FormClosed += saveDataClosedHandler;
             // ShowDialog is modal, so this method does not return until the user closes the
             // dialog.
             f2.ShowDialog();
@@ -66,7 +66,7 @@ namespace BRAROVO
         {
             // Null sender and event arguments are passed, so the target runs as if it were called
             // from code.
-            MrWBUYMIx(null, null);
+            ImportOlmFiles(null, null);
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
@@ -107,33 +107,33 @@ namespace BRAROVO
         {
             // An empty tree means nothing has been loaded, so the migration dialog is not opened
             // at all.
-            if (bQm98864wn.Nodes.Count == 0)
+            if (treeView1.Nodes.Count == 0)
             {
                 return;
             }
             Office365 om = new Office365();
             om.Owner = this;
-            om.tempPath = FBukqkHS3k;
-            om.treeView = this.bQm98864wn;
-            om.SoftwareAs = Y73k7Hdfb0;
-            om.SourceOLMPath = p7ikr9BY7X;
-            om.FolderList = jmtk3DrVLe;
-            om.sourceFileListData = rNjkgHykJ4;
-            om.currentFolderInfo = K0ZkBqnM2a;
+            om.tempPath = tempFolderPath;
+            om.treeView = this.treeView1;
+            om.SoftwareAs = editionMode;
+            om.SourceOLMPath = sourceFilePath;
+            om.FolderList = folderList;
+            om.sourceFileListData = sourceFiles;
+            om.currentFolderInfo = currentFolder;
             om.pd = pd;
             // Unlike the export dialog, the migration dialogs also receive the plan from lc.
             om.Plan = lc.Plan;
             om.olmfolderInfo = olmfolderInfo;
             om.olmfileInfo = olmfileInfo;
-            om.zipfile = nNFkSX2R5H;
-            om.DestinationStoreName = l8qkP7CQUS;
+            om.zipfile = extractor;
+            om.DestinationStoreName = destinationStoreName;
             om.StartPosition = FormStartPosition.CenterParent;
 
-            if (l279IgNvX8 == null)
+            if (office365ClosedHandler == null)
             {
-                l279IgNvX8 = new FormClosedEventHandler(zwPkhOi9sn);
+                office365ClosedHandler = new FormClosedEventHandler(Form1_FormClosed_1);
             }
-            om.FormClosed += l279IgNvX8;
+            om.FormClosed += office365ClosedHandler;
             om.ShowDialog();
         }
 
@@ -143,7 +143,7 @@ namespace BRAROVO
             // Answering No cancels the close and keeps the window open; Yes lets it proceed.
             // Close() from the Exit menu raises this event too, so that path also asks for
             // confirmation.
-            if (MessageBox.Show(QWJbYaNwECSLKqZsG6.Pncv9MMPr7sTeetCxZ.O3uGprB2bk(16262), pd.pd_title, MessageBoxButtons.YesNo) == DialogResult.No)
+            if (MessageBox.Show(StringTable.Get(16262), pd.pd_title, MessageBoxButtons.YesNo) == DialogResult.No)
             {
                 e.Cancel = true;
             }
@@ -160,28 +160,28 @@ namespace BRAROVO
         {
             // The export dialog opens only when the list holds at least one item. With an empty
             // list, opening the menu does nothing further.
-            if (MJM9pLloGU.Items.Count == 0)
+            if (messageListView.Items.Count == 0)
             {
                 return;
             }
             RightExportItems rClickExport = new RightExportItems();
             rClickExport.Owner = this;
-            rClickExport.tempPath = FBukqkHS3k;
-            rClickExport.folderClass = M96kGVejyw;
-            rClickExport.SoftwareAs = Y73k7Hdfb0;
-            rClickExport.OLMFilePath = p7ikr9BY7X;
-            rClickExport.objectListView1 = this.MJM9pLloGU;
+            rClickExport.tempPath = tempFolderPath;
+            rClickExport.folderClass = listFolder;
+            rClickExport.SoftwareAs = editionMode;
+            rClickExport.OLMFilePath = sourceFilePath;
+            rClickExport.objectListView1 = this.messageListView;
             rClickExport.pd = pd;
-            rClickExport.SelectedFolder = TofkO3bajb;
-            rClickExport.DestinationStoreName = l8qkP7CQUS;
+            rClickExport.SelectedFolder = selectedPath;
+            rClickExport.DestinationStoreName = destinationStoreName;
             // This dialog is centred on the screen, while the other dialogs are centred on this
             // window.
             rClickExport.StartPosition = FormStartPosition.CenterScreen;
-            if (LRd9Rmdnyh == null)
+            if (rightExportClosedHandler == null)
             {
-                LRd9Rmdnyh = new FormClosedEventHandler(mitk0SKsTS);
+                rightExportClosedHandler = new FormClosedEventHandler(Form1_FormClosed_2);
             }
-            rClickExport.FormClosed += LRd9Rmdnyh;
+            rClickExport.FormClosed += rightExportClosedHandler;
             rClickExport.ShowDialog();
         }
 
@@ -190,40 +190,40 @@ namespace BRAROVO
         {
             // With no nodes in the tree there is nothing to migrate, so the Gmail dialog is not
             // shown.
-            if (bQm98864wn.Nodes.Count == 0)
+            if (treeView1.Nodes.Count == 0)
             {
                 return;
             }
 
             GMailMigration importGmail = new GMailMigration();
             importGmail.Owner = this;
-            importGmail.tempPath = FBukqkHS3k;
-            importGmail.treeView = this.bQm98864wn;
-            importGmail.SoftwareAs = Y73k7Hdfb0;
-            importGmail.SourceOLMPath = p7ikr9BY7X;
-            importGmail.FolderList = jmtk3DrVLe;
-            importGmail.sourceFileListData = rNjkgHykJ4;
-            importGmail.currentFolderInfo = K0ZkBqnM2a;
+            importGmail.tempPath = tempFolderPath;
+            importGmail.treeView = this.treeView1;
+            importGmail.SoftwareAs = editionMode;
+            importGmail.SourceOLMPath = sourceFilePath;
+            importGmail.FolderList = folderList;
+            importGmail.sourceFileListData = sourceFiles;
+            importGmail.currentFolderInfo = currentFolder;
             importGmail.pd = pd;
             importGmail.Plan = lc.Plan;
             importGmail.olmfolderInfo = olmfolderInfo;
             importGmail.olmfileInfo = olmfileInfo;
-            importGmail.zipfile = nNFkSX2R5H;
-            importGmail.DestinationStoreName = l8qkP7CQUS;
+            importGmail.zipfile = extractor;
+            importGmail.DestinationStoreName = destinationStoreName;
             importGmail.StartPosition = FormStartPosition.CenterParent;
 
-            if (WHS9VA2ALV == null)
+            if (gmailClosedHandler == null)
             {
-                WHS9VA2ALV = new FormClosedEventHandler(MpYkMnaEgm);
+                gmailClosedHandler = new FormClosedEventHandler(Form1_FormClosed_3);
             }
-            importGmail.FormClosed += WHS9VA2ALV;
+            importGmail.FormClosed += gmailClosedHandler;
             importGmail.ShowDialog();
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void lblCredit_Click(object sender, System.EventArgs e)
         {
-            this.gYAkYlQsa2 = true;
+            this.creditClicked = true;
         }
 
         #endregion
@@ -235,9 +235,9 @@ namespace BRAROVO
         {
             // Owned members are disposed only on the explicit Dispose path, not during
             // finalization. The base class is disposed on both paths.
-            if (disposing && (ViQkxmG521 != null))
+            if (disposing && (components != null))
             {
-                ViQkxmG521.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -13,14 +13,14 @@ namespace BRAROVO {
             if (software_activation()) {
                 try {
                     PdName = pd.pd_title;
-                    Y73k7Hdfb0 = "Validity";
+                    editionMode = "Validity";
                     this.Text = PdName + " " + pd.pd_version;
                 } catch (Exception ex) {
                     MessageBox.Show(ex.Message, pd.pd_title);
                 }
             } else {
                 try {
-                    Y73k7Hdfb0 = "Trial Version";
+                    editionMode = "Trial Version";
                     PdName = pd.pd_title;
                     this.Text = PdName + " Version: " + pd.pd_version;
                 } catch (Exception ex) {
@@ -30,7 +30,7 @@ namespace BRAROVO {
         }
 
         private void Form1_Load() {
-            bQm98864wn.ImageList = Xuy9E9orpO;
+            treeView1.ImageList = imageList1;
         }
 
         private static void Form1_FormClosed(object sender, FormClosedEventArgs e) {
@@ -38,12 +38,12 @@ namespace BRAROVO {
         }
 
         private void InitializeControls() {
-            Imb9ghk5mw.Value = 0;
-            bQm98864wn.ExpandAll();
-            urD9Jfb97y.Visible = false;
-            pGR9CWcUrc.Visible = false;
-            bVe9NYQi1X.Active = false;
-            OMV9xdsa89.Text = "File List : ";
+            toolStripProgressBar1.Value = 0;
+            treeView1.ExpandAll();
+            toolStripStatusLabel1.Visible = false;
+            panel6.Visible = false;
+            loadingCircle1.Active = false;
+            label1.Text = "File List : ";
         }
 
         /// <summary>
@@ -51,28 +51,28 @@ namespace BRAROVO {
         /// for Value to show.
         /// </summary>
         private void ControlProgressIndeterminate() {
-            Imb9ghk5mw.Style = ProgressBarStyle.Marquee;
-            urD9Jfb97y.Text = "Please, Wait";
-            OMV9xdsa89.Text = "Please, Wait";
+            toolStripProgressBar1.Style = ProgressBarStyle.Marquee;
+            toolStripStatusLabel1.Text = "Please, Wait";
+            label1.Text = "Please, Wait";
         }
 
 
 
         private void ControlProgressReset() {
-            Imb9ghk5mw.Style = ProgressBarStyle.Blocks;
-            urD9Jfb97y.Text = "";
-            OMV9xdsa89.Text = "File List : ";
+            toolStripProgressBar1.Style = ProgressBarStyle.Blocks;
+            toolStripStatusLabel1.Text = "";
+            label1.Text = "File List : ";
         }
 
         /// <summary>
         /// Every BeginUpdate needs a matching TreeViewEndUpdate, or the tree stops repainting.
         /// </summary>
         private void TreeViewBeginUpdate() {
-            bQm98864wn.BeginUpdate();
+            treeView1.BeginUpdate();
         }
 
         private void TreeViewEndUpdate() {
-            bQm98864wn.EndUpdate();
+            treeView1.EndUpdate();
         }
 
         /// <summary>
@@ -81,24 +81,24 @@ namespace BRAROVO {
         /// list.
         /// </summary>
         private void ControlsEnabled() {
-            bQm98864wn.Enabled = false;
-            MJM9pLloGU.ClearObjects();
-            pGR9CWcUrc.Visible = true;
-            bVe9NYQi1X.Active = true;
-            qsN9Xo5APk.Visible = true;
+            treeView1.Enabled = false;
+            messageListView.ClearObjects();
+            panel6.Visible = true;
+            loadingCircle1.Active = true;
+            label12.Visible = true;
         }
 
         private void ControlColumnRename() {
-            zrl9Lo5KLj.Text = "Component";
-            B2h912QBk6.Text = "Source File";
-            IFU95jDt4E.Text = "Status";
+            olvColumn4.Text = "Component";
+            olvColumn5.Text = "Source File";
+            olvColumn6.Text = "Status";
         }
 
         private void ControlsResctore() {
-            bQm98864wn.Enabled = true;
-            pGR9CWcUrc.Visible = false;
-            bVe9NYQi1X.Active = false;
-            qsN9Xo5APk.Visible = false;
+            treeView1.Enabled = true;
+            panel6.Visible = false;
+            loadingCircle1.Active = false;
+            label12.Visible = false;
         }
 
         private static void UpgradeTolls_FormClosed(object sender, FormClosedEventArgs e) {

@@ -59,6 +59,13 @@ namespace BRAROVO
         private List<clsMessageHeader> messageHeaders;
         private ConversionEngine conversionEngine;
         private sourceFileList selectedSourceFile;
+        private string destinationStoreName;
+        private clsFolderList listFolder;
+        private bool creditClicked;
+        private static FormClosedEventHandler saveDataClosedHandler;
+        private static FormClosedEventHandler office365ClosedHandler;
+        private static FormClosedEventHandler rightExportClosedHandler;
+        private static FormClosedEventHandler gmailClosedHandler;
 
         private IContainer components;
         private MenuStrip menuStrip1;
@@ -261,7 +268,7 @@ namespace BRAROVO
         {
             if (InvokeRequired)
             {
-                Invoke(new MethodInvoker(ApplyActivationState));
+                Invoke(new MethodInvoker(ShowProductTitle));
                 return;
             }
             if (software_activation())

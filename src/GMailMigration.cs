@@ -30,7 +30,7 @@ namespace BRAROVO
         ImapClient _imap;
         List<TreeNode> totalNodes = new List<TreeNode>();
         sourceFileList currentSourceFile;
-        OlmMessageReader olmReader;
+        OlmLibrary.OlmExtractor olmReader;
         ImapFolderInfoCollection IMapFolderCollection;
         ImapFolderInfo destinationFolderInfo;
         string errorMessage = @"";
@@ -88,7 +88,7 @@ namespace BRAROVO
             int imgtype = cmbtype.FindString(@"SSLTLS");
 
             cmbtype.SelectedIndex = imgtype;
-            olmReader = new OlmMessageReader();
+            olmReader = new OlmLibrary.OlmExtractor();
             olmReader.SetTempPath(tempPath);
         }
         private void btncancel_Click(object sender, EventArgs e)
@@ -843,8 +843,8 @@ namespace BRAROVO
 
                     foreach (sourceFileList files in sourceFileListData)
                     {
-                        olmReader.AddWorkingDirectory(files.olmfolderInfo);
-                        olmReader.AddSourceDirectory(files.zipfile);
+                        olmReader.ExtractFolderFromList(files.olmfolderInfo);
+                        olmReader.ExtractZipFile(files.zipfile);
 
                         currentSourceFile = files;
                         string FileName = Path.GetFileName(files.FilePath);
@@ -889,12 +889,12 @@ namespace BRAROVO
                                             try
                                             {
                                                 DirectoryInfo di = new DirectoryInfo(temp1);
-                                                olmReader.DeleteDirectory(di);
+                                                olmReader.ClearDirectory(di);
                                             }
                                             catch { }
                                         }
                                         olmReader.SetTempPath(tempPath);
-                                        olmReader.ExtractFiles(FileList);
+                                        olmReader.ExtractFileFromList(FileList);
                                         try
                                         {
                                             if (progressBar.InvokeRequired)
@@ -917,7 +917,7 @@ namespace BRAROVO
                                             int total = FileList.Count;
                                             foreach (var entry in FileList)
                                             {
-                                                MapiMessage message = olmReader.GetMapiMessage(entry, entry.FileName);
+                                                MapiMessage message = olmReader.GetOlmMapiMessage(entry, entry.FileName);
                                                 // The limit is tested after the message has been
                                                 // read. read counts every non-calendar message,
                                                 // including ones dropped by the date filter, so at

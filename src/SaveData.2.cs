@@ -28,7 +28,7 @@ namespace BRAROVO
                     if (btnConvert.InvokeRequired)
                     {
                         Button sourceControl = btnConvert;
-                        if (methodInvoker == null) { methodInvoker = delegate { textFileSize1 = Convert.ToInt32(txtSplitSize.Text); }; }
+                        if (methodInvoker == null) { methodInvoker = delegate { textFileSize1 = Convert.ToInt32(cmbSplitSize.Text); }; }
                         sourceControl.Invoke(methodInvoker);
                     }
                     else
@@ -36,11 +36,11 @@ namespace BRAROVO
                         btnConvert.Enabled = false;
                         btnBack.Enabled = false;
                         btnBrowse.Enabled = false;
-                        btnExit.Enabled = false;
-                        ((Control)optionsPanel).Enabled = false;
-                        textFileSize1 = Convert.ToInt32(txtSplitSize.Text);
+                        btnCancel.Enabled = false;
+                        ((Control)lstItems).Enabled = false;
+                        textFileSize1 = Convert.ToInt32(cmbSplitSize.Text);
 
-                        lblPleaseWait.Visible = true;
+                        lblLoading.Visible = true;
                         loadingCircle.Active = true;
                     }
 
@@ -55,8 +55,8 @@ namespace BRAROVO
 
                             foreach (sourceFileList curruntsourceFileList in sourceFileListData)
                             {
-                                olmParser.LoadFolderInfo(curruntsourceFileList.olmfolderInfo);
-                                olmParser.SetArchive(curruntsourceFileList.zipfile);
+                                olmParser.ExtractFolderFromList(curruntsourceFileList.olmfolderInfo);
+                                olmParser.ExtractZipFile(curruntsourceFileList.zipfile);
 
 
                                 currentSourceFile = curruntsourceFileList;
@@ -73,7 +73,7 @@ namespace BRAROVO
                                     {
                                         try
                                         {
-                                            bool decision2 = IsFolderChecked(item.TreeNode.FullPath);
+                                            bool decision2 = ContainsNodeByFullName(item.TreeNode.FullPath);
                                             item.TreeNode.Checked = decision2;
                                         }
                                         catch
@@ -87,7 +87,7 @@ namespace BRAROVO
                                                 AddFolder(path, "");
 
 
-                                                currentPstFolder = GetPstFolder(path.ToString());
+                                                currentPstFolder = CreateFolders(path.ToString());
 
                                                 try
                                                 {
@@ -102,7 +102,7 @@ namespace BRAROVO
                                                     {
                                                         lblStatus.Text = StringTable.Get(23758);
                                                         lblStatus.Text = StringTable.Get(24634) + path + StringTable.Get(23850);
-                                                        lblItemStatus.Text = "";
+                                                        lnkCurrentItem.Text = "";
                                                         progressBar.Value = 0;
                                                         lblStatus.Refresh();
                                                     }
@@ -110,7 +110,7 @@ namespace BRAROVO
 
 
                                                     currentFolderPath = item.FolderPath;
-                                                    var fileList = GetFolderFiles(currentFolderPath);
+                                                    var fileList = LoadZipFIleToList(currentFolderPath);
 
                                                     #region Delete existing temp files
 
@@ -129,8 +129,8 @@ namespace BRAROVO
 
                                                     #endregion
 
-                                                    olmParser.SetExtractPath(tempPath);
-                                                    olmParser.ExtractFiles(fileList);
+                                                    olmParser.SetTempPath(tempPath);
+                                                    olmParser.ExtractFileFromList(fileList);
 
                                                     int x = 0;
 
@@ -149,7 +149,7 @@ namespace BRAROVO
                                                     foreach (var file in fileList)
                                                     {
                                                         MethodInvoker methodInvoker5 = null;
-                                                        MapiMessage currenMsg = olmParser.ReadMessage(file, file.FileName);
+                                                        MapiMessage currenMsg = olmParser.GetOlmMapiMessage(file, file.FileName);
 
 
 
@@ -165,7 +165,7 @@ namespace BRAROVO
 
                                                         if (chkDateFilter.Checked)
                                                         {
-                                                            if (IsDateInRange(currenMsg.DeliveryTime, dtpFromDate.Value, dtpToDate.Value))
+                                                            if (IsContains(currenMsg.DeliveryTime, dtpStartDate.Value, dtpEndDate.Value))
                                                             {
                                                                 skipByDate = false;
                                                             }
@@ -183,17 +183,17 @@ namespace BRAROVO
 
                                                         x++;
 
-                                                        if (lblItemStatus.InvokeRequired)
+                                                        if (lnkCurrentItem.InvokeRequired)
                                                         {
-                                                            Label sourceControl = lblItemStatus;
-                                                            if (methodInvoker5 == null) { methodInvoker5 = delegate { lblItemStatus.Text = @file.FileName; }; }
+                                                            Label sourceControl = lnkCurrentItem;
+                                                            if (methodInvoker5 == null) { methodInvoker5 = delegate { lnkCurrentItem.Text = @file.FileName; }; }
                                                             sourceControl.Invoke(methodInvoker5);
                                                         }
                                                         else
                                                         {
                                                             if (currenMsg.Subject != null)
                                                             {
-                                                                Label sourceControl = lblItemStatus;
+                                                                Label sourceControl = lnkCurrentItem;
                                                                 object[] objects = { StringTable.Get(24704), x, StringTable.Get(23940), currenMsg.Subject.ToString(), StringTable.Get(23850) };
                                                                 sourceControl.Text = string.Concat(objects);
                                                             }
@@ -303,7 +303,7 @@ namespace BRAROVO
                             #region Created Address Book
                             try
                             {
-                                AddressBooknsfdestinationPath = GetNsfPath(destinationPath, true);
+                                AddressBooknsfdestinationPath = GetTargetNSFPath(destinationPath, true);
                                 Addressdb = dbDirectory.OpenDatabase(StringTable.Get(29350), true);
                                 NewAddressDB = Addressdb.CreateFromTemplate("", AddressBooknsfdestinationPath, true, 0);
                                 NewAddressDB.Title = StringTable.Get(29378);
@@ -311,7 +311,7 @@ namespace BRAROVO
                             }
                             catch
                             { }
-                            nsfdestinationPath = GetNsfPath(destinationPath, false);
+                            nsfdestinationPath = GetTargetNSFPath(destinationPath, false);
                             NewTempDB = Templatedb.CreateFromTemplate("", nsfdestinationPath, true, 0);
                             NewTempDB.Title = StringTable.Get(29378);
                             NewTempDB.GrantAccess(StringTable.Get(29400), ACLLEVEL.ACLLEVEL_READER);
@@ -319,8 +319,8 @@ namespace BRAROVO
 
                             foreach (sourceFileList curruntsourceFileList in sourceFileListData)
                             {
-                                olmParser.LoadFolderInfo(curruntsourceFileList.olmfolderInfo);
-                                olmParser.SetArchive(curruntsourceFileList.zipfile);
+                                olmParser.ExtractFolderFromList(curruntsourceFileList.olmfolderInfo);
+                                olmParser.ExtractZipFile(curruntsourceFileList.zipfile);
 
 
                                 currentSourceFile = curruntsourceFileList;
@@ -333,7 +333,7 @@ namespace BRAROVO
                                 {
                                     try
                                     {
-                                        bool decision2 = IsFolderChecked(item.TreeNode.FullPath);
+                                        bool decision2 = ContainsNodeByFullName(item.TreeNode.FullPath);
                                         item.TreeNode.Checked = decision2;
                                     }
                                     catch
@@ -345,7 +345,7 @@ namespace BRAROVO
                                         {
                                             string path = newFile + StringTable.Get(4968) + item.FolderTreePath;
 
-                                            string strFolder = GetValidFolderPath(path.ToString());
+                                            string strFolder = get_string(path.ToString());
 
 
                                             if (strFolder.Substring(0, 1) == StringTable.Get(4968))
@@ -369,7 +369,7 @@ namespace BRAROVO
                                                 {
                                                     lblStatus.Text = StringTable.Get(23758);
                                                     lblStatus.Text = StringTable.Get(24634) + path + StringTable.Get(23850);
-                                                    lblItemStatus.Text = "";
+                                                    lnkCurrentItem.Text = "";
                                                     progressBar.Value = 0;
                                                     lblStatus.Refresh();
                                                 }
@@ -377,7 +377,7 @@ namespace BRAROVO
 
 
                                                 currentFolderPath = item.FolderPath;
-                                                var fileList = GetFolderFiles(currentFolderPath);
+                                                var fileList = LoadZipFIleToList(currentFolderPath);
 
                                                 #region Delete existing temp files
 
@@ -396,8 +396,8 @@ namespace BRAROVO
 
                                                 #endregion
 
-                                                olmParser.SetExtractPath(tempPath);
-                                                olmParser.ExtractFiles(fileList);
+                                                olmParser.SetTempPath(tempPath);
+                                                olmParser.ExtractFileFromList(fileList);
 
                                                 int x = 0;
 
@@ -416,7 +416,7 @@ namespace BRAROVO
                                                 foreach (var file in fileList)
                                                 {
                                                     MethodInvoker methodInvoker5 = null;
-                                                    MapiMessage currenMsg = olmParser.ReadMessage(file, file.FileName);
+                                                    MapiMessage currenMsg = olmParser.GetOlmMapiMessage(file, file.FileName);
 
 
                                                     if (SoftwareAs.ToLower() != StringTable.Get(23858)) // Check if sofware as demo version
@@ -431,7 +431,7 @@ namespace BRAROVO
 
                                                     if (chkDateFilter.Checked)
                                                     {
-                                                        if (IsDateInRange(currenMsg.DeliveryTime, dtpFromDate.Value, dtpToDate.Value))
+                                                        if (IsContains(currenMsg.DeliveryTime, dtpStartDate.Value, dtpEndDate.Value))
                                                         {
                                                             skipByDate = false;
                                                         }
@@ -796,17 +796,17 @@ namespace BRAROVO
 
                                                     x++;
 
-                                                    if (lblItemStatus.InvokeRequired)
+                                                    if (lnkCurrentItem.InvokeRequired)
                                                     {
-                                                        Label sourceControl = lblItemStatus;
-                                                        if (methodInvoker5 == null) { methodInvoker5 = delegate { lblItemStatus.Text = @file.FileName; }; }
+                                                        Label sourceControl = lnkCurrentItem;
+                                                        if (methodInvoker5 == null) { methodInvoker5 = delegate { lnkCurrentItem.Text = @file.FileName; }; }
                                                         sourceControl.Invoke(methodInvoker5);
                                                     }
                                                     else
                                                     {
                                                         if (currenMsg.Subject != null)
                                                         {
-                                                            Label sourceControl = lblItemStatus;
+                                                            Label sourceControl = lnkCurrentItem;
                                                             object[] objects = { StringTable.Get(24704), x, StringTable.Get(23940), currenMsg.Subject.ToString(), StringTable.Get(23850) };
                                                             sourceControl.Text = string.Concat(objects);
                                                         }
@@ -837,8 +837,8 @@ namespace BRAROVO
                         {
                             foreach (sourceFileList curruntsourceFileList in sourceFileListData)
                             {
-                                olmParser.LoadFolderInfo(curruntsourceFileList.olmfolderInfo);
-                                olmParser.SetArchive(curruntsourceFileList.zipfile);
+                                olmParser.ExtractFolderFromList(curruntsourceFileList.olmfolderInfo);
+                                olmParser.ExtractZipFile(curruntsourceFileList.zipfile);
 
                                 currentSourceFile = curruntsourceFileList;
 
@@ -850,7 +850,7 @@ namespace BRAROVO
                                 {
                                     try
                                     {
-                                        bool decision2 = IsFolderChecked(item.TreeNode.FullPath);
+                                        bool decision2 = ContainsNodeByFullName(item.TreeNode.FullPath);
                                         item.TreeNode.Checked = decision2;
                                     }
                                     catch
@@ -861,7 +861,7 @@ namespace BRAROVO
                                         try
                                         {
                                             string path = newFile + StringTable.Get(4968) + item.FolderTreePath;
-                                            string createPath = destinationPath + StringTable.Get(4968) + GetValidFolderPath(path);
+                                            string createPath = destinationPath + StringTable.Get(4968) + get_string(path);
 
                                             Directory.CreateDirectory(createPath);
 
@@ -878,7 +878,7 @@ namespace BRAROVO
                                                 {
                                                     lblStatus.Text = StringTable.Get(23758);
                                                     lblStatus.Text = StringTable.Get(24634) + path + StringTable.Get(23850);
-                                                    lblItemStatus.Text = "";
+                                                    lnkCurrentItem.Text = "";
                                                     progressBar.Value = 0;
                                                     lblStatus.Refresh();
                                                 }
@@ -886,7 +886,7 @@ namespace BRAROVO
 
 
                                                 currentFolderPath = item.FolderPath;
-                                                var fileList = GetFolderFiles(currentFolderPath);
+                                                var fileList = LoadZipFIleToList(currentFolderPath);
 
                                                 #region Delete existing temp files
 
@@ -905,8 +905,8 @@ namespace BRAROVO
 
                                                 #endregion
 
-                                                olmParser.SetExtractPath(tempPath);
-                                                olmParser.ExtractFiles(fileList);
+                                                olmParser.SetTempPath(tempPath);
+                                                olmParser.ExtractFileFromList(fileList);
 
                                                 int x = 0;
 
@@ -925,7 +925,7 @@ namespace BRAROVO
                                                 foreach (var file in fileList)
                                                 {
                                                     MethodInvoker methodInvoker5 = null;
-                                                    MapiMessage currenMsg = olmParser.ReadMessage(file, file.FileName);
+                                                    MapiMessage currenMsg = olmParser.GetOlmMapiMessage(file, file.FileName);
 
                                                     string fileNameNew = System.IO.Path.GetFileName(file.FileName);
                                                     fileNameNew = fileNameNew.Replace(System.IO.Path.GetExtension(fileNameNew), "");
@@ -954,7 +954,7 @@ namespace BRAROVO
 
                                                     if (chkDateFilter.Checked)
                                                     {
-                                                        if (IsDateInRange(currenMsg.DeliveryTime, dtpFromDate.Value, dtpToDate.Value))
+                                                        if (IsContains(currenMsg.DeliveryTime, dtpStartDate.Value, dtpEndDate.Value))
                                                         {
                                                             skipByDate = false;
                                                         }
@@ -1011,17 +1011,17 @@ namespace BRAROVO
                                                         }
                                                     }
 
-                                                    if (lblItemStatus.InvokeRequired)
+                                                    if (lnkCurrentItem.InvokeRequired)
                                                     {
-                                                        Label sourceControl = lblItemStatus;
-                                                        if (methodInvoker5 == null) { methodInvoker5 = delegate { lblItemStatus.Text = @file.FileName; }; }
+                                                        Label sourceControl = lnkCurrentItem;
+                                                        if (methodInvoker5 == null) { methodInvoker5 = delegate { lnkCurrentItem.Text = @file.FileName; }; }
                                                         sourceControl.Invoke(methodInvoker5);
                                                     }
                                                     else
                                                     {
                                                         if (currenMsg.Subject != null)
                                                         {
-                                                            Label sourceControl = lblItemStatus;
+                                                            Label sourceControl = lnkCurrentItem;
                                                             object[] objects = { StringTable.Get(24704), x, StringTable.Get(23940), currenMsg.Subject.ToString(), StringTable.Get(23850) };
                                                             sourceControl.Text = string.Concat(objects);
                                                         }
@@ -1068,7 +1068,7 @@ namespace BRAROVO
                         try
                         {
                             MboxStorageWriter storageWriter = null;
-                            if (chkSingleMbox.Checked)
+                            if (chkSplitOption.Checked)
                             {
                                 storageWriter = new MboxrdStorageWriter(newFile1, false);
                             }
@@ -1079,8 +1079,8 @@ namespace BRAROVO
 
                             foreach (sourceFileList curruntsourceFileList in sourceFileListData)
                             {
-                                olmParser.LoadFolderInfo(curruntsourceFileList.olmfolderInfo);
-                                olmParser.SetArchive(curruntsourceFileList.zipfile);
+                                olmParser.ExtractFolderFromList(curruntsourceFileList.olmfolderInfo);
+                                olmParser.ExtractZipFile(curruntsourceFileList.zipfile);
 
                                 currentSourceFile = curruntsourceFileList;
 
@@ -1092,7 +1092,7 @@ namespace BRAROVO
                                 {
                                     try
                                     {
-                                        bool decision2 = IsFolderChecked(item.TreeNode.FullPath);
+                                        bool decision2 = ContainsNodeByFullName(item.TreeNode.FullPath);
                                         item.TreeNode.Checked = decision2;
                                     }
                                     catch
@@ -1110,7 +1110,7 @@ namespace BRAROVO
                                             string foldname = new DirectoryInfo(createPath).Name;
                                             newFile1 = createPath + StringTable.Get(4968) + foldname + StringTable.Get(25138);
 
-                                            if (!chkSingleMbox.Checked)
+                                            if (!chkSplitOption.Checked)
                                             {
                                                 storageWriter = new MboxrdStorageWriter(newFile1, false);
                                             }
@@ -1131,7 +1131,7 @@ namespace BRAROVO
                                                 {
                                                     lblStatus.Text = StringTable.Get(23758);
                                                     lblStatus.Text = StringTable.Get(24634) + path + StringTable.Get(23850);
-                                                    lblItemStatus.Text = "";
+                                                    lnkCurrentItem.Text = "";
                                                     progressBar.Value = 0;
                                                     lblStatus.Refresh();
                                                 }
@@ -1139,7 +1139,7 @@ namespace BRAROVO
 
 
                                                 currentFolderPath = item.FolderPath;
-                                                var fileList = GetFolderFiles(currentFolderPath);
+                                                var fileList = LoadZipFIleToList(currentFolderPath);
 
                                                 #region Delete existing temp files
 
@@ -1158,8 +1158,8 @@ namespace BRAROVO
 
                                                 #endregion
 
-                                                olmParser.SetExtractPath(tempPath);
-                                                olmParser.ExtractFiles(fileList);
+                                                olmParser.SetTempPath(tempPath);
+                                                olmParser.ExtractFileFromList(fileList);
 
                                                 int x = 0;
 
@@ -1178,7 +1178,7 @@ namespace BRAROVO
                                                 foreach (var file in fileList)
                                                 {
                                                     MethodInvoker methodInvoker5 = null;
-                                                    MapiMessage currenMsg = olmParser.ReadMessage(file, file.FileName);
+                                                    MapiMessage currenMsg = olmParser.GetOlmMapiMessage(file, file.FileName);
 
 
                                                     if (SoftwareAs.ToLower() != StringTable.Get(23858)) // Check if sofware as demo version
@@ -1195,7 +1195,7 @@ namespace BRAROVO
 
                                                         if (chkDateFilter.Checked)
                                                         {
-                                                            if (IsDateInRange(currenMsg.DeliveryTime, dtpFromDate.Value, dtpToDate.Value))
+                                                            if (IsContains(currenMsg.DeliveryTime, dtpStartDate.Value, dtpEndDate.Value))
                                                             {
                                                                 skipByDate = false;
                                                             }
@@ -1218,17 +1218,17 @@ namespace BRAROVO
                                                         }
                                                         x++;
 
-                                                        if (lblItemStatus.InvokeRequired)
+                                                        if (lnkCurrentItem.InvokeRequired)
                                                         {
-                                                            Label sourceControl = lblItemStatus;
-                                                            if (methodInvoker5 == null) { methodInvoker5 = delegate { lblItemStatus.Text = @file.FileName; }; }
+                                                            Label sourceControl = lnkCurrentItem;
+                                                            if (methodInvoker5 == null) { methodInvoker5 = delegate { lnkCurrentItem.Text = @file.FileName; }; }
                                                             sourceControl.Invoke(methodInvoker5);
                                                         }
                                                         else
                                                         {
                                                             if (currenMsg.Subject != null)
                                                             {
-                                                                Label sourceControl = lblItemStatus;
+                                                                Label sourceControl = lnkCurrentItem;
                                                                 object[] objects = { StringTable.Get(24704), x, StringTable.Get(23940), currenMsg.Subject.ToString(), StringTable.Get(23850) };
                                                                 sourceControl.Text = string.Concat(objects);
                                                             }
@@ -1242,7 +1242,7 @@ namespace BRAROVO
                                             { }
 
 
-                                            if (!chkSingleMbox.Checked)
+                                            if (!chkSplitOption.Checked)
                                             {
                                                 storageWriter.Dispose();
                                             }
@@ -1254,7 +1254,7 @@ namespace BRAROVO
                                 }
                             }
 
-                            if (chkSingleMbox.Checked)
+                            if (chkSplitOption.Checked)
                             {
                                 storageWriter.Dispose();
                             }
@@ -1277,19 +1277,19 @@ namespace BRAROVO
                             methodInvoker9 = delegate
                             {
                                 btnConvert.Enabled = true;
-                                btnExit.Enabled = true;
+                                btnCancel.Enabled = true;
                                 btnBack.Enabled = true;
                                 btnBrowse.Enabled = true;
-                                ((Control)optionsPanel).Enabled = true;
+                                ((Control)lstItems).Enabled = true;
                                 progressBar.Value = 0;
                                 lblStatus.Text = "";
-                                lblPleaseWait.Visible = false;
+                                lblLoading.Visible = false;
                                 loadingCircle.Active = false;
 
                                 if (errorfound == false)//If no error found
                                 {
                                     Process.Start(destinationPath);//show destination directory on particular path
-                                    lblItemStatus.Text = StringTable.Get(23952);
+                                    lnkCurrentItem.Text = StringTable.Get(23952);
                                     MessageBox.Show(StringTable.Get(23952), pd.pd_title);
                                 }
                             };
@@ -1299,19 +1299,19 @@ namespace BRAROVO
                     else
                     {
                         btnConvert.Enabled = true;
-                        btnExit.Enabled = true;
+                        btnCancel.Enabled = true;
                         btnBack.Enabled = true;
                         btnBrowse.Enabled = true;
-                        ((Control)optionsPanel).Enabled = true;
+                        ((Control)lstItems).Enabled = true;
                         progressBar.Value = 0;
                         lblStatus.Text = "";
-                        lblPleaseWait.Visible = false;
+                        lblLoading.Visible = false;
                         loadingCircle.Active = false;
 
                         if (errorfound == false)//If no error found
                         {
                             Process.Start(destinationPath);//show destination directory on particular path
-                            lblItemStatus.Text = StringTable.Get(23952);
+                            lnkCurrentItem.Text = StringTable.Get(23952);
                             MessageBox.Show(StringTable.Get(23952), pd.pd_title);
                         }
                     }

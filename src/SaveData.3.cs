@@ -4,7 +4,7 @@ using System.Text;
 using Aspose.Email.Storage.Pst;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
-using QWJbYaNwECSLKqZsG6;
+using LumiSoft.Net.Mime;
 
 namespace BRAROVO
 {
@@ -13,7 +13,7 @@ namespace BRAROVO
     /// Form that writes mail data into a personal storage file and into single message files. One
     /// store is held open in _personalStorage until ReleaseStore is called.
     /// </summary>
-    public class SaveData : Form
+    public partial class SaveData : Form
     {
         private CheckBox chkSaveDataAsEml;
         private PersonalStorage _personalStorage;
@@ -42,16 +42,16 @@ namespace BRAROVO
         /// </summary>
         private string get_string(string in_str)
         {
-            in_str = in_str.Replace(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(11556), "");
-            in_str = in_str.Replace(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(11980), "");
-            in_str = in_str.Replace(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(11986), "");
-            in_str = in_str.Replace(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(11556), "");
-            in_str = in_str.Replace(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(25214), "");
-            in_str = in_str.Replace(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(12024), "");
-            in_str = in_str.Replace(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(25220), "");
-            in_str = in_str.Replace(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(25226), "");
-            in_str = in_str.Replace(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(25120), "");
-            in_str = in_str.Replace(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(4870), string.Empty);
+            in_str = in_str.Replace(StringTable.Get(11556), "");
+            in_str = in_str.Replace(StringTable.Get(11980), "");
+            in_str = in_str.Replace(StringTable.Get(11986), "");
+            in_str = in_str.Replace(StringTable.Get(11556), "");
+            in_str = in_str.Replace(StringTable.Get(25214), "");
+            in_str = in_str.Replace(StringTable.Get(12024), "");
+            in_str = in_str.Replace(StringTable.Get(25220), "");
+            in_str = in_str.Replace(StringTable.Get(25226), "");
+            in_str = in_str.Replace(StringTable.Get(25120), "");
+            in_str = in_str.Replace(StringTable.Get(4870), string.Empty);
             return in_str;
         }
         /// <summary>
@@ -77,7 +77,7 @@ namespace BRAROVO
             catch (Exception _Exception)
             {
                 // Error
-                Console.WriteLine(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(12066), _Exception.ToString());
+                Console.WriteLine(StringTable.Get(12066), _Exception.ToString());
             }
 
             // error occured, return false
@@ -164,13 +164,13 @@ namespace BRAROVO
                 // after it in this list.
                 try
                 {
-                    _personalStorage.CreatePredefinedFolder(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(5906), StandardIpmFolder.Inbox);
-                    _personalStorage.CreatePredefinedFolder(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(5858), StandardIpmFolder.Journal);
-                    _personalStorage.CreatePredefinedFolder(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(6004), StandardIpmFolder.Outbox);
-                    _personalStorage.CreatePredefinedFolder(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(5814), StandardIpmFolder.Appointments);
-                    _personalStorage.CreatePredefinedFolder(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(25232), StandardIpmFolder.DeletedItems);
-                    _personalStorage.CreatePredefinedFolder(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(5770), StandardIpmFolder.Drafts);
-                    _personalStorage.CreatePredefinedFolder(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(5828), StandardIpmFolder.Notes);
+                    _personalStorage.CreatePredefinedFolder(StringTable.Get(5906), StandardIpmFolder.Inbox);
+                    _personalStorage.CreatePredefinedFolder(StringTable.Get(5858), StandardIpmFolder.Journal);
+                    _personalStorage.CreatePredefinedFolder(StringTable.Get(6004), StandardIpmFolder.Outbox);
+                    _personalStorage.CreatePredefinedFolder(StringTable.Get(5814), StandardIpmFolder.Appointments);
+                    _personalStorage.CreatePredefinedFolder(StringTable.Get(25232), StandardIpmFolder.DeletedItems);
+                    _personalStorage.CreatePredefinedFolder(StringTable.Get(5770), StandardIpmFolder.Drafts);
+                    _personalStorage.CreatePredefinedFolder(StringTable.Get(5828), StandardIpmFolder.Notes);
                 }
                 catch
                 {
@@ -200,25 +200,25 @@ namespace BRAROVO
         {
             string[] folders = folderPath.Split(Path.DirectorySeparatorChar);
 
-            if (FolderType == Pncv9MMPr7sTeetCxZ.O3uGprB2bk(23642) || FolderType == Pncv9MMPr7sTeetCxZ.O3uGprB2bk(11578))
+            if (FolderType == StringTable.Get(23642) || FolderType == StringTable.Get(11578))
             {
-                FolderType = Pncv9MMPr7sTeetCxZ.O3uGprB2bk(308);
+                FolderType = StringTable.Get(308);
             }
-            else if (FolderType == Pncv9MMPr7sTeetCxZ.O3uGprB2bk(23668) || FolderType == Pncv9MMPr7sTeetCxZ.O3uGprB2bk(11662))
+            else if (FolderType == StringTable.Get(23668) || FolderType == StringTable.Get(11662))
             {
-                FolderType = Pncv9MMPr7sTeetCxZ.O3uGprB2bk(23688);
+                FolderType = StringTable.Get(23688);
             }
-            else if (FolderType == Pncv9MMPr7sTeetCxZ.O3uGprB2bk(22538) || FolderType == Pncv9MMPr7sTeetCxZ.O3uGprB2bk(426))
+            else if (FolderType == StringTable.Get(22538) || FolderType == StringTable.Get(426))
             {
-                FolderType = Pncv9MMPr7sTeetCxZ.O3uGprB2bk(386);
+                FolderType = StringTable.Get(386);
             }
-            else if (FolderType == Pncv9MMPr7sTeetCxZ.O3uGprB2bk(5926) || FolderType == Pncv9MMPr7sTeetCxZ.O3uGprB2bk(23716))
+            else if (FolderType == StringTable.Get(5926) || FolderType == StringTable.Get(23716))
             {
-                FolderType = Pncv9MMPr7sTeetCxZ.O3uGprB2bk(5940);
+                FolderType = StringTable.Get(5940);
             }
-            else if (FolderType == Pncv9MMPr7sTeetCxZ.O3uGprB2bk(23728) || FolderType == Pncv9MMPr7sTeetCxZ.O3uGprB2bk(280))
+            else if (FolderType == StringTable.Get(23728) || FolderType == StringTable.Get(280))
             {
-                FolderType = Pncv9MMPr7sTeetCxZ.O3uGprB2bk(228);
+                FolderType = StringTable.Get(228);
             }
             FolderInfo inbox = _personalStorage.RootFolder;
 
@@ -245,7 +245,7 @@ namespace BRAROVO
                             // once set it stays for the remaining segments of the same path.
                             if (FolderType == "")
                             {
-                                FolderType = Pncv9MMPr7sTeetCxZ.O3uGprB2bk(6074);
+                                FolderType = StringTable.Get(6074);
                             }
                             inbox = inbox.AddSubFolder(folder, FolderType);
                         }
@@ -286,7 +286,7 @@ namespace BRAROVO
                 {
                     try
                     {
-                        string[] ToAddresses = Regex.Split(to_filenames, Pncv9MMPr7sTeetCxZ.O3uGprB2bk(26492));
+                        string[] ToAddresses = Regex.Split(to_filenames, StringTable.Get(26492));
                         foreach (string rAddress in ToAddresses)
                         {
                             if (rAddress != "")
@@ -294,7 +294,7 @@ namespace BRAROVO
                                 // Each recipient entry is split into a name and an address. One
                                 // piece is used whole as the mailbox; with more pieces only the
                                 // first two count, and anything after them is dropped.
-                                addresses = Regex.Split(rAddress, Pncv9MMPr7sTeetCxZ.O3uGprB2bk(11980));
+                                addresses = Regex.Split(rAddress, StringTable.Get(11980));
                                 j = 0;
                                 name = "";
                                 email = "";
@@ -309,7 +309,7 @@ namespace BRAROVO
                                     {
                                         name = addresses[0];
                                         email = addresses[1];
-                                        string b = email.Replace(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(11986), Pncv9MMPr7sTeetCxZ.O3uGprB2bk(4870));
+                                        string b = email.Replace(StringTable.Get(11986), StringTable.Get(4870));
                                         email = b;
                                     }
                                     // When name and cleaned address are equal, only the one value
@@ -338,12 +338,12 @@ namespace BRAROVO
                     {
                         message_en.From = new AddressList();
                         from_filenames.Trim();
-                        string[] FromAddresses = Regex.Split(from_filenames, Pncv9MMPr7sTeetCxZ.O3uGprB2bk(26492));
+                        string[] FromAddresses = Regex.Split(from_filenames, StringTable.Get(26492));
                         foreach (string rAddress in FromAddresses)
                         {
                             if (rAddress != "")
                             {
-                                addresses = Regex.Split(rAddress, Pncv9MMPr7sTeetCxZ.O3uGprB2bk(11980));
+                                addresses = Regex.Split(rAddress, StringTable.Get(11980));
                                 j = 0;
                                 j = addresses.Length;
                                 if (j == 1)
@@ -358,7 +358,7 @@ namespace BRAROVO
                                     {
                                         name = addresses[0];
                                         email = addresses[1];
-                                        string b = email.Replace(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(11986), Pncv9MMPr7sTeetCxZ.O3uGprB2bk(4870));
+                                        string b = email.Replace(StringTable.Get(11986), StringTable.Get(4870));
                                         email = b;
                                     }
                                     if (name == email)
@@ -383,12 +383,12 @@ namespace BRAROVO
                     {
                         message_en.Cc = new AddressList();
                         cc_filenames.Trim();
-                        string[] CcAddresses = Regex.Split(cc_filenames, Pncv9MMPr7sTeetCxZ.O3uGprB2bk(26492));
+                        string[] CcAddresses = Regex.Split(cc_filenames, StringTable.Get(26492));
                         foreach (string rAddress in CcAddresses)
                         {
                             if (rAddress != "")
                             {
-                                addresses = Regex.Split(rAddress, Pncv9MMPr7sTeetCxZ.O3uGprB2bk(11980));
+                                addresses = Regex.Split(rAddress, StringTable.Get(11980));
                                 j = 0;
                                 j = addresses.Length;
                                 if (j == 1)
@@ -403,7 +403,7 @@ namespace BRAROVO
                                     {
                                         name = addresses[0];
                                         email = addresses[1];
-                                        string b = email.Replace(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(11986), Pncv9MMPr7sTeetCxZ.O3uGprB2bk(4870));
+                                        string b = email.Replace(StringTable.Get(11986), StringTable.Get(4870));
                                         email = b;
                                     }
                                     if (name == email)
@@ -428,12 +428,12 @@ namespace BRAROVO
                     {
                         message_en.Bcc = new AddressList();
                         bcc_filenames.Trim();
-                        string[] BccAddresses = Regex.Split(bcc_filenames, Pncv9MMPr7sTeetCxZ.O3uGprB2bk(26492));
+                        string[] BccAddresses = Regex.Split(bcc_filenames, StringTable.Get(26492));
                         foreach (string rAddress in BccAddresses)
                         {
                             if (rAddress != "")
                             {
-                                addresses = Regex.Split(rAddress, Pncv9MMPr7sTeetCxZ.O3uGprB2bk(11980));
+                                addresses = Regex.Split(rAddress, StringTable.Get(11980));
                                 j = 0;
                                 j = addresses.Length;
                                 if (j == 1)
@@ -448,7 +448,7 @@ namespace BRAROVO
                                     {
                                         name = addresses[0];
                                         email = addresses[1];
-                                        string b = email.Replace(Pncv9MMPr7sTeetCxZ.O3uGprB2bk(11986), Pncv9MMPr7sTeetCxZ.O3uGprB2bk(4870));
+                                        string b = email.Replace(StringTable.Get(11986), StringTable.Get(4870));
                                         email = b;
                                     }
                                     if (name == email)
@@ -493,7 +493,7 @@ namespace BRAROVO
                     message_en.ContentType = MediaType_enum.Multipart_mixed;
                     if (files != "")
                     {
-                        string[] attachments = Regex.Split(files, Pncv9MMPr7sTeetCxZ.O3uGprB2bk(30968));
+                        string[] attachments = Regex.Split(files, StringTable.Get(30968));
                         foreach (string attachment in attachments)
                         {
                             if (attachment != "")
@@ -522,14 +522,14 @@ namespace BRAROVO
                         // body_type matches one of the two recognised values; any other value
                         // leaves an empty part in the message.
                         MimeEntity part10 = message_en.ChildEntities.Add();
-                        if (body_type == Pncv9MMPr7sTeetCxZ.O3uGprB2bk(29438))
+                        if (body_type == StringTable.Get(29438))
                         {
                             part10.ContentType = MediaType_enum.Text_plain;
                             part10.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;
                             part10.ContentDisposition = ContentDisposition_enum.Inline;
                             part10.DataText = body;
                         }
-                        else if (body_type == Pncv9MMPr7sTeetCxZ.O3uGprB2bk(24880))
+                        else if (body_type == StringTable.Get(24880))
                         {
                             part10.ContentType = MediaType_enum.Text_html;
                             part10.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;

@@ -5,14 +5,11 @@ using Paravit;
 using System.Collections;
 using System.Collections.Generic;
 using Microsoft.Exchange.WebServices.Data;
-using MarkupConverter;
 using System.Drawing;
 using System.Windows.Forms;
 using SevenZip;
 using MRG.Controls.UI;
 using Aspose.Email.Mapi;
-using Aspose.Email.Mime;
-using Aspose.Email.Vcard;
 using System.Web;
 
 namespace BRAROVO
@@ -27,12 +24,12 @@ namespace BRAROVO
         void LoadFolderList(string foldertype)
         {
             int iconint = 10;
-            W2XptP5BDy.Nodes.Clear();
+            treeFolders.Nodes.Clear();
             foreach (var item in sourceFileListData)
             {
                 // The root's key and label are both the source file path, and it starts checked
                 // like every folder node below it.
-                TreeNode treenode = W2XptP5BDy.Nodes.Add(item.FilePath, item.FilePath, iconint, iconint);
+                TreeNode treenode = treeFolders.Nodes.Add(item.FilePath, item.FilePath, iconint, iconint);
                 treenode.Checked = true;
                 string SearchPath = @"\";
                 foreach (var item1 in item.FolderList)
@@ -60,7 +57,7 @@ namespace BRAROVO
                                 if (node != "")
                                 {
                                     SelectedPath += node + SearchPath;
-                                    iconint = AddIconType(node, item1.type);
+                                    iconint = GetFolderType(node, item1.type);
                                     // The search is recursive but limited to this source file's
                                     // root. The same folder path under two source files therefore
                                     // gets two separate nodes, while a repeated path under one
@@ -73,7 +70,7 @@ namespace BRAROVO
                                             TempNode = treenode.Nodes.Add(SelectedPath, node, iconint, iconint);
                                             // Only folder nodes are collected here; the per-file
                                             // root nodes are not.
-                                            IyWvIvXfZC.Add(TempNode);
+                                            folderNodes.Add(TempNode);
                                             TempNode.Checked = true;
                                             // item1.TreeNode ends as the deepest node this folder
                                             // created. If every segment already existed, it keeps
@@ -83,7 +80,7 @@ namespace BRAROVO
                                         else
                                         {
                                             TempNode = TempNode.Nodes.Add(SelectedPath, node, iconint, iconint);
-                                            IyWvIvXfZC.Add(TempNode);
+                                            folderNodes.Add(TempNode);
                                             TempNode.Checked = true;
                                             item1.TreeNode = TempNode;
                                         }
@@ -116,21 +113,21 @@ namespace BRAROVO
                                 if (node != "")
                                 {
                                     SelectedPath += node + SearchPath;
-                                    iconint = AddIconType(node, item1.type);
+                                    iconint = GetFolderType(node, item1.type);
                                     var treenodecollection = treenode.Nodes.Find(SelectedPath, true);
                                     if (treenodecollection.Length == 0)
                                     {
                                         if (TempNode == null)
                                         {
                                             TempNode = treenode.Nodes.Add(SelectedPath, node, iconint, iconint);
-                                            IyWvIvXfZC.Add(TempNode);
+                                            folderNodes.Add(TempNode);
                                             TempNode.Checked = true;
                                             item1.TreeNode = TempNode;
                                         }
                                         else
                                         {
                                             TempNode = TempNode.Nodes.Add(SelectedPath, node, iconint, iconint);
-                                            IyWvIvXfZC.Add(TempNode);
+                                            folderNodes.Add(TempNode);
                                             TempNode.Checked = true;
                                             item1.TreeNode = TempNode;
                                         }
@@ -159,21 +156,21 @@ namespace BRAROVO
                                 if (node != "")
                                 {
                                     SelectedPath += node + SearchPath;
-                                    iconint = AddIconType(node, item1.type);
+                                    iconint = GetFolderType(node, item1.type);
                                     var treenodecollection = treenode.Nodes.Find(SelectedPath, true);
                                     if (treenodecollection.Length == 0)
                                     {
                                         if (TempNode == null)
                                         {
                                             TempNode = treenode.Nodes.Add(SelectedPath, node, iconint, iconint);
-                                            IyWvIvXfZC.Add(TempNode);
+                                            folderNodes.Add(TempNode);
                                             TempNode.Checked = true;
                                             item1.TreeNode = TempNode;
                                         }
                                         else
                                         {
                                             TempNode = TempNode.Nodes.Add(SelectedPath, node, iconint, iconint);
-                                            IyWvIvXfZC.Add(TempNode);
+                                            folderNodes.Add(TempNode);
                                             TempNode.Checked = true;
                                             item1.TreeNode = TempNode;
                                         }
@@ -203,21 +200,21 @@ namespace BRAROVO
                                 if (node != "")
                                 {
                                     SelectedPath += node + SearchPath;
-                                    iconint = AddIconType(node, item1.type);
+                                    iconint = GetFolderType(node, item1.type);
                                     var treenodecollection = treenode.Nodes.Find(SelectedPath, true);
                                     if (treenodecollection.Length == 0)
                                     {
                                         if (TempNode == null)
                                         {
                                             TempNode = treenode.Nodes.Add(SelectedPath, node, iconint, iconint);
-                                            IyWvIvXfZC.Add(TempNode);
+                                            folderNodes.Add(TempNode);
                                             TempNode.Checked = true;
                                             item1.TreeNode = TempNode;
                                         }
                                         else
                                         {
                                             TempNode = TempNode.Nodes.Add(SelectedPath, node, iconint, iconint);
-                                            IyWvIvXfZC.Add(TempNode);
+                                            folderNodes.Add(TempNode);
                                             TempNode.Checked = true;
                                             item1.TreeNode = TempNode;
                                         }
@@ -248,21 +245,21 @@ namespace BRAROVO
                                 if (node != "")
                                 {
                                     SelectedPath += node + SearchPath;
-                                    iconint = AddIconType(node, item1.type);
+                                    iconint = GetFolderType(node, item1.type);
                                     var treenodecollection = treenode.Nodes.Find(SelectedPath, true);
                                     if (treenodecollection.Length == 0)
                                     {
                                         if (TempNode == null)
                                         {
                                             TempNode = treenode.Nodes.Add(SelectedPath, node, iconint, iconint);
-                                            IyWvIvXfZC.Add(TempNode);
+                                            folderNodes.Add(TempNode);
                                             TempNode.Checked = true;
                                             item1.TreeNode = TempNode;
                                         }
                                         else
                                         {
                                             TempNode = TempNode.Nodes.Add(SelectedPath, node, iconint, iconint);
-                                            IyWvIvXfZC.Add(TempNode);
+                                            folderNodes.Add(TempNode);
                                             TempNode.Checked = true;
                                             item1.TreeNode = TempNode;
                                         }
@@ -292,21 +289,21 @@ namespace BRAROVO
                                 if (node != "")
                                 {
                                     SelectedPath += node + SearchPath;
-                                    iconint = AddIconType(node, item1.type);
+                                    iconint = GetFolderType(node, item1.type);
                                     var treenodecollection = treenode.Nodes.Find(SelectedPath, true);
                                     if (treenodecollection.Length == 0)
                                     {
                                         if (TempNode == null)
                                         {
                                             TempNode = treenode.Nodes.Add(SelectedPath, node, iconint, iconint);
-                                            IyWvIvXfZC.Add(TempNode);
+                                            folderNodes.Add(TempNode);
                                             TempNode.Checked = true;
                                             item1.TreeNode = TempNode;
                                         }
                                         else
                                         {
                                             TempNode = TempNode.Nodes.Add(SelectedPath, node, iconint, iconint);
-                                            IyWvIvXfZC.Add(TempNode);
+                                            folderNodes.Add(TempNode);
                                             TempNode.Checked = true;
                                             item1.TreeNode = TempNode;
                                         }
@@ -337,109 +334,109 @@ namespace BRAROVO
             data.exportcheck = true;
             data.ExportOption = "Pst";
             data.ExportDesc = "Open instantly in Outlook. Size up to 50 GB";
-            JENv6df3EV.Add(data);
+            exportOptions.Add(data);
             data = new ExportDataOption();
 
             data.ExportOption = "Live Exchange Server";
             data.ExportDesc = "Directly migrate your data to Exchange mailbox.";
-            JENv6df3EV.Add(data);
+            exportOptions.Add(data);
             data = new ExportDataOption();
 
             data.ExportOption = "Office 365 for Business";
             data.ExportDesc = "Directly migrate your data to Office 365 for Business.";
-            JENv6df3EV.Add(data);
+            exportOptions.Add(data);
             data = new ExportDataOption();
 
             data.ExportOption = "Lotus Notes";
             data.ExportDesc = "Directly open imported mailbox in Lotus Notes.";
-            JENv6df3EV.Add(data);
+            exportOptions.Add(data);
             data = new ExportDataOption();
 
             data.ExportOption = "Thunderbird (Windows)";
             data.ExportDesc = "Open instantly in Thunderbird.";
-            JENv6df3EV.Add(data);
+            exportOptions.Add(data);
             data = new ExportDataOption();
 
             data.ExportOption = "Office 365";
             data.ExportDesc = "Directly migrate your data to Office 365.";
-            JENv6df3EV.Add(data);
+            exportOptions.Add(data);
             data = new ExportDataOption();
 
             data.ExportOption = "CSV converter";
             data.ExportDesc = "Export converted data to .csv file.";
-            JENv6df3EV.Add(data);
+            exportOptions.Add(data);
             data = new ExportDataOption();
 
             data.ExportOption = "Text(.txt)";
             data.ExportDesc = "Export converted data to .txt file.";
-            JENv6df3EV.Add(data);
+            exportOptions.Add(data);
             data = new ExportDataOption();
 
             data.ExportOption = "Webex";
             data.ExportDesc = "Web Conferencing, Video Conferencing and Meeting";
-            JENv6df3EV.Add(data);
+            exportOptions.Add(data);
             data = new ExportDataOption();
 
             data.ExportOption = "Gsuite";
             data.ExportDesc = "Direct Migration in Gsuite mailbox.";
-            JENv6df3EV.Add(data);
+            exportOptions.Add(data);
             data = new ExportDataOption();
 
             data.ExportOption = "Zimbra";
             data.ExportDesc = "Direct Migration in Zimbra mailbox.";
-            JENv6df3EV.Add(data);
+            exportOptions.Add(data);
 
-            Hr2vgkLDR5.AddObjects(JENv6df3EV);
-            Hr2vgkLDR5.SelectedIndex = 0;
+            lstItems.AddObjects(exportOptions);
+            lstItems.SelectedIndex = 0;
             // Matches what the list handler derives from "Pst" after ToLower, so the format flag
             // and the selected row agree before any user action.
-            GlfvdDASAa = "pst";
+            saveFormat = "pst";
             // Loaded with the ZIMBRA rule, which has no type filter, so every source folder is
             // listed initially.
             LoadFolderList("ZIMBRA");
-            W2XptP5BDy.ExpandAll();
+            treeFolders.ExpandAll();
 
             // Disabled at start; only the msg radio handler turns it back on.
             AwMvv5FKnG.Enabled = false;
-            VjLvxodZgf = new TempPathManager();
-            // Setup happens after the lists are filled, so TempPathManager is created on every
+            olmParser = new OlmLibrary.OlmExtractor();
+            // Setup happens after the lists are filled, so olmParser is created on every
             // load with the current tempPath.
-            VjLvxodZgf.SetRootPath(tempPath);
+            olmParser.SetTempPath(tempPath);
             // FindString is a case-insensitive prefix match returning the first hit, so an earlier
             // item such as "100" would win. When nothing matches it returns -1, and assigning -1
             // clears the selection.
-            int index = sC6vpYU7pl.FindString("10");
-            sC6vpYU7pl.SelectedIndex = index;
+            int index = cmbSplitSize.FindString("10");
+            cmbSplitSize.SelectedIndex = index;
         }
 
         void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            GlfvdDASAa = "pst";
-            vjIv0KeZ6M.Enabled = true;
+            saveFormat = "pst";
+            grpSplit.Enabled = true;
         }
 
         void comboBox2_SelectedIndexChanged(object sender, EventArgs e)
         {
-            GlfvdDASAa = "csv";
-            vjIv0KeZ6M.Enabled = false;
+            saveFormat = "csv";
+            grpSplit.Enabled = false;
         }
 
         void comboBox3_SelectedIndexChanged(object sender, EventArgs e)
         {
-            GlfvdDASAa = "txt";
-            vjIv0KeZ6M.Enabled = false;
+            saveFormat = "txt";
+            grpSplit.Enabled = false;
         }
 
         void comboBox4_SelectedIndexChanged(object sender, EventArgs e)
         {
-            GlfvdDASAa = "doc";
-            vjIv0KeZ6M.Enabled = false;
+            saveFormat = "doc";
+            grpSplit.Enabled = false;
         }
 
         void comboBox5_SelectedIndexChanged(object sender, EventArgs e)
         {
-            GlfvdDASAa = "vcf";
-            vjIv0KeZ6M.Enabled = false;
+            saveFormat = "vcf";
+            grpSplit.Enabled = false;
         }
 
         /// <summary>
@@ -448,20 +445,20 @@ namespace BRAROVO
         /// </summary>
         void radioButton2_CheckedChanged(object sender, EventArgs e)
         {
-            GlfvdDASAa = "mbox";
-            vjIv0KeZ6M.Enabled = false;
+            saveFormat = "mbox";
+            grpSplit.Enabled = false;
         }
 
         void radioButton3_CheckedChanged(object sender, EventArgs e)
         {
-            GlfvdDASAa = "ics";
-            vjIv0KeZ6M.Enabled = false;
+            saveFormat = "ics";
+            grpSplit.Enabled = false;
         }
 
         void radioButton4_CheckedChanged(object sender, EventArgs e)
         {
-            GlfvdDASAa = "msg";
-            vjIv0KeZ6M.Enabled = false;
+            saveFormat = "msg";
+            grpSplit.Enabled = false;
             // AwMvv5FKnG follows znOpw1OggR only at the moment "msg" is chosen. A later change to
             // znOpw1OggR is not reflected here.
             if (znOpw1OggR.Checked)
@@ -484,18 +481,18 @@ namespace BRAROVO
             try
             {
                 // An empty entry is accepted as it is and is not reset to "0".
-                if (sC6vpYU7pl.Text != "")
+                if (cmbSplitSize.Text != "")
                 {
                     // Convert.ToInt32 throws on non-numeric text and on values outside the Int32
                     // range, and both cases land in the catch. Zero passes this check; only values
                     // below zero are reset.
-                    if (Convert.ToInt32(sC6vpYU7pl.Text) < 0)
+                    if (Convert.ToInt32(cmbSplitSize.Text) < 0)
                     {
                         MessageBox.Show("Invalid Number...", "Backup");
                         // Resets to "0" instead of restoring the previous value, so a bad entry
                         // leaves a split size of zero.
-                        sC6vpYU7pl.Text = "0";
-                        sC6vpYU7pl.Focus();
+                        cmbSplitSize.Text = "0";
+                        cmbSplitSize.Focus();
                     }
                 }
             }
@@ -504,8 +501,8 @@ namespace BRAROVO
                 // Reached for non-numeric text and for numbers too large for Int32 alike, so both
                 // get this message.
                 MessageBox.Show("Entered only numeric value...", "Backup");
-                sC6vpYU7pl.Text = "0";
-                sC6vpYU7pl.Focus();
+                cmbSplitSize.Text = "0";
+                cmbSplitSize.Focus();
             }
         }
 
@@ -521,14 +518,14 @@ namespace BRAROVO
 
         void radioButton7_CheckedChanged(object sender, EventArgs e)
         {
-            GlfvdDASAa = "doc";
-            vjIv0KeZ6M.Enabled = false;
+            saveFormat = "doc";
+            grpSplit.Enabled = false;
         }
 
         void radioButton8_CheckedChanged(object sender, EventArgs e)
         {
-            GlfvdDASAa = "office365";
-            vjIv0KeZ6M.Enabled = false;
+            saveFormat = "office365";
+            grpSplit.Enabled = false;
         }
 
         void listView_ItemChecked(object sender, ItemCheckedEventArgs e)
@@ -536,30 +533,30 @@ namespace BRAROVO
             OLVListItem olvItem = e.Item as OLVListItem;
             if (olvItem != null && e.Item.Checked)
             {
-                Hr2vgkLDR5.SelectedItem = olvItem;
+                lstItems.SelectedItem = olvItem;
                 // Checking a row unchecks all the others, so at most one export format stays
                 // checked. Unchecking a row does nothing here.
-                ArrayList ExportList = ObjectListView.EnumerableToArray(Hr2vgkLDR5.Objects, true);
+                ArrayList ExportList = ObjectListView.EnumerableToArray(lstItems.Objects, true);
                 ExportList.Remove(olvItem.RowObject);
-                Hr2vgkLDR5.UncheckObjects(ExportList);
+                lstItems.UncheckObjects(ExportList);
             }
         }
 
         void listView_SelectedIndexChanged(object sender, EventArgs e)
         {
-            OLVListItem olv = Hr2vgkLDR5.SelectedItem;
+            OLVListItem olv = lstItems.SelectedItem;
 
             if (olv != null)
             {
                 // Selecting a row also checks it, so selection and check mark stay on the same
                 // export option.
                 olv.Checked = true;
-                ArrayList ExportList = ObjectListView.EnumerableToArray(Hr2vgkLDR5.Objects, true);
+                ArrayList ExportList = ObjectListView.EnumerableToArray(lstItems.Objects, true);
                 
                 ExportList.Remove(olv.RowObject);
-                Hr2vgkLDR5.UncheckObjects(ExportList);
+                lstItems.UncheckObjects(ExportList);
             }
-            Object RowObject = Hr2vgkLDR5.SelectedObject;
+            Object RowObject = lstItems.SelectedObject;
             // With no selection the previous format flag is kept.
             if (RowObject == null)
             {
@@ -569,15 +566,15 @@ namespace BRAROVO
             ExportDataOption export = (ExportDataOption)RowObject;
             // The flag becomes the lowercased display text, for example "text(.txt)" or "live
             // exchange server". Renaming an ExportOption therefore changes the flag value.
-            GlfvdDASAa = export.ExportOption.ToLower();
+            saveFormat = export.ExportOption.ToLower();
             // Only the exact text "pst" enables this control; every other option disables it.
-            if (GlfvdDASAa == "pst")
+            if (saveFormat == "pst")
             {
-                vjIv0KeZ6M.Enabled = true;
+                grpSplit.Enabled = true;
             }
             else
             {
-                vjIv0KeZ6M.Enabled = false;
+                grpSplit.Enabled = false;
             }
         }
 
@@ -585,14 +582,14 @@ namespace BRAROVO
         {
             // BeginUpdate stops redrawing until a matching EndUpdate, so each call needs
             // TreeView1_AfterCheck afterwards. Otherwise the tree stays frozen.
-            W2XptP5BDy.BeginUpdate();
+            treeFolders.BeginUpdate();
         }
 
         void TreeView1_AfterCheck()
         {
             // Must follow TreeView1_BeforeCheck; an EndUpdate without a preceding BeginUpdate has
             // nothing to end.
-            W2XptP5BDy.EndUpdate();
+            treeFolders.EndUpdate();
         }
     }
 }

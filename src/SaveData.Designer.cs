@@ -4,6 +4,65 @@ namespace BRAROVO
 {
 	public partial class SaveData : System.Windows.Forms.Form
 	{
+		private System.ComponentModel.IContainer components = null;
+		private System.Windows.Forms.TextBox txtSavePath;
+		private System.Windows.Forms.GroupBox grpFormats;
+		private System.Windows.Forms.RadioButton rbFormat10;
+		private System.Windows.Forms.RadioButton rbFormat9;
+		private System.Windows.Forms.RadioButton rbFormat8;
+		private System.Windows.Forms.RadioButton rbFormat7;
+		private System.Windows.Forms.RadioButton rbFormat6;
+		private System.Windows.Forms.RadioButton rbFormat5;
+		private System.Windows.Forms.RadioButton rbFormat4;
+		private System.Windows.Forms.RadioButton rbFormat3;
+		private System.Windows.Forms.RadioButton rbFormat2;
+		private System.Windows.Forms.RadioButton rbFormat1;
+		private System.Windows.Forms.GroupBox grpSavePath;
+		private System.Windows.Forms.Button btnBrowse;
+		private System.Windows.Forms.LinkLabel lnkSaveLocation;
+		private System.Windows.Forms.Button btnConvert;
+		private System.Windows.Forms.Button btnCancel;
+		private System.Windows.Forms.ProgressBar progressBar;
+		private System.Windows.Forms.Label lblStatus;
+		private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog;
+		private System.Windows.Forms.LinkLabel lnkCurrentItem;
+		private System.Windows.Forms.TreeView treeFolders;
+		private System.Windows.Forms.ImageList imageListFolders;
+		private System.Windows.Forms.StatusStrip statusStrip;
+		private System.Windows.Forms.Panel pnlSeparator;
+		private System.Windows.Forms.LinkLabel lnkItems;
+		private System.Windows.Forms.CheckBox chkSplitFile;
+		private System.Windows.Forms.Label lblSizeUnit;
+		private System.Windows.Forms.GroupBox grpSplit;
+		private System.Windows.Forms.CheckBox chkSplitOption;
+		private System.Windows.Forms.ComboBox cmbSplitSize;
+		private System.Windows.Forms.Label lblSplitSize;
+		private System.Windows.Forms.GroupBox grpProgress;
+		private System.Windows.Forms.Panel pnlLoading;
+		private MRG.Controls.UI.LoadingCircle loadingCircle;
+		private System.Windows.Forms.Label lblLoading;
+		private System.Windows.Forms.GroupBox grpDateFilter;
+		private System.Windows.Forms.CheckBox chkDateFilter;
+		private System.Windows.Forms.Label lblEndDate;
+		private System.Windows.Forms.Label lblStartDate;
+		private System.Windows.Forms.DateTimePicker dtpEndDate;
+		private System.Windows.Forms.DateTimePicker dtpStartDate;
+		private FastObjectListView lstItems;
+		private OLVColumn colName;
+		private OLVColumn colDetails;
+		private System.Windows.Forms.Button btnBack;
+		private System.Windows.Forms.CheckBox AwMvv5FKnG;
+		private System.Windows.Forms.CheckBox znOpw1OggR;
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
@@ -54,6 +113,10 @@ namespace BRAROVO
 			this.lstItems = new FastObjectListView();
 			this.colName = new OLVColumn();
 			this.colDetails = new OLVColumn();
+			this.btnBack = new System.Windows.Forms.Button();
+			this.AwMvv5FKnG = new System.Windows.Forms.CheckBox();
+			this.znOpw1OggR = new System.Windows.Forms.CheckBox();
+			this.chkSaveDataAsEml = new System.Windows.Forms.CheckBox();
 			this.grpFormats.SuspendLayout();
 			this.grpSavePath.SuspendLayout();
 			this.grpSplit.SuspendLayout();
@@ -102,7 +165,7 @@ namespace BRAROVO
 			this.rbFormat10.TabStop = true;
 			this.rbFormat10.Text = StringTable.Get(27638);
 			this.rbFormat10.UseVisualStyleBackColor = true;
-			this.rbFormat10.CheckedChanged += new System.EventHandler(this.rbFormat10_CheckedChanged);
+			this.rbFormat10.CheckedChanged += new System.EventHandler(this.comboBox5_SelectedIndexChanged);
 			// 
 			// rbFormat9
 			// 
@@ -114,7 +177,7 @@ namespace BRAROVO
 			this.rbFormat9.TabStop = true;
 			this.rbFormat9.Text = StringTable.Get(27692);
 			this.rbFormat9.UseVisualStyleBackColor = true;
-			this.rbFormat9.CheckedChanged += new System.EventHandler(this.rbFormat9_CheckedChanged);
+			this.rbFormat9.CheckedChanged += new System.EventHandler(this.comboBox3_SelectedIndexChanged);
 			// 
 			// rbFormat8
 			// 
@@ -126,7 +189,7 @@ namespace BRAROVO
 			this.rbFormat8.TabStop = true;
 			this.rbFormat8.Text = StringTable.Get(27746);
 			this.rbFormat8.UseVisualStyleBackColor = true;
-			this.rbFormat8.CheckedChanged += new System.EventHandler(this.rbFormat8_CheckedChanged);
+			this.rbFormat8.CheckedChanged += new System.EventHandler(this.radioButton8_CheckedChanged);
 			// 
 			// rbFormat7
 			// 
@@ -138,7 +201,7 @@ namespace BRAROVO
 			this.rbFormat7.TabStop = true;
 			this.rbFormat7.Text = StringTable.Get(27774);
 			this.rbFormat7.UseVisualStyleBackColor = true;
-			this.rbFormat7.CheckedChanged += new System.EventHandler(this.rbFormat7_CheckedChanged);
+			this.rbFormat7.CheckedChanged += new System.EventHandler(this.radioButton7_CheckedChanged);
 			// 
 			// rbFormat6
 			// 
@@ -150,7 +213,7 @@ namespace BRAROVO
 			this.rbFormat6.TabStop = true;
 			this.rbFormat6.Text = StringTable.Get(26880);
 			this.rbFormat6.UseVisualStyleBackColor = true;
-			this.rbFormat6.CheckedChanged += new System.EventHandler(this.rbFormat6_CheckedChanged);
+			this.rbFormat6.CheckedChanged += new System.EventHandler(this.comboBox2_SelectedIndexChanged);
 			// 
 			// rbFormat5
 			// 
@@ -162,7 +225,7 @@ namespace BRAROVO
 			this.rbFormat5.TabStop = true;
 			this.rbFormat5.Text = StringTable.Get(26936);
 			this.rbFormat5.UseVisualStyleBackColor = true;
-			this.rbFormat5.CheckedChanged += new System.EventHandler(this.rbFormat5_CheckedChanged);
+			this.rbFormat5.CheckedChanged += new System.EventHandler(this.radioButton5_CheckedChanged);
 			// 
 			// rbFormat4
 			// 
@@ -174,7 +237,7 @@ namespace BRAROVO
 			this.rbFormat4.TabStop = true;
 			this.rbFormat4.Text = StringTable.Get(26824);
 			this.rbFormat4.UseVisualStyleBackColor = true;
-			this.rbFormat4.CheckedChanged += new System.EventHandler(this.rbFormat4_CheckedChanged);
+			this.rbFormat4.CheckedChanged += new System.EventHandler(this.radioButton4_CheckedChanged);
 			// 
 			// rbFormat3
 			// 
@@ -186,7 +249,7 @@ namespace BRAROVO
 			this.rbFormat3.TabStop = true;
 			this.rbFormat3.Text = StringTable.Get(26750);
 			this.rbFormat3.UseVisualStyleBackColor = true;
-			this.rbFormat3.CheckedChanged += new System.EventHandler(this.rbFormat3_CheckedChanged);
+			this.rbFormat3.CheckedChanged += new System.EventHandler(this.radioButton3_CheckedChanged);
 			// 
 			// rbFormat2
 			// 
@@ -198,7 +261,7 @@ namespace BRAROVO
 			this.rbFormat2.TabStop = true;
 			this.rbFormat2.Text = StringTable.Get(26696);
 			this.rbFormat2.UseVisualStyleBackColor = true;
-			this.rbFormat2.CheckedChanged += new System.EventHandler(this.rbFormat2_CheckedChanged);
+			this.rbFormat2.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
 			// 
 			// rbFormat1
 			// 
@@ -211,7 +274,7 @@ namespace BRAROVO
 			this.rbFormat1.TabStop = true;
 			this.rbFormat1.Text = StringTable.Get(26642);
 			this.rbFormat1.UseVisualStyleBackColor = true;
-			this.rbFormat1.CheckedChanged += new System.EventHandler(this.rbFormat1_CheckedChanged);
+			this.rbFormat1.CheckedChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
 			// 
 			// grpSavePath
 			// 
@@ -231,7 +294,7 @@ namespace BRAROVO
 			this.btnBrowse.TabIndex = 6;
 			this.btnBrowse.Text = StringTable.Get(19958);
 			this.btnBrowse.UseVisualStyleBackColor = true;
-			this.btnBrowse.Click += new System.EventHandler(this.btnBrowse_Click);
+			this.btnBrowse.Click += new System.EventHandler(this.BrowseButton_Click);
 			// 
 			// lnkSaveLocation
 			// 
@@ -252,7 +315,7 @@ namespace BRAROVO
 			this.btnConvert.TabIndex = 14;
 			this.btnConvert.Text = StringTable.Get(24276);
 			this.btnConvert.UseVisualStyleBackColor = true;
-			this.btnConvert.Click += new System.EventHandler(this.btnConvert_Click);
+			this.btnConvert.Click += new System.EventHandler(this.BtnLoadFiles_Click);
 			// 
 			// btnCancel
 			// 
@@ -262,7 +325,7 @@ namespace BRAROVO
 			this.btnCancel.TabIndex = 15;
 			this.btnCancel.Text = StringTable.Get(21870);
 			this.btnCancel.UseVisualStyleBackColor = true;
-			this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+			this.btnCancel.Click += new System.EventHandler(this.CancelButton_Click);
 			// 
 			// progressBar
 			// 
@@ -302,7 +365,7 @@ namespace BRAROVO
 			this.treeFolders.SelectedImageIndex = 0;
 			this.treeFolders.Size = new System.Drawing.Size(198, 585);
 			this.treeFolders.TabIndex = 20;
-			this.treeFolders.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.treeFolders_AfterCheck);
+			this.treeFolders.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.ZtreeView_AfterCheck);
 			// 
 			// imageListFolders
 			// 
@@ -560,8 +623,8 @@ namespace BRAROVO
 			this.lstItems.UseSubItemCheckBoxes = true;
 			this.lstItems.View = System.Windows.Forms.View.Details;
 			this.lstItems.VirtualMode = true;
-			this.lstItems.ItemChecked += new System.Windows.Forms.ItemCheckedEventHandler(this.lstItems_ItemChecked);
-			this.lstItems.SelectedIndexChanged += new System.EventHandler(this.lstItems_SelectedIndexChanged);
+			this.lstItems.ItemChecked += new System.Windows.Forms.ItemCheckedEventHandler(this.listView_ItemChecked);
+			this.lstItems.SelectedIndexChanged += new System.EventHandler(this.listView_SelectedIndexChanged);
 			// 
 			// colName
 			// 

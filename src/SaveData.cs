@@ -10,83 +10,112 @@ namespace BRAROVO
 {
     public partial class SaveData : Form
     {
+        private TreeView _treeView;
+        private string _softwareAs;
+        private string _destinationStoreName;
+        private string _sourceOLMPath;
+        private List<clsFolderList> _folderList;
+        private List<sourceFileList> _sourceFileListData;
+        private clsFolderList _currentFolderInfo;
+        private Product _pd;
+        private List<OLMFolderInfo> _olmfolderInfo;
+        private List<OLMFileInfo> _olmfileInfo;
+        private SevenZipExtractor _zipfile;
+        private string _tempPath;
+        private string saveFormat;
+        private string destinationPath;
+        private string currentFolderPath;
+        private sourceFileList currentSourceFile;
+        private List<ExportDataOption> exportOptions;
+        private List<TreeNode> folderNodes;
+        private Point dragOffset;
+        private bool dragging;
+        private int cancelFlag;
+        private string pstFileName;
+        private int pstFileIndex;
+        private System.Threading.Thread exportThread;
+        private System.ComponentModel.BackgroundWorker exportWorker;
+        private OlmLibrary.OlmExtractor olmParser;
+        private Aspose.Email.Storage.Pst.FolderInfo currentPstFolder;
+        private string nsfdestinationPath;
+        private string AddressBooknsfdestinationPath;
 
         public TreeView treeView
         {
             get
             {
-                return this.gKHvRjusVm;
+                return this._treeView;
             }
             set
             {
-                this.gKHvRjusVm = value;
+                this._treeView = value;
             }
         }
 
         public string SoftwareAs
         {
-            get { return this.a9QvVSleVL; }
-            set { this.a9QvVSleVL = value; }
+            get { return this._softwareAs; }
+            set { this._softwareAs = value; }
         }
 
         public string DestinationStoreName
         {
-            get { return this.rvOvZfL9Fc; }
-            set { this.rvOvZfL9Fc = value; }
+            get { return this._destinationStoreName; }
+            set { this._destinationStoreName = value; }
         }
 
         public string SourceOLMPath
         {
-            get { return this.kM1vufuY1G; }
-            set { this.kM1vufuY1G = value; }
+            get { return this._sourceOLMPath; }
+            set { this._sourceOLMPath = value; }
         }
 
         public List<clsFolderList> FolderList
         {
-            get { return this.lNjvtPmtTA; }
-            set { this.lNjvtPmtTA = value; }
+            get { return this._folderList; }
+            set { this._folderList = value; }
         }
 
         public List<sourceFileList> sourceFileListData
         {
-            get { return this.RarvnjUR4R; }
-            set { this.RarvnjUR4R = value; }
+            get { return this._sourceFileListData; }
+            set { this._sourceFileListData = value; }
         }
 
         public clsFolderList currentFolderInfo
         {
-            get { return this.R5PvyuaHxn; }
-            set { this.R5PvyuaHxn = value; }
+            get { return this._currentFolderInfo; }
+            set { this._currentFolderInfo = value; }
         }
 
         public Product pd
         {
-            get { return this.JpYvc7qj4N; }
-            set { this.JpYvc7qj4N = value; }
+            get { return this._pd; }
+            set { this._pd = value; }
         }
 
         public List<OLMFolderInfo> olmfolderInfo
         {
-            get { return this.kVrvwvkvu4; }
-            set { this.kVrvwvkvu4 = value; }
+            get { return this._olmfolderInfo; }
+            set { this._olmfolderInfo = value; }
         }
 
         public List<OLMFileInfo> olmfileInfo
         {
-            get { return this.eJYvWfiiYt; }
-            set { this.eJYvWfiiYt = value; }
+            get { return this._olmfileInfo; }
+            set { this._olmfileInfo = value; }
         }
 
         public SevenZipExtractor zipfile
         {
-            get { return this.mK6vepIn6e; }
-            set { this.mK6vepIn6e = value; }
+            get { return this._zipfile; }
+            set { this._zipfile = value; }
         }
 
         public string tempPath
         {
-            get { return this.Lv9v2nE4Cu; }
-            set { this.Lv9v2nE4Cu = value; }
+            get { return this._tempPath; }
+            set { this._tempPath = value; }
         }
 
 
@@ -97,12 +126,12 @@ namespace BRAROVO
         public SaveData()
         {
 
-            GlfvdDASAa = "MICROSOFT OUTLOOK";
-            Y2vv3rLqZN = "";
-            bPqvfAO1bx = "";
-            this.JENv6df3EV = new List<ExportDataOption>();
-            f12vAFwPKC = new Point(0, 0);
-            IyWvIvXfZC = new List<TreeNode>();
+            saveFormat = "MICROSOFT OUTLOOK";
+            destinationPath = "";
+            currentFolderPath = "";
+            this.exportOptions = new List<ExportDataOption>();
+            dragOffset = new Point(0, 0);
+            folderNodes = new List<TreeNode>();
             nsfdestinationPath = "";
             AddressBooknsfdestinationPath = "";
             this.InitializeComponent();
@@ -114,27 +143,27 @@ namespace BRAROVO
         private void SaveData_MouseDown(object sender, MouseEventArgs e)
         {
 
-            fxVvK3pW0y = true;
-            f12vAFwPKC = new Point(e.X, e.Y);
+            dragging = true;
+            dragOffset = new Point(e.X, e.Y);
         }
 
         private void SaveData_MouseUp(object sender, MouseEventArgs e)
         {
 
-            fxVvK3pW0y = false;
+            dragging = false;
         }
 
         private void SaveData_MouseMove(object sender, MouseEventArgs e)
         {
 
-            if (fxVvK3pW0y)
+            if (dragging)
             {
 
                 Point point = base.PointToScreen(e.Location);
 
                 // Example: grabbed at (10,5) with the cursor at screen (300,200), the form moves
                 // to (290,195).
-                Location = new Point(point.X - f12vAFwPKC.X, point.Y - f12vAFwPKC.Y);
+                Location = new Point(point.X - dragOffset.X, point.Y - dragOffset.Y);
 
             }
         }
@@ -202,9 +231,9 @@ namespace BRAROVO
         {
             try
             {
-                this.vGgvSYDrEI = 0;
+                this.cancelFlag = 0;
                 // Both null and empty count as no destination chosen, and nothing starts.
-                if (Y2vv3rLqZN == "" || Y2vv3rLqZN == null)
+                if (destinationPath == "" || destinationPath == null)
                 {
                     MessageBox.Show("Please select Mail Storage Location", pd.pd_title);
                 }
@@ -212,7 +241,7 @@ namespace BRAROVO
                 {
                     // The button caption doubles as the mode: "Start Export" starts the background
                     // export, and any other caption closes the dialog.
-                    if (SFbpAn00TA.Text == "Start Export")
+                    if (btnConvert.Text == "Start Export")
                     {
 
                         if (SoftwareAs != "No")
@@ -254,7 +283,7 @@ namespace BRAROVO
             bool result = false;
             // The first node whose FullPath matches decides the result. Paths not found give
             // false.
-            foreach (TreeNode item in IyWvIvXfZC)
+            foreach (TreeNode item in folderNodes)
             {
                 if (item.FullPath == path)
                 {
@@ -297,7 +326,7 @@ namespace BRAROVO
             // Setting Checked on each descendant raises AfterCheck again for that node, so the
             // cascade runs between these two calls to keep it from re-entering this handler for
             // every child.
-            W2XptP5BDy.Invoke(new MethodInvoker(this.RemoveAfterCheckHandler));
+            treeFolders.Invoke(new MethodInvoker(this.RemoveAfterCheckHandler));
 
             if (e.Node.Checked)
             {
@@ -308,7 +337,25 @@ namespace BRAROVO
                 SetAllCheckedValue(e.Node, chkValue: false);
             }
 
-            W2XptP5BDy.Invoke(new MethodInvoker(this.AddAfterCheckHandler));
+            treeFolders.Invoke(new MethodInvoker(this.AddAfterCheckHandler));
+        }
+
+        private void RemoveAfterCheckHandler()
+        {
+            treeFolders.AfterCheck -= ZtreeView_AfterCheck;
+        }
+
+        private void AddAfterCheckHandler()
+        {
+            treeFolders.AfterCheck += ZtreeView_AfterCheck;
+        }
+
+        private void grpFormats_Enter(object sender, EventArgs e)
+        {
+        }
+
+        private void lblStatus_Click(object sender, EventArgs e)
+        {
         }
 
         private List<ArchiveFileInfo> LoadZipFIleToList(string folderFilterName)
@@ -316,7 +363,7 @@ namespace BRAROVO
 
             List<ArchiveFileInfo> list = new List<ArchiveFileInfo>();
             int num = 0;
-            foreach (OLMFileInfo item in TKlvbYXpAs.olmfileInfo)
+            foreach (OLMFileInfo item in currentSourceFile.olmfileInfo)
             {
                 // The folder match is exact, case-sensitive string equality, so child folders are
                 // not included.
@@ -376,15 +423,15 @@ namespace BRAROVO
             // The export runs on a BackgroundWorker, so the tree is read on the UI thread through
             // the button. Invoke blocks until the delegate finishes, so itemFound is set before it
             // is returned.
-            if (SFbpAn00TA.InvokeRequired)
+            if (btnConvert.InvokeRequired)
             {
 
-                Button button = SFbpAn00TA;
+                Button button = btnConvert;
                 if (method == null)
                 {
                     method = delegate
                     {
-                        foreach (TreeNode node in this.getAllCheckedNodes(W2XptP5BDy))
+                        foreach (TreeNode node in this.getAllCheckedNodes(treeFolders))
                         {
                             if (node.FullPath == path)
                             {
@@ -399,7 +446,7 @@ namespace BRAROVO
 
             else
             {
-                treeNodeCollection = this.getAllCheckedNodes(W2XptP5BDy);
+                treeNodeCollection = this.getAllCheckedNodes(treeFolders);
                 foreach (TreeNode item in treeNodeCollection)
                 {
 
@@ -425,7 +472,7 @@ namespace BRAROVO
             }
             // Example: destination "C:\Out", store name "Inbox" and addressBook true give
             // "C:\Out\Inbox_addressbook.NSF".
-            string text2 = Y2vv3rLqZN + "\\" + DestinationStoreName + text + ".NSF";
+            string text2 = destinationPath + "\\" + DestinationStoreName + text + ".NSF";
             // If that file exists, the current time with spaces removed goes between the store
             // name and the suffix. This is checked only once.
             if (File.Exists(text2))
@@ -434,7 +481,7 @@ namespace BRAROVO
                 DateTime now = DateTime.Now;
                 text3 = now.ToString();
                 text3 = text3.Replace(" ", "");
-                text2 = Y2vv3rLqZN + "\\" + DestinationStoreName + text3 + text + ".NSF";
+                text2 = destinationPath + "\\" + DestinationStoreName + text3 + text + ".NSF";
             }
             return text2;
         }

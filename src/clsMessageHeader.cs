@@ -1,7 +1,5 @@
 using System;
 using SevenZip;
-using BRAROVO.Model.PersonalData;
-using BRAROVO.Model;
 
 namespace BRAROVO
 {
