@@ -23,7 +23,7 @@ namespace BRAROVO
             statusLabel.TextAlign = ContentAlignment.MiddleCenter;
             splash.Controls.Add(statusLabel);
             splash.Show();
-            splash.Refresh();
+            Application.DoEvents();
         }
 
         public static string Status
@@ -33,7 +33,7 @@ namespace BRAROVO
                 if (statusLabel != null)
                 {
                     statusLabel.Text = value;
-                    splash.Refresh();
+                    Application.DoEvents();
                 }
             }
         }
