@@ -136,6 +136,7 @@ namespace BRAROVO
                 return;
             }
             selectedSourceFile = source;
+            sourceFilePath = source.FilePath;
             OLMFolderInfo folderInfo = source.olmfolderInfo.First(folder => folder.TreeNode == e.Node);
             currentFolder = source.FolderList.First(folder => folder.TreeNode == e.Node);
             listFolder = currentFolder;
