@@ -366,13 +366,19 @@ namespace Microsoft.Exchange.WebServices.Data
         public EmailMessage(ExchangeService service) : base(service, "IPM.Note") { }
         public MimeContent MimeContent { get; set; }
 
-        // With MIME content the message is stored as that .eml; otherwise as its properties.
+        // With MIME content the message is stored as that .eml, the properties the code set (such as
+        // the read flag 0x0E07) on top as X-EWS- header lines; otherwise as its properties.
         protected override byte[] Content(out string extension)
         {
             if (MimeContent?.Content == null)
                 return base.Content(out extension);
+            byte[] mime = MimeContent.Content;
+            int lf = Array.IndexOf(mime, (byte)'\n');
+            string nl = lf > 0 && mime[lf - 1] == '\r' ? "\r\n" : "\n";
+            string props = Encoding.UTF8.GetString(base.Content(out extension)).TrimEnd('\n');
+            byte[] head = Encoding.UTF8.GetBytes(string.Concat(props.Split('\n').Select(l => "X-EWS-" + l + nl)));
             extension = ".eml";
-            return MimeContent.Content;
+            return head.Concat(mime).ToArray();
         }
     }
 
