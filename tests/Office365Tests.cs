@@ -159,10 +159,11 @@ namespace BRAROVO.Tests
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
             {
-                foreach (Form box in Boxes().Where(answered.Add))
+                foreach (Form box in Boxes().Where(box => box.IsHandleCreated && !answered.Contains(box)))
                 {
-                    texts.Add(Text(box));
                     box.BeginInvoke((MethodInvoker)(() => box.DialogResult = DialogResult.OK));
+                    answered.Add(box);
+                    texts.Add(Text(box));
                 }
             };
             timer.Start();

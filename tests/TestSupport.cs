@@ -123,7 +123,15 @@ namespace BRAROVO.Tests
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
             {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(match);
+                Form form;
+                try
+                {
+                    form = Application.OpenForms.Cast<Form>().FirstOrDefault(match);
+                }
+                catch (InvalidOperationException)
+                {
+                    return; // a window opened or closed on another thread meanwhile: look again next tick
+                }
                 if (form != null)
                 {
                     timer.Stop();

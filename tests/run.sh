@@ -6,7 +6,7 @@ cd "$(dirname "$0")/.."
 dotnet build -nologo -v q -clp:ErrorsOnly tests/BRAROVO.Tests.csproj || { echo "0 passed, 1 failed"; exit 1; }
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 out=tests/bin/Debug/net48
-MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x900x24" mono "$runner" "$out/BRAROVO.Tests.dll" -noshadow -parallel none -xml "$out/results.xml"
+MONO_IOMAP=all timeout 1800 xvfb-run -a -s "-screen 0 1280x900x24" mono "$runner" "$out/BRAROVO.Tests.dll" -noshadow -parallel none -xml "$out/results.xml"
 python3 - "$out/results.xml" <<'PY'
 import sys, xml.etree.ElementTree as ET
 try:
