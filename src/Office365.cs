@@ -1686,6 +1686,7 @@ namespace BRAROVO
                     BtnCancel.Text = "Close";
                     LbProgress.Text = "Migrating Complete...";
                 }
+                isFinish = true;
             }
             if (this.isFinish == true)
             {

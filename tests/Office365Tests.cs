@@ -19,6 +19,7 @@ namespace BRAROVO.Tests
             Environment.SetEnvironmentVariable("BRAROVO_EWS_MAILBOX", mailbox);
             string progress = null;
             var shown = new List<string>();
+            Timer answering = null;
             using (Form1 window = new Form1())
             {
                 Private.Call(window, "OpenOlmFile", Olm.Sample());
@@ -26,21 +27,18 @@ namespace BRAROVO.Tests
                 {
                     Private.Get<TextBox>(form, "TxtU").Text = "Admin@Example.com";
                     Private.Get<TextBox>(form, "txtPwd").Text = "made-up";
+                    form.FormClosed += (sender, e) => progress = Private.Get<Label>(form, "LbProgress").Text;
                     Private.Call(form, "BtnConnect_Click", form, EventArgs.Empty);
-                    // The worker ends with a message box on its own thread; once it is answered, close the dialog.
-                    Timer answering = AnswerBoxes(shown);
-                    Modal.WhenOpen(f => shown.Contains(End) && Boxes().Length == 0, f =>
-                    {
-                        answering.Dispose();
-                        progress = Private.Get<Label>(form, "LbProgress").Text;
-                        form.Close();
-                    });
+                    // A finished run closes the dialog by itself; should a message box come instead, answer it and close the dialog.
+                    answering = AnswerBoxes(shown);
+                    Modal.WhenOpen(f => shown.Count > 0 && Boxes().Length == 0, f => form.Close());
                 });
                 Private.Call(window, "menuMigrateToOffice365_Click", window, EventArgs.Empty);
+                answering.Dispose();
             }
 
             Assert.Equal("Migrating Complete...", progress);
-            Assert.Equal(new[] { End }, shown);
+            Assert.Empty(shown);
             string root = Path.Combine(mailbox, "admin@example.com", "Sample");
             Assert.Equal(new[] { "Calendar", "Contacts", "Inbox", "Tasks" }, Directory.GetDirectories(root).Select(Path.GetFileName).OrderBy(n => n));
             MimeMessage mail = MimeMessage.Load(Directory.GetFiles(Path.Combine(root, "Inbox"), "*.eml").Single());
@@ -130,8 +128,6 @@ namespace BRAROVO.Tests
                 }
             }
         }
-
-        const string End = "Process not completed, Please try again.";
 
         /// <summary>
         /// The open message boxes; the worker thread may change the list while it is read.
