@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Paravit;
 using SevenZip;
@@ -12,11 +11,6 @@ namespace BRAROVO.Tests
 {
     public class ExportDialogTests
     {
-        private static void Set(object target, string field, object value)
-        {
-            target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
-        }
-
         private static IEnumerable<TreeNode> All(TreeNodeCollection nodes)
         {
             return nodes.Cast<TreeNode>().SelectMany(node => new[] { node }.Concat(All(node.Nodes)));
@@ -67,7 +61,7 @@ namespace BRAROVO.Tests
             List<OLMFileInfo> files = Enumerable.Range(0, 32).Select(i => new OLMFileInfo { FolderPath = i == 0 ? "F/Sub" : "F", entry = new ArchiveFileInfo { Index = i } }).ToList();
             using (SaveData dialog = new SaveData { SoftwareAs = "Trial Version" })
             {
-                Set(dialog, "currentSourceFile", new sourceFileList { olmfileInfo = files });
+                Private.Set(dialog, "currentSourceFile", new sourceFileList { olmfileInfo = files });
 
                 List<ArchiveFileInfo> trial = (List<ArchiveFileInfo>)Private.Call(dialog, "LoadZipFIleToList", "F");
                 dialog.SoftwareAs = "No";
@@ -84,7 +78,7 @@ namespace BRAROVO.Tests
             string destination = Olm.NewFolder();
             using (SaveData dialog = new SaveData { DestinationStoreName = "Store" })
             {
-                Set(dialog, "destinationPath", destination);
+                Private.Set(dialog, "destinationPath", destination);
                 string stem = destination + StringTable.Get(4968) + "Store";
                 Private.Get<CheckBox>(dialog, "chkSplitFile").Checked = true;
 

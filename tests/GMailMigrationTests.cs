@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Windows.Forms;
 using MailKit;
 using MailKit.Security;
@@ -81,16 +80,6 @@ namespace BRAROVO.Tests
 
     public class GMailMigrationTests : IClassFixture<Dovecot>
     {
-        static void Set(object target, string name, object value)
-        {
-            target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
-        }
-
-        static T Control<T>(Form dialog, string name)
-        {
-            return Private.Get<T>(dialog, name);
-        }
-
         /// <summary>
         /// Renames an archive so that its server folder (the file name) is new on each run.
         /// </summary>
@@ -104,11 +93,11 @@ namespace BRAROVO.Tests
 
         static void TypeAccount(Form dialog, string password)
         {
-            Control<TextBox>(dialog, "PortNumTxt").Text = Dovecot.Host;
-            Control<TextBox>(dialog, "Email_txt").Text = Dovecot.User;
-            Control<TextBox>(dialog, "Password_txt").Text = password;
-            Control<TextBox>(dialog, "imapport").Text = Dovecot.Port;
-            Control<ComboBox>(dialog, "cmbtype").SelectedItem = "NONE";
+            Private.Get<TextBox>(dialog, "PortNumTxt").Text = Dovecot.Host;
+            Private.Get<TextBox>(dialog, "Email_txt").Text = Dovecot.User;
+            Private.Get<TextBox>(dialog, "Password_txt").Text = password;
+            Private.Get<TextBox>(dialog, "imapport").Text = Dovecot.Port;
+            Private.Get<ComboBox>(dialog, "cmbtype").SelectedItem = "NONE";
         }
 
         /// <summary>
@@ -171,11 +160,11 @@ namespace BRAROVO.Tests
                 {
                     TypeAccount(dialog, Dovecot.Password);
                     Private.Call(dialog, "intialGoClick", dialog, EventArgs.Empty);
-                    connected = Control<Label>(dialog, "connectinfo").Text;
-                    Control<TreeView>(dialog, "SourceTreeView").Nodes[0].Nodes.Cast<TreeNode>().Single(node => node.Text == "Contacts").Checked = false;
+                    connected = Private.Get<Label>(dialog, "connectinfo").Text;
+                    Private.Get<TreeView>(dialog, "SourceTreeView").Nodes[0].Nodes.Cast<TreeNode>().Single(node => node.Text == "Contacts").Checked = false;
                     Modal.WhenOpen(form => form.GetType().Name == "MessageBoxForm", box =>
                     {
-                        status = Control<Label>(dialog, "labeltotoalprocess").Text;
+                        status = Private.Get<Label>(dialog, "labeltotoalprocess").Text;
                         box.DialogResult = DialogResult.OK;
                         dialog.BeginInvoke(new MethodInvoker(dialog.Close));
                     });
@@ -218,9 +207,9 @@ namespace BRAROVO.Tests
             List<string> uploaded = null;
             Connected(archive, dialog =>
             {
-                Control<CheckBox>(dialog, "checkBoxFilterDate").Checked = true;
-                Control<DateTimePicker>(dialog, "dateTimePickerConvertDateFrom").Value = new DateTime(2024, 2, 1, 9, 30, 0);
-                Control<DateTimePicker>(dialog, "dateTimePickerConvertDateTo").Value = new DateTime(2024, 2, 3, 9, 30, 0);
+                Private.Get<CheckBox>(dialog, "checkBoxFilterDate").Checked = true;
+                Private.Get<DateTimePicker>(dialog, "dateTimePickerConvertDateFrom").Value = new DateTime(2024, 2, 1, 9, 30, 0);
+                Private.Get<DateTimePicker>(dialog, "dateTimePickerConvertDateTo").Value = new DateTime(2024, 2, 3, 9, 30, 0);
                 Load(dialog);
                 uploaded = Dovecot.Messages("INBOX/" + name + "/Inbox");
             });
@@ -243,9 +232,9 @@ namespace BRAROVO.Tests
                 });
                 Private.Call(dialog, "intialGoClick", dialog, EventArgs.Empty);
 
-                Assert.Equal("Error", Control<Label>(dialog, "connectinfo").Text);
+                Assert.Equal("Error", Private.Get<Label>(dialog, "connectinfo").Text);
                 Assert.Equal("Error : Authentication failed. Please Check Email & Password", shown);
-                Assert.True(Control<GroupBox>(dialog, "groupBox1").Enabled);
+                Assert.True(Private.Get<GroupBox>(dialog, "groupBox1").Enabled);
             }
         }
 
@@ -258,9 +247,9 @@ namespace BRAROVO.Tests
                 Assert.True((bool)Private.Call(dialog, "connectimapotherclient", Dovecot.User, Dovecot.Password, Dovecot.Host, "NONE", Dovecot.Port));
                 Assert.Equal("INBOX", Private.Get<string>(dialog, "DestinationFolderName"));
 
-                Set(dialog, "Servername", "imap.gmail.com");
+                Private.Set(dialog, "Servername", "imap.gmail.com");
                 var gmail = (Aspose.Email.Clients.Imap.ImapFolderInfo)Private.Call(dialog, "GetCreateMailFolder", "/" + top + "/Inbox/Work", "");
-                Set(dialog, "Servername", Dovecot.Host);
+                Private.Set(dialog, "Servername", Dovecot.Host);
                 var other = (Aspose.Email.Clients.Imap.ImapFolderInfo)Private.Call(dialog, "GetCreateMailFolder", "/" + top + "/Inbox/Work", "");
 
                 Assert.Equal(top + "[\"]Inbox[\"]Work", gmail.Name);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using MimeKit;
 using Xunit;
@@ -159,7 +158,7 @@ namespace BRAROVO.Tests
                 {
                     box.BeginInvoke((MethodInvoker)(() => box.DialogResult = DialogResult.OK));
                     answered.Add(box);
-                    texts.Add(Text(box));
+                    texts.Add(Private.Get<string>(box, "msgbox_text")); // the text of Mono's message box window
                 }
             };
             timer.Start();
@@ -174,14 +173,6 @@ namespace BRAROVO.Tests
                 act();
             }
             return texts;
-        }
-
-        /// <summary>
-        /// The text of Mono's message box window.
-        /// </summary>
-        static string Text(Form box)
-        {
-            return (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
         }
     }
 }

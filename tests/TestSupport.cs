@@ -104,6 +104,11 @@ namespace BRAROVO.Tests
         {
             return (T)target.GetType().GetField(name, All).GetValue(target);
         }
+
+        public static void Set(object target, string name, object value)
+        {
+            target.GetType().GetField(name, All).SetValue(target, value);
+        }
     }
 }
 
