@@ -65,7 +65,7 @@ namespace OlmLibrary
         public MapiMessage GetOlmMapiMessage(ArchiveFileInfo entry, string fileName)
         {
             object data;
-            return ReadItem(entry, fileName, out data);
+            return ReadItem(fileName, out data);
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace OlmLibrary
         public clsMessageHeader GetMessageHeader(ArchiveFileInfo entry, int no)
         {
             object data;
-            MapiMessage message = ReadItem(entry, entry.FileName, out data);
+            MapiMessage message = ReadItem(entry.FileName, out data);
             return new clsMessageHeader
             {
                 no = no,
@@ -100,7 +100,7 @@ namespace OlmLibrary
             return string.Join("; ", message.Recipients.Where(r => r.RecipientType == type).Select(r => string.IsNullOrEmpty(r.DisplayName) ? r.EmailAddress : r.DisplayName));
         }
 
-        private MapiMessage ReadItem(ArchiveFileInfo entry, string fileName, out object data)
+        private MapiMessage ReadItem(string fileName, out object data)
         {
             data = null;
             try
