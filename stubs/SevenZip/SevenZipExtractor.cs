@@ -30,9 +30,9 @@ namespace SevenZip
             for (int i = 0; i < zip.Entries.Count; i++)
             {
                 ZipArchiveEntry e = zip.Entries[i];
-                string name = e.FullName.Replace('\\', '/');
-                list.Add(new ArchiveFileInfo { Index = i, FileName = name.TrimEnd('/'), IsDirectory = name.EndsWith("/"), Size = (ulong)e.Length, LastWriteTime = e.LastWriteTime.LocalDateTime });
-                if (!byName.ContainsKey(name.TrimEnd('/'))) byName[name.TrimEnd('/')] = i;
+                string name = e.FullName.Replace('\\', '/'), fileName = name.TrimEnd('/');
+                list.Add(new ArchiveFileInfo { Index = i, FileName = fileName, IsDirectory = name.EndsWith("/"), Size = (ulong)e.Length, LastWriteTime = e.LastWriteTime.LocalDateTime });
+                if (!byName.ContainsKey(fileName)) byName[fileName] = i;
             }
             ArchiveFileData = list.AsReadOnly();
         }
@@ -59,10 +59,10 @@ namespace SevenZip
 
         public void ExtractFiles(string directory, params int[] indexes)
         {
+            string root = Path.GetFullPath(directory).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             foreach (int index in indexes)
             {
                 ArchiveFileInfo info = ArchiveFileData[index];
-                string root = Path.GetFullPath(directory).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
                 string target = Path.GetFullPath(Path.Combine(root, info.FileName.Replace('/', Path.DirectorySeparatorChar)));
                 if (!target.StartsWith(root, StringComparison.Ordinal)) throw new IOException("Entry points outside the target directory: " + info.FileName);
                 if (info.IsDirectory) { Directory.CreateDirectory(target); continue; }
