@@ -25,12 +25,12 @@ namespace Domino
 
     public class NotesDbDirectory
     {
-        // The local data directory; a name that is not rooted is taken relative to it.
+        // The local data directory; a name that is not rooted is taken relative to it (Path.Combine keeps a rooted one).
         internal static readonly string DataDirectory = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Notes", "Data");
 
         public NotesDatabase OpenDatabase(string dbFile, bool failover)
         {
-            return new NotesDatabase(Path.IsPathRooted(dbFile) ? dbFile : Path.Combine(DataDirectory, dbFile));
+            return new NotesDatabase(Path.Combine(DataDirectory, dbFile));
         }
     }
 
@@ -48,7 +48,7 @@ namespace Domino
 
         public NotesDatabase CreateFromTemplate(string server, string dbFile, bool inherit, int maxSize)
         {
-            var db = new NotesDatabase(Path.IsPathRooted(dbFile) ? dbFile : Path.Combine(NotesDbDirectory.DataDirectory, dbFile));
+            var db = new NotesDatabase(Path.Combine(NotesDbDirectory.DataDirectory, dbFile));
             Directory.CreateDirectory(db.FilePath);
             db.title = title;
             db.WriteInfo();
