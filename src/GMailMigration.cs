@@ -191,6 +191,7 @@ namespace BRAROVO
             SourceTreeView.Nodes.Clear();
             foreach (sourceFileList files in sourceFileListData)
             {
+                imageindex = 10;
                 TreeNode rootnode = SourceTreeView.Nodes.Add(files.FilePath, files.FilePath, imageindex, imageindex);
                 rootnode.Checked = true;
                 char separator = '\\';
