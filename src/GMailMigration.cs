@@ -401,10 +401,10 @@ namespace BRAROVO
                         _imap.SecurityOptions = Aspose.Email.Clients.SecurityOptions.SSLAuto;
                         break;
                     case "SSL":
-                        _imap.SecurityOptions = Aspose.Email.Clients.SecurityOptions.SSLExplicit;
+                        _imap.SecurityOptions = Aspose.Email.Clients.SecurityOptions.SSLImplicit;
                         break;
                     case "StartTLSWhenAvailable":
-                        _imap.SecurityOptions = Aspose.Email.Clients.SecurityOptions.SSLImplicit;
+                        _imap.SecurityOptions = Aspose.Email.Clients.SecurityOptions.Auto;
                         break;
                     default:
                         _imap.SecurityOptions = Aspose.Email.Clients.SecurityOptions.Auto;
