@@ -35,6 +35,10 @@ namespace BRAROVO
         ImapFolderInfo destinationFolderInfo;
         string errorMessage = @"";
         string DestinationFolderName = @"";
+        /// <summary>
+        /// Messages of the current run that were not uploaded; LoadData reports them at the end.
+        /// </summary>
+        int failedMessages = 0;
         public TreeView treeView { get; set; }
         public string SoftwareAs { get; set; }
         public string DestinationStoreName { get; set; }
@@ -590,8 +594,8 @@ namespace BRAROVO
         }
 
         /// <summary>
-        /// Messages are dropped without notice when no destination folder was resolved. Any upload
-        /// error is swallowed.
+        /// Messages are not uploaded when no destination folder was resolved. Those and the ones whose
+        /// upload fails are counted in failedMessages.
         /// </summary>
         private void AddFileToSource(string messageclas, MapiMessage message)
         {
@@ -614,6 +618,10 @@ namespace BRAROVO
                     {
                     }
                 }
+                else
+                {
+                    failedMessages++;
+                }
 
             }
             catch
@@ -634,14 +642,16 @@ namespace BRAROVO
                 try
                 {
                     // Appends to whatever folder was last selected. If SelectFolder failed for
-                    // this folder, that is still the previous one. The temp file is deleted only
-                    // after a successful append.
+                    // this folder, that is still the previous one. The temp file is deleted
+                    // whether or not the append succeeds.
                     _imap.AppendMessage(_imap.CurrentFolder.Name, path);
+                }
+                finally
+                {
                     File.Delete(path);
                 }
-                catch (Exception) { }
             }
-            catch (Exception) { }
+            catch (Exception) { failedMessages++; }
         }
         /// <summary>
         /// XORs the four 32-bit words of a new GUID. "X4" pads to at least 4 hex digits, e.g. 0xAB
@@ -818,6 +828,7 @@ namespace BRAROVO
         {
             if (olmfolderInfo != null)
             {
+                failedMessages = 0;
                 try
                 {
                     if (btncancel.InvokeRequired)
@@ -865,8 +876,8 @@ namespace BRAROVO
                                     {
                                         string folderpath1 = FileName + "/" + folder.FolderTreePath;
                                         // If this is null, the select below throws into its empty
-                                        // catch, and AddFileToSource drops every message of the
-                                        // folder.
+                                        // catch, and AddFileToSource counts every message of the
+                                        // folder as not migrated.
                                         destinationFolderInfo = MakeImapDestinationFolder(folderpath1, "");
 
                                         try
@@ -1011,6 +1022,7 @@ namespace BRAROVO
                         }
                     }
 
+                    string result = failedMessages == 0 ? @"Process has been Completed Successfully" : @"Process has been Completed, but " + failedMessages + @" message(s) could not be migrated";
                     if (btncancel.InvokeRequired)
                         btncancel.Invoke(new MethodInvoker(delegate
                         {
@@ -1023,8 +1035,8 @@ namespace BRAROVO
                             btnbrowseold.Text = "Start Conversion";
                             panel2.Visible = false;
                             loadingCircle1.Active = false;
-                            labeltotoalprocess.Text = @"Process has been Completed Successfully";
-                            MessageBox.Show(@"Process has been Completed Successfully", pd.pd_title);
+                            labeltotoalprocess.Text = result;
+                            MessageBox.Show(result, pd.pd_title);
                         }));
                     else
                     {
@@ -1037,8 +1049,8 @@ namespace BRAROVO
                         btnbrowseold.Text = "Start Conversion";
                         panel2.Visible = false;
                         loadingCircle1.Active = false;
-                        labeltotoalprocess.Text = @"Process has been Completed Successfully";
-                        MessageBox.Show(@"Process has been Completed Successfully", pd.pd_title);
+                        labeltotoalprocess.Text = result;
+                        MessageBox.Show(result, pd.pd_title);
 
                     }
                 }

@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.Sockets;
+using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using MailKit;
 using MailKit.Security;
@@ -17,7 +19,11 @@ namespace BRAROVO.Tests
     /// </summary>
     public class Dovecot : IDisposable
     {
-        public const string User = "test@example.com", Password = "test", Host = "127.0.0.1", Port = "1143";
+        public const string User = "test@example.com", Password = "test", Host = "127.0.0.1", Port = "1143", SslPort = "1993";
+        /// <summary>
+        /// The account whose quota refuses every message, and the server's self-signed certificate.
+        /// </summary>
+        public const string FullUser = "full@example.com", Certificate = "/tmp/brarovo-dovecot/cert.pem";
         static readonly string Script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/dovecot/start.sh"));
         readonly bool started;
 
@@ -91,10 +97,10 @@ namespace BRAROVO.Tests
             return file;
         }
 
-        static void TypeAccount(Form dialog, string password)
+        static void TypeAccount(Form dialog, string password, string user = Dovecot.User)
         {
             Private.Get<TextBox>(dialog, "PortNumTxt").Text = Dovecot.Host;
-            Private.Get<TextBox>(dialog, "Email_txt").Text = Dovecot.User;
+            Private.Get<TextBox>(dialog, "Email_txt").Text = user;
             Private.Get<TextBox>(dialog, "Password_txt").Text = password;
             Private.Get<TextBox>(dialog, "imapport").Text = Dovecot.Port;
             Private.Get<ComboBox>(dialog, "cmbtype").SelectedItem = "NONE";
@@ -104,14 +110,14 @@ namespace BRAROVO.Tests
         /// Opens the archive in the main window and the migration dialog from its menu, connects,
         /// and hands the dialog on; Load runs LoadData on the dialog's thread.
         /// </summary>
-        static void Connected(string archive, Action<GMailMigration> act)
+        static void Connected(string archive, Action<GMailMigration> act, string user = Dovecot.User)
         {
             using (Form1 window = new Form1())
             {
                 Private.Call(window, "OpenOlmFile", archive);
                 Modal.WhenOpen(form => form is GMailMigration, dialog =>
                 {
-                    TypeAccount(dialog, Dovecot.Password);
+                    TypeAccount(dialog, Dovecot.Password, user);
                     Private.Call(dialog, "intialGoClick", dialog, EventArgs.Empty);
                     act((GMailMigration)dialog);
                     dialog.Close();
@@ -215,6 +221,47 @@ namespace BRAROVO.Tests
             });
 
             Assert.Equal(new[] { "Mail 1|Body 1" }, uploaded);
+        }
+
+        [Fact]
+        public void MessagesTheServerRefusesAreReportedAndTheirTempFilesRemoved()
+        {
+            string name;
+            string archive = Unique(Mails("Inbox", "2024-02-01T09:30:00", "2024-02-02T09:30:00"), out name);
+            string status = null;
+            string[] left = null;
+            Connected(archive, dialog =>
+            {
+                Modal.WhenOpen(form => form.GetType().Name == "MessageBoxForm", box =>
+                {
+                    status = Private.Get<Label>(dialog, "labeltotoalprocess").Text;
+                    box.DialogResult = DialogResult.OK;
+                });
+                dialog.LoadData(null, null);
+                left = Directory.GetFiles(dialog.tempPath, "TempMessages*.eml");
+            }, Dovecot.FullUser);
+
+            Assert.Equal("Process has been Completed, but 2 message(s) could not be migrated", status);
+            Assert.Empty(left);
+        }
+
+        [Fact]
+        public void SslAndStartTlsWhenAvailableConnectOnTheirPorts()
+        {
+            string trusted = new X509Certificate2(Dovecot.Certificate).GetCertHashString();
+            ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) => certificate.GetCertHashString() == trusted;
+            try
+            {
+                using (GMailMigration dialog = new GMailMigration())
+                {
+                    Assert.True((bool)Private.Call(dialog, "connectimapotherclient", Dovecot.User, Dovecot.Password, Dovecot.Host, "SSL", Dovecot.SslPort));
+                    Assert.True((bool)Private.Call(dialog, "connectimapotherclient", Dovecot.User, Dovecot.Password, Dovecot.Host, "StartTLSWhenAvailable", Dovecot.Port));
+                }
+            }
+            finally
+            {
+                ServicePointManager.ServerCertificateValidationCallback = null;
+            }
         }
 
         [Fact]
