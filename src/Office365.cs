@@ -782,9 +782,9 @@ namespace BRAROVO
                     if (!string.IsNullOrEmpty(profession))
                         contact.Profession = profession;
 
-                    string surname = msgbx.ProfessionalInfo.Title;
-                    if (!string.IsNullOrEmpty(surname))
-                        contact.Surname = surname;
+                    string title = msgbx.ProfessionalInfo.Title;
+                    if (!string.IsNullOrEmpty(title))
+                        contact.JobTitle = title;
 
                     string assistant = msgbx.ProfessionalInfo.Assistant;
                     if (!string.IsNullOrEmpty(assistant))
@@ -818,8 +818,8 @@ namespace BRAROVO
                         physical1.CountryOrRegion = hCountry;
 
                     string hCntryCod = msgbx.PhysicalAddresses.HomeAddress.CountryCode;
-                    if (!string.IsNullOrEmpty(hCntryCod))
-                        physical1.CountryOrRegion += hCntryCod;
+                    if (!string.IsNullOrEmpty(hCntryCod) && string.IsNullOrEmpty(hCountry))
+                        physical1.CountryOrRegion = hCntryCod;
 
                     string hZip = msgbx.PhysicalAddresses.HomeAddress.PostalCode;
                     if (!string.IsNullOrEmpty(hZip))

@@ -48,6 +48,7 @@ namespace BRAROVO.Tests
             string contact = File.ReadAllText(Directory.GetFiles(Path.Combine(root, "Contacts"), "*.txt").Single());
             Assert.Contains("DisplayName: Ada Lovelace\nGivenName: Ada\nSurname: Lovelace\n", contact);
             Assert.Contains("CompanyName: Engines Ltd\n", contact);
+            Assert.Contains("JobTitle: Analyst\n", contact);
             Assert.Contains("EmailAddresses.EmailAddress1.Address: ada@example.com\n", contact);
             string appointment = File.ReadAllText(Directory.GetFiles(Path.Combine(root, "Calendar"), "*.txt").Single());
             Assert.Contains("Start: 2024-03-01T10:00:00.0000000\nSubject: Planning\nLocation: Room 1\nEnd: 2024-03-01T11:00:00.0000000\n", appointment);

@@ -65,6 +65,7 @@ namespace BRAROVO.Tests
         {
             return "<contacts><contact><OPFContactCopyFirstName>" + first + "</OPFContactCopyFirstName><OPFContactCopyLastName>" + last + "</OPFContactCopyLastName>" +
                 "<OPFContactCopyDisplayName>" + first + " " + last + "</OPFContactCopyDisplayName><OPFContactCopyBusinessCompany>Engines Ltd</OPFContactCopyBusinessCompany>" +
+                "<OPFContactCopyBusinessTitle>Analyst</OPFContactCopyBusinessTitle>" +
                 "<OPFContactCopyEmailAddressList><contactEmailAddress OPFContactEmailAddressAddress=\"" + email + "\"/></OPFContactCopyEmailAddressList></contact></contacts>";
         }
 

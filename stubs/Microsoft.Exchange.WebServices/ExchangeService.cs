@@ -403,6 +403,7 @@ namespace Microsoft.Exchange.WebServices.Data
         public string Manager { get { return Get<string>(); } set { Set(value); } }
         public string OfficeLocation { get { return Get<string>(); } set { Set(value); } }
         public string Profession { get { return Get<string>(); } set { Set(value); } }
+        public string JobTitle { get { return Get<string>(); } set { Set(value); } }
         public string AssistantName { get { return Get<string>(); } set { Set(value); } }
         public string BusinessHomePage { get { return Get<string>(); } set { Set(value); } }
         public string SpouseName { get { return Get<string>(); } set { Set(value); } }
