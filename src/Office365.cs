@@ -1249,13 +1249,13 @@ namespace BRAROVO
         {
             try
             {
-                // Splits on the platform separator and skips empty segments, so leading, trailing
-                // or doubled separators add no folders. Example: "Archive\Inbox\Work" on Windows
-                // gives Archive, then Inbox, then Work.
-                string[] fnames = folpath.Split(Path.DirectorySeparatorChar);
+                // Splits on "/", the separator the export joins the path with, and skips empty
+                // segments, so leading, trailing or doubled separators add no folders. Example:
+                // "Archive/Inbox/Work" gives Archive, then Inbox, then Work.
+                string[] fnames = folpath.Split('/');
                 // The type is mapped once for the whole path, so every segment created on the way
-                // gets the same folder class. Anything not listed, including "", maps to
-                // "IPM.Note".
+                // gets the same folder class. Anything not listed maps to "IPM.Note"; "" is kept,
+                // and each created segment then takes the class its name gives.
                 if (foldertype == "IPF.Appointment" || foldertype == "Calendar")
                     foldertype = "IPM.Appointment";
                 else if (foldertype == "Journals" || foldertype == "journal")
@@ -1266,7 +1266,7 @@ namespace BRAROVO
                     foldertype = "IPM.STICKYNOTE";
                 else if (foldertype == "Contact" || foldertype == "contact")
                     foldertype = "IPM.Contact";
-                else
+                else if (foldertype != "")
                 {
                     foldertype = "IPM.Note";
                 }
@@ -1300,28 +1300,29 @@ namespace BRAROVO
                             // the parent for the next one.
                             if (found == false)
                             {
+                                string folderclass = foldertype;
                                 if (foldertype == "")
                                 {
                                     if (x == "Tasks")
-                                        foldertype = "IPM.Note";
+                                        folderclass = "IPM.Note";
                                     else if (x == "Address Book")
-                                        foldertype = "IPM.Contact";
+                                        folderclass = "IPM.Contact";
                                     else if (x == "Appointments")
-                                        foldertype = "IPM.Appointment";
+                                        folderclass = "IPM.Appointment";
                                     else if (x == "Journal Entries")
-                                        foldertype = "IPF.Journal";
+                                        folderclass = "IPF.Journal";
                                     else if (x == "Notes")
-                                        foldertype = "IPM.STICKYNOTE";
+                                        folderclass = "IPM.STICKYNOTE";
                                     else if (x == "To-Do List")
-                                        foldertype = "IPM.Task";
+                                        folderclass = "IPM.Task";
                                     else
                                     {
-                                        foldertype = "IPM.Note";
+                                        folderclass = "IPM.Note";
                                     }
                                 }
                                 Microsoft.Exchange.WebServices.Data.Folder newf = new Microsoft.Exchange.WebServices.Data.Folder(exservices);
                                 newf.DisplayName = x;
-                                newf.FolderClass = foldertype;
+                                newf.FolderClass = folderclass;
                                 newf.Save(folder.Id);
                                 folder = newf;
                             }
@@ -1735,6 +1736,7 @@ namespace BRAROVO
                     return;
                 }
                 this.Cursor = Cursors.WaitCursor;
+                uri = "Office365";
                 LbConnect.Visible = true;
                 LbConnect.Text = "Connecting...";
                 // Blocks here while keeping the form responsive. errorMessage carries the result.

@@ -95,13 +95,36 @@ namespace BRAROVO.Tests
                 {
                     Private.Call(dialog, "CreateFolderPath", "Sample/Inbox", "");
                     Assert.Equal("Sub", ((Microsoft.Exchange.WebServices.Data.Folder)Private.Call(dialog, "CreateFolderPath", "Sample/Inbox/Sub", "")).DisplayName);
+                    Private.Call(dialog, "CreateFolderPath", "Other/Address Book", "");
                 });
 
                 Assert.Empty(shown);
                 string root = Path.Combine(mailbox, "me@example.com");
-                Assert.Equal(new[] { "Inbox", "Sample" }, Directory.GetDirectories(root).Select(Path.GetFileName).OrderBy(n => n));
+                Assert.Equal(new[] { "Inbox", "Other", "Sample" }, Directory.GetDirectories(root).Select(Path.GetFileName).OrderBy(n => n));
                 Assert.Equal("Inbox", Path.GetFileName(Directory.GetDirectories(Path.Combine(root, "Sample")).Single()));
                 Assert.Equal("Sub", Path.GetFileName(Directory.GetDirectories(Path.Combine(root, "Sample", "Inbox")).Single()));
+                // An empty type lets each created folder take the class its name gives.
+                Assert.Contains("FolderClass: IPM.Note\n", File.ReadAllText(Path.Combine(root, "Other", ".folder")));
+                Assert.Contains("FolderClass: IPM.Contact\n", File.ReadAllText(Path.Combine(root, "Other", "Address Book", ".folder")));
+            }
+        }
+
+        [Fact]
+        public void ACloudConnectRetriedAfterAFailedOneConnects()
+        {
+            string mailbox = Olm.NewFolder();
+            Environment.SetEnvironmentVariable("BRAROVO_EWS_MAILBOX", mailbox);
+            string blocked = Path.Combine(mailbox, "admin@example.com");
+            File.WriteAllText(blocked, ""); // the stand-in server cannot open the user's mailbox
+            using (Office365 dialog = new Office365 { pd = new Product() })
+            {
+                Private.Get<TextBox>(dialog, "TxtU").Text = "admin@example.com";
+                Private.Get<TextBox>(dialog, "txtPwd").Text = "made-up";
+                Assert.NotEmpty(Answered(() => Private.Call(dialog, "BtnConnect_Click", dialog, EventArgs.Empty)));
+                File.Delete(blocked);
+
+                Assert.Empty(Answered(() => Private.Call(dialog, "BtnConnect_Click", dialog, EventArgs.Empty)));
+                Assert.Equal("Connected", Private.Get<Label>(dialog, "LbConnect").Text);
             }
         }
 
