@@ -1395,10 +1395,9 @@ namespace BRAROVO
                 {
                     try
                     {
-                        // Only these two exact spellings are exported. BgwInitialize sends every
-                        // class containing "contact" here, so items with any other such class are
-                        // dropped without notice.
-                        if (formname == "IPM.Contact" || formname == "IPM.CONTACTS")
+                        // BgwInitialize sends every class containing "contact", in any case, here,
+                        // and each of them is exported as a contact.
+                        if (formname.ToLower().Contains("contact"))
                         {
                             OutlookFormatContact(newfolder2.Id, mcnt);
                         }
@@ -1605,15 +1604,22 @@ namespace BRAROVO
                                             }
                                             // Any class containing "contact", in any case, takes
                                             // the contact path. Everything else goes through
-                                            // ExportMapiItem.
-                                            if (mmsg.MessageClass.ToLower().Contains("contact"))
+                                            // ExportMapiItem. An item that throws here is skipped
+                                            // and the folder goes on with the next one.
+                                            try
                                             {
-                                                MapiContact msg = (MapiContact)mmsg.ToMapiMessageItem();
-                                                OutlookFormateContact(mmsg.MessageClass, msg);
+                                                if (mmsg.MessageClass.ToLower().Contains("contact"))
+                                                {
+                                                    MapiContact msg = (MapiContact)mmsg.ToMapiMessageItem();
+                                                    OutlookFormateContact(mmsg.MessageClass, msg);
+                                                }
+                                                else
+                                                {
+                                                    ExportMapiItem(mmsg.MessageClass, mmsg);
+                                                }
                                             }
-                                            else
+                                            catch
                                             {
-                                                ExportMapiItem(mmsg.MessageClass, mmsg);
                                             }
                                             i += 1;
                                             if (label2.InvokeRequired)
