@@ -473,14 +473,14 @@ namespace BRAROVO
             // Example: destination "C:\Out", store name "Inbox" and addressBook true give
             // "C:\Out\Inbox_addressbook.NSF".
             string text2 = destinationPath + "\\" + DestinationStoreName + text + ".NSF";
-            // If that file exists, the current time with spaces removed goes between the store
-            // name and the suffix. This is checked only once.
+            // If that file exists, the current time without spaces, colons and slashes goes between
+            // the store name and the suffix. This is checked only once.
             if (File.Exists(text2))
             {
                 string text3;
                 DateTime now = DateTime.Now;
                 text3 = now.ToString();
-                text3 = text3.Replace(" ", "");
+                text3 = text3.Replace(" ", "").Replace(":", "").Replace("/", "");
                 text2 = destinationPath + "\\" + DestinationStoreName + text3 + text + ".NSF";
             }
             return text2;

@@ -73,7 +73,7 @@ namespace BRAROVO.Tests
         }
 
         [Fact]
-        public void GetPstPathNumbersSplitFilesAndAddsTheTimeWhenTheNameIsTaken()
+        public void GetPstPathNumbersSplitFilesAndThePstAndNsfPathsAddTheTimeWhenTheNameIsTaken()
         {
             string destination = Olm.NewFolder();
             using (SaveData dialog = new SaveData { DestinationStoreName = "Store" })
@@ -94,6 +94,11 @@ namespace BRAROVO.Tests
                 Assert.EndsWith(StringTable.Get(26526), clash);
                 Assert.NotEqual(stem + StringTable.Get(26526), clash);
                 Assert.Equal(clash, Private.Get<string>(dialog, "path_pst"));
+
+                File.WriteAllText(destination + "\\Store.NSF", "");
+                string nsf = (string)Private.Call(dialog, "GetTargetNSFPath", destination, false);
+                File.WriteAllText(nsf, "");
+                Assert.NotEqual(destination + "\\Store.NSF", nsf);
             }
         }
 
