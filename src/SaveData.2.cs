@@ -1317,8 +1317,19 @@ namespace BRAROVO
                     }
                     #endregion
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
+                    btnConvert.Invoke(new MethodInvoker(delegate
+                    {
+                        btnConvert.Enabled = true;
+                        btnCancel.Enabled = true;
+                        btnBack.Enabled = true;
+                        btnBrowse.Enabled = true;
+                        ((Control)lstItems).Enabled = true;
+                        lblLoading.Visible = false;
+                        loadingCircle.Active = false;
+                    }));
                 }
             }
         }

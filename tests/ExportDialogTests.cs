@@ -103,6 +103,23 @@ namespace BRAROVO.Tests
         }
 
         [Fact]
+        public void AnExportStoppedByAnErrorShowsItAndEnablesTheButtonsAgain()
+        {
+            sourceFileList source = new sourceFileList { FilePath = "Sample.olm", FolderList = new List<clsFolderList>() };
+            using (SaveData dialog = new SaveData { sourceFileListData = new List<sourceFileList> { source }, pd = new Product() })
+            {
+                dialog.Show();
+                string shown = null;
+                Modal.WhenOpen(form => form.GetType().Name == "MessageBoxForm", box => { shown = Private.Get<string>(box, "msgbox_text"); box.DialogResult = DialogResult.OK; });
+
+                dialog.LoadData(dialog, null);
+
+                Assert.NotNull(shown);
+                Assert.True(Private.Get<Button>(dialog, "btnConvert").Enabled);
+            }
+        }
+
+        [Fact]
         public void UncheckingAFolderUnchecksItsSubfoldersAndContainsNodeByFullNameFindsOnlyCheckedFolders()
         {
             string file = Path.Combine(Olm.NewFolder(), "Sample.olm");
