@@ -650,12 +650,10 @@ namespace BRAROVO
                                                                         doc.ReplaceItemValue(StringTable.Get(17596), StringTable.Get(23642));
                                                                         doc.ReplaceItemValue(StringTable.Get(29718), CMsg1.Location);
 
-                                                                        Object item2 = doc.GetItemValue(StringTable.Get(30774));
                                                                         String UserName = session.UserName;
                                                                         doc.ReplaceItemValue(StringTable.Get(30790), StringTable.Get(30828));
                                                                         doc.AppendItemValue(StringTable.Get(30790), UserName);
                                                                         doc.ReplaceItemValue(StringTable.Get(29718), CMsg1.Location);
-                                                                        doc.Send(false, ref item2);
                                                                     }
                                                                     catch
                                                                     { }
