@@ -194,7 +194,7 @@ namespace BRAROVO
             if (dialogResult == DialogResult.Yes)
             {
                 // cancelFlag is set before the thread is touched, so the flag is already 1 even if
-                // the suspend below throws.
+                // the abort below throws.
                 cancelFlag = 1;
                 try
                 {
@@ -203,15 +203,15 @@ namespace BRAROVO
                     if (exportThread.ThreadState.ToString() == ThreadState.Running.ToString() && exportThread != null)
                     {
                         // The empty catch absorbs a ThreadStateException if the thread changes
-                        // state between the check and Suspend. Close therefore still runs.
-                        exportThread.Suspend();
+                        // state between the check and Abort. Close therefore still runs.
+                        exportThread.Abort();
                         exportWorker = null;
                     }
                 }
                 catch
                 {
                 }
-                // Close raises FormClosing, which repeats the suspend check. By then the thread is
+                // Close raises FormClosing, which repeats the abort check. By then the thread is
                 // no longer Running, so the repeat does nothing.
                 Close();
             }
@@ -220,12 +220,12 @@ namespace BRAROVO
         private void SaveData_FormClosing(object sender, FormClosingEventArgs e)
         {
             // This also runs when the window is closed without using the cancel button, so a
-            // running conversion thread is suspended on every close.
+            // running conversion thread is ended on every close.
             try
             {
                 if (exportThread.ThreadState.ToString() == ThreadState.Running.ToString() && exportThread != null)
                 {
-                    exportThread.Suspend();
+                    exportThread.Abort();
                     exportWorker = null;
                 }
             }
