@@ -23,10 +23,10 @@ namespace BRAROVO
         /// </summary>
         void LoadFolderList(string foldertype)
         {
-            int iconint = 10;
             treeFolders.Nodes.Clear();
             foreach (var item in sourceFileListData)
             {
+                int iconint = 10;
                 // The root's key and label are both the source file path, and it starts checked
                 // like every folder node below it.
                 TreeNode treenode = treeFolders.Nodes.Add(item.FilePath, item.FilePath, iconint, iconint);
