@@ -63,14 +63,16 @@ namespace BRAROVO
             try
             {
                 // Open file for writing
-                FileStream _FileStream =
-                   new FileStream(_FileName, FileMode.Create, FileAccess.Write);
-                // Writes a block of bytes to this stream using data from
-                // a byte array.
-                _FileStream.Write(_ByteArray, 0, _ByteArray.Length);
+                using (FileStream _FileStream =
+                   new FileStream(_FileName, FileMode.Create, FileAccess.Write))
+                {
+                    // Writes a block of bytes to this stream using data from
+                    // a byte array.
+                    _FileStream.Write(_ByteArray, 0, _ByteArray.Length);
 
-                // close file stream
-                _FileStream.Close();
+                    // close file stream
+                    _FileStream.Close();
+                }
 
                 return true;
             }
