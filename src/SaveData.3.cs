@@ -262,9 +262,9 @@ namespace BRAROVO
         }
 
         /// <summary>
-        /// Builds one message file at path and always returns path, even when writing fails,
-        /// because every failure inside is caught. Header fields are filled first, then
-        /// attachments, then the body, so the body part always comes after any attachment parts.
+        /// Builds one message file at path and returns path, or null when the message could not be
+        /// built or written. Header fields are filled first, then attachments, then the body, so the
+        /// body part always comes after any attachment parts.
         /// </summary>
         private string WriteEmail(string path, string reserved, string body, string body_type, string files, string from_filenames, string to_filenames, string cc_filenames, string bcc_filenames
             , string DateBack, string Subject)
@@ -549,6 +549,7 @@ namespace BRAROVO
             }
             catch
             {
+                return null;
             }
             return path;
         }
