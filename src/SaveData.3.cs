@@ -283,7 +283,7 @@ namespace BRAROVO
                 // exist only when their input string is non-empty.
                 message_en.To = new AddressList();
                
-                to_filenames.Trim();
+                to_filenames = to_filenames.Trim();
                 if (to_filenames != "")
                 {
                     try
@@ -339,7 +339,7 @@ namespace BRAROVO
                     try
                     {
                         message_en.From = new AddressList();
-                        from_filenames.Trim();
+                        from_filenames = from_filenames.Trim();
                         string[] FromAddresses = Regex.Split(from_filenames, StringTable.Get(26492));
                         foreach (string rAddress in FromAddresses)
                         {
@@ -384,7 +384,7 @@ namespace BRAROVO
                     try
                     {
                         message_en.Cc = new AddressList();
-                        cc_filenames.Trim();
+                        cc_filenames = cc_filenames.Trim();
                         string[] CcAddresses = Regex.Split(cc_filenames, StringTable.Get(26492));
                         foreach (string rAddress in CcAddresses)
                         {
@@ -429,7 +429,7 @@ namespace BRAROVO
                     try
                     {
                         message_en.Bcc = new AddressList();
-                        bcc_filenames.Trim();
+                        bcc_filenames = bcc_filenames.Trim();
                         string[] BccAddresses = Regex.Split(bcc_filenames, StringTable.Get(26492));
                         foreach (string rAddress in BccAddresses)
                         {
