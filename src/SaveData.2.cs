@@ -1063,9 +1063,9 @@ namespace BRAROVO
                     else if (saveFormat == StringTable.Get(25126)) // MBOX
                     {
                         string newFile1 = destinationPath + StringTable.Get(30922);
+                        MboxStorageWriter storageWriter = null;
                         try
                         {
-                            MboxStorageWriter storageWriter = null;
                             if (chkSplitOption.Checked)
                             {
                                 storageWriter = new MboxrdStorageWriter(newFile1, false);
@@ -1259,6 +1259,10 @@ namespace BRAROVO
                         }
                         catch (Exception ex)
                         {
+                            if (chkSplitOption.Checked && storageWriter != null)
+                            {
+                                storageWriter.Dispose();
+                            }
                             MessageBox.Show(ex.Message);
                             errorfound = true;
                         }
