@@ -218,6 +218,7 @@ namespace BRAROVO
                         }
                         catch (Exception ex)
                         {
+                            ReleaseStore();
                             MessageBox.Show(ex.Message);
                             errorfound = true;
                         }
