@@ -310,8 +310,11 @@ namespace BRAROVO
                                 NewAddressDB.Title = StringTable.Get(29378);
                                 NewAddressDB.GrantAccess(StringTable.Get(29400), ACLLEVEL.ACLLEVEL_READER);
                             }
-                            catch
-                            { }
+                            catch (Exception ex)
+                            {
+                                MessageBox.Show(ex.Message);
+                                errorfound = true;
+                            }
                             nsfdestinationPath = GetTargetNSFPath(destinationPath, false);
                             NewTempDB = Templatedb.CreateFromTemplate("", nsfdestinationPath, true, 0);
                             NewTempDB.Title = StringTable.Get(29378);
