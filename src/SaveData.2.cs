@@ -289,7 +289,7 @@ namespace BRAROVO
                                                             }
                                                             catch
                                                             {
-                                                                MessageBox.Show(StringTable.Get(29238), pd.pd_title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                                                throw new Exception(StringTable.Get(29238));
                                                             }
                                                         }
                                                     }
