@@ -560,7 +560,7 @@ namespace BRAROVO
             char ch;
             int pp = 0;
             fs = new StreamReader(path, Encoding.UTF8, true);
-            do
+            while (!fs.EndOfStream)
             {
                 ch = (char)fs.Read();
                 if (Convert.ToInt32(ch) != 0)
@@ -569,7 +569,6 @@ namespace BRAROVO
                 }
                 pp++;
             }
-            while (!fs.EndOfStream);
             fs.Close();
             fs.Dispose();
             return html;
