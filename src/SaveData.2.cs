@@ -74,7 +74,7 @@ namespace BRAROVO
                                         try
                                         {
                                             bool decision2 = ContainsNodeByFullName(item.TreeNode.FullPath);
-                                            item.TreeNode.Checked = decision2;
+                                            btnConvert.Invoke(new MethodInvoker(delegate { item.TreeNode.Checked = decision2; }));
                                         }
                                         catch
                                         { }
@@ -338,7 +338,7 @@ namespace BRAROVO
                                     try
                                     {
                                         bool decision2 = ContainsNodeByFullName(item.TreeNode.FullPath);
-                                        item.TreeNode.Checked = decision2;
+                                        btnConvert.Invoke(new MethodInvoker(delegate { item.TreeNode.Checked = decision2; }));
                                     }
                                     catch
                                     { }
@@ -852,7 +852,7 @@ namespace BRAROVO
                                     try
                                     {
                                         bool decision2 = ContainsNodeByFullName(item.TreeNode.FullPath);
-                                        item.TreeNode.Checked = decision2;
+                                        btnConvert.Invoke(new MethodInvoker(delegate { item.TreeNode.Checked = decision2; }));
                                     }
                                     catch
                                     { }
@@ -1094,7 +1094,7 @@ namespace BRAROVO
                                     try
                                     {
                                         bool decision2 = ContainsNodeByFullName(item.TreeNode.FullPath);
-                                        item.TreeNode.Checked = decision2;
+                                        btnConvert.Invoke(new MethodInvoker(delegate { item.TreeNode.Checked = decision2; }));
                                     }
                                     catch
                                     { }
