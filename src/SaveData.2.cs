@@ -186,11 +186,12 @@ namespace BRAROVO
                                                         if (lnkCurrentItem.InvokeRequired)
                                                         {
                                                             Label sourceControl = lnkCurrentItem;
-                                                            if (methodInvoker5 == null) { methodInvoker5 = delegate { lnkCurrentItem.Text = @file.FileName; }; }
+                                                            if (methodInvoker5 == null) { methodInvoker5 = delegate { lnkCurrentItem.Text = @file.FileName; progressBar.Value = x; }; }
                                                             sourceControl.Invoke(methodInvoker5);
                                                         }
                                                         else
                                                         {
+                                                            progressBar.Value = x;
                                                             if (currenMsg.Subject != null)
                                                             {
                                                                 Label sourceControl = lnkCurrentItem;
@@ -800,11 +801,12 @@ namespace BRAROVO
                                                     if (lnkCurrentItem.InvokeRequired)
                                                     {
                                                         Label sourceControl = lnkCurrentItem;
-                                                        if (methodInvoker5 == null) { methodInvoker5 = delegate { lnkCurrentItem.Text = @file.FileName; }; }
+                                                        if (methodInvoker5 == null) { methodInvoker5 = delegate { lnkCurrentItem.Text = @file.FileName; progressBar.Value = x; }; }
                                                         sourceControl.Invoke(methodInvoker5);
                                                     }
                                                     else
                                                     {
+                                                        progressBar.Value = x;
                                                         if (currenMsg.Subject != null)
                                                         {
                                                             Label sourceControl = lnkCurrentItem;
@@ -1015,11 +1017,12 @@ namespace BRAROVO
                                                     if (lnkCurrentItem.InvokeRequired)
                                                     {
                                                         Label sourceControl = lnkCurrentItem;
-                                                        if (methodInvoker5 == null) { methodInvoker5 = delegate { lnkCurrentItem.Text = @file.FileName; }; }
+                                                        if (methodInvoker5 == null) { methodInvoker5 = delegate { lnkCurrentItem.Text = @file.FileName; progressBar.Value = x; }; }
                                                         sourceControl.Invoke(methodInvoker5);
                                                     }
                                                     else
                                                     {
+                                                        progressBar.Value = x;
                                                         if (currenMsg.Subject != null)
                                                         {
                                                             Label sourceControl = lnkCurrentItem;
@@ -1222,11 +1225,12 @@ namespace BRAROVO
                                                         if (lnkCurrentItem.InvokeRequired)
                                                         {
                                                             Label sourceControl = lnkCurrentItem;
-                                                            if (methodInvoker5 == null) { methodInvoker5 = delegate { lnkCurrentItem.Text = @file.FileName; }; }
+                                                            if (methodInvoker5 == null) { methodInvoker5 = delegate { lnkCurrentItem.Text = @file.FileName; progressBar.Value = x; }; }
                                                             sourceControl.Invoke(methodInvoker5);
                                                         }
                                                         else
                                                         {
+                                                            progressBar.Value = x;
                                                             if (currenMsg.Subject != null)
                                                             {
                                                                 Label sourceControl = lnkCurrentItem;
