@@ -780,6 +780,7 @@ namespace BRAROVO
                                                                         string tempFilePath = System.IO.Path.GetTempPath() + System.IO.Path.GetFileName(MsgAttachment.FileName);
                                                                         ByteArrayToFile(tempFilePath, MsgAttachment.BinaryData);
                                                                         richTextItem.EmbedObject(EMBED_TYPE.EMBED_ATTACHMENT, "", tempFilePath, StringTable.Get(188));
+                                                                        File.Delete(tempFilePath);
                                                                     }
                                                                     catch
                                                                     {
