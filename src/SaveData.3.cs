@@ -143,6 +143,10 @@ namespace BRAROVO
             {
                 PSTStoreName = path_pst;
             }
+            else
+            {
+                PSTStoreName = path_pst;
+            }
             // A missing file is created in Unicode format; an existing file is opened and extended
             // instead of replaced.
             if (!System.IO.File.Exists(Path))
