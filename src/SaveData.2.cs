@@ -652,6 +652,10 @@ namespace BRAROVO
                                                                         doc.ReplaceItemValue(StringTable.Get(29516), CMsg1.Body);
                                                                         doc.ReplaceItemValue(StringTable.Get(30774), To);
                                                                         doc.ReplaceItemValue(StringTable.Get(17596), currenMsg.SenderEmailAddress);
+                                                                        if (string.IsNullOrEmpty(currenMsg.SenderEmailAddress))
+                                                                        {
+                                                                            doc.ReplaceItemValue(StringTable.Get(17596), StringTable.Get(23642));
+                                                                        }
                                                                         doc.ReplaceItemValue(StringTable.Get(29718), CMsg1.Location);
 
                                                                         String UserName = session.UserName;
