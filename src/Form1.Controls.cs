@@ -33,7 +33,7 @@ namespace BRAROVO {
             treeView1.ImageList = imageList1;
         }
 
-        private static void Form1_FormClosed(object sender, FormClosedEventArgs e) {
+        private static void SaveData_FormClosed(object sender, FormClosedEventArgs e) {
 
         }
 
@@ -76,11 +76,11 @@ namespace BRAROVO {
         }
 
         /// <summary>
-        /// Despite the name, this disables the tree and clears the list while work runs;
-        /// ControlsResctore reverses the enabled and visibility changes but does not refill the
+        /// Disables the tree and clears the list while work runs;
+        /// ControlsRestore reverses the enabled and visibility changes but does not refill the
         /// list.
         /// </summary>
-        private void ControlsEnabled() {
+        private void ControlsDisable() {
             treeView1.Enabled = false;
             messageListView.ClearObjects();
             panel6.Visible = true;
@@ -94,7 +94,7 @@ namespace BRAROVO {
             olvColumn6.Text = "Status";
         }
 
-        private void ControlsResctore() {
+        private void ControlsRestore() {
             treeView1.Enabled = true;
             panel6.Visible = false;
             loadingCircle1.Active = false;
@@ -105,15 +105,15 @@ namespace BRAROVO {
 
         }
 
-        private static void Form1_FormClosed_1(object sender, FormClosedEventArgs e) {
+        private static void Office365_FormClosed(object sender, FormClosedEventArgs e) {
 
         }
 
-        private static void Form1_FormClosed_2(object sender, FormClosedEventArgs e) {
+        private static void RightExportItems_FormClosed(object sender, FormClosedEventArgs e) {
 
         }
 
-        private static void Form1_FormClosed_3(object sender, FormClosedEventArgs e) {
+        private static void GMailMigration_FormClosed(object sender, FormClosedEventArgs e) {
 
         }
 

@@ -246,7 +246,7 @@ namespace BRAROVO
             this.toolStripButton7.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripButton7.Name = "toolStripButton7";
             this.toolStripButton7.Text = "About";
-            this.toolStripButton7.Click += new System.EventHandler(this.infoExit_Click);
+            this.toolStripButton7.Click += new System.EventHandler(this.infoAbout_Click);
             // 
             // statusStrip1
             // 

@@ -83,7 +83,7 @@ namespace BRAROVO
                 return;
             }
 
-            ControlsEnabled();
+            ControlsDisable();
             ControlProgressIndeterminate();
             TreeViewBeginUpdate();
             TreeNode root = treeView1.Nodes.Add(filePath, filePath);
@@ -112,7 +112,7 @@ namespace BRAROVO
             tempFolderPath = Path.Combine(Path.GetTempPath(), "BRAROVO") + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(tempFolderPath);
             ControlProgressReset();
-            ControlsResctore();
+            ControlsRestore();
         }
 
         private void treeView1_AfterCheck(object sender, TreeViewEventArgs e)

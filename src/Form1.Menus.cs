@@ -41,7 +41,7 @@ namespace BRAROVO
             // dialog attaches the same delegate instance instead of a new one.
             if (saveDataClosedHandler == null)
             {
-                saveDataClosedHandler = new FormClosedEventHandler(Form1_FormClosed);
+                saveDataClosedHandler = new FormClosedEventHandler(SaveData_FormClosed);
             }
             f2.FormClosed += saveDataClosedHandler;
             // ShowDialog is modal, so this method does not return until the user closes the
@@ -87,7 +87,7 @@ namespace BRAROVO
         #region Menu Event handlers
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private void infoExit_Click(object sender, System.EventArgs e)
+        private void infoAbout_Click(object sender, System.EventArgs e)
         {
             System.Diagnostics.Process.Start(pd.pd_about_url);
         }
@@ -131,7 +131,7 @@ namespace BRAROVO
 
             if (office365ClosedHandler == null)
             {
-                office365ClosedHandler = new FormClosedEventHandler(Form1_FormClosed_1);
+                office365ClosedHandler = new FormClosedEventHandler(Office365_FormClosed);
             }
             om.FormClosed += office365ClosedHandler;
             om.ShowDialog();
@@ -179,7 +179,7 @@ namespace BRAROVO
             rClickExport.StartPosition = FormStartPosition.CenterScreen;
             if (rightExportClosedHandler == null)
             {
-                rightExportClosedHandler = new FormClosedEventHandler(Form1_FormClosed_2);
+                rightExportClosedHandler = new FormClosedEventHandler(RightExportItems_FormClosed);
             }
             rClickExport.FormClosed += rightExportClosedHandler;
             rClickExport.ShowDialog();
@@ -214,7 +214,7 @@ namespace BRAROVO
 
             if (gmailClosedHandler == null)
             {
-                gmailClosedHandler = new FormClosedEventHandler(Form1_FormClosed_3);
+                gmailClosedHandler = new FormClosedEventHandler(GMailMigration_FormClosed);
             }
             importGmail.FormClosed += gmailClosedHandler;
             importGmail.ShowDialog();

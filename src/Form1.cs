@@ -261,7 +261,7 @@ namespace BRAROVO
 
         /// <summary>
         /// On a BackgroundWorker thread InvokeRequired is true, so this marshals
-        /// ApplyActivationState to the UI thread and returns. The branches below run only when the
+        /// ShowProductTitle to the UI thread and returns. The branches below run only when the
         /// method is called on the UI thread, because they set the form's Text.
         /// </summary>
         private void ActivationCheck_DoWork(object sender, DoWorkEventArgs e)
