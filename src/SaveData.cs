@@ -170,13 +170,13 @@ namespace BRAROVO
 
         private bool IsValidMail()
         {
-            Type a = null;
+            Type outlookType = null;
             try
             {
                 // The unversioned ProgID is tried first. The registry is consulted only when it is
                 // not registered.
-                a = Type.GetTypeFromProgID("Outlook.Application", throwOnError: false);
-                if (a == null)
+                outlookType = Type.GetTypeFromProgID("Outlook.Application", throwOnError: false);
+                if (outlookType == null)
                 {
                     RegistryKey registryKey = null;
                     try
@@ -185,26 +185,26 @@ namespace BRAROVO
                         if (registryKey != null)
                         {
 
-                            double num = 0.0;
+                            double highestVersion = 0.0;
 
-                            double num2 = 0.0;
+                            double version = 0.0;
                             string[] subKeyNames = registryKey.GetSubKeyNames();
                             for (int i = 0; i < subKeyNames.Length; i++)
                             {
 
-                                if (num2 > num)
+                                if (version > highestVersion)
                                 {
 
-                                    num = num2;
+                                    highestVersion = version;
                                 }
                             }
 
                             registryKey.Close();
-                            if (num != 0.0)
+                            if (highestVersion != 0.0)
                             {
                                 // The ProgID uses a point as decimal separator, so a comma from a
                                 // culture that writes 15,5 becomes 15.5.
-                                a = Type.GetTypeFromProgID("Outlook.Application." + num.ToString().Replace(",", "."), throwOnError: false);
+                                outlookType = Type.GetTypeFromProgID("Outlook.Application." + highestVersion.ToString().Replace(",", "."), throwOnError: false);
                             }
                         }
                     }
@@ -224,7 +224,7 @@ namespace BRAROVO
             }
 
             // Any exception during the lookup ends up here as false.
-            return a != null;
+            return outlookType != null;
         }
 
         private void BtnLoadFiles_Click(object sender, EventArgs e)
@@ -426,7 +426,6 @@ namespace BRAROVO
             if (btnConvert.InvokeRequired)
             {
 
-                Button button = btnConvert;
                 if (method == null)
                 {
                     method = delegate
@@ -441,7 +440,7 @@ namespace BRAROVO
                         }
                     };
                 }
-                button.Invoke(method);
+                btnConvert.Invoke(method);
             }
 
             else
@@ -465,25 +464,23 @@ namespace BRAROVO
 
         private string GetTargetNSFPath(string filename, bool addressBook)
         {
-            string text = "";
+            string suffix = "";
             if (addressBook)
             {
-                text = "_addressbook";
+                suffix = "_addressbook";
             }
             // Example: destination "C:\Out", store name "Inbox" and addressBook true give
             // "C:\Out\Inbox_addressbook.NSF".
-            string text2 = destinationPath + "\\" + DestinationStoreName + text + ".NSF";
+            string nsfPath = destinationPath + "\\" + DestinationStoreName + suffix + ".NSF";
             // If that file exists, the current time without spaces, colons and slashes goes between
             // the store name and the suffix. This is checked only once.
-            if (File.Exists(text2))
+            if (File.Exists(nsfPath))
             {
-                string text3;
-                DateTime now = DateTime.Now;
-                text3 = now.ToString();
-                text3 = text3.Replace(" ", "").Replace(":", "").Replace("/", "");
-                text2 = destinationPath + "\\" + DestinationStoreName + text3 + text + ".NSF";
+                string timeStamp = DateTime.Now.ToString();
+                timeStamp = timeStamp.Replace(" ", "").Replace(":", "").Replace("/", "");
+                nsfPath = destinationPath + "\\" + DestinationStoreName + timeStamp + suffix + ".NSF";
             }
-            return text2;
+            return nsfPath;
         }
     }
 }
