@@ -23,13 +23,10 @@ namespace BRAROVO
             {
                 try
                 {
-                    MethodInvoker methodInvoker = null;
-                    int textFileSize1 = 1;
+                    int splitSize = 1;
                     if (btnConvert.InvokeRequired)
                     {
-                        Button sourceControl = btnConvert;
-                        if (methodInvoker == null) { methodInvoker = delegate { textFileSize1 = Convert.ToInt32(cmbSplitSize.Text); }; }
-                        sourceControl.Invoke(methodInvoker);
+                        btnConvert.Invoke(new MethodInvoker(delegate { splitSize = Convert.ToInt32(cmbSplitSize.Text); }));
                     }
                     else
                     {
@@ -37,8 +34,8 @@ namespace BRAROVO
                         btnBack.Enabled = false;
                         btnBrowse.Enabled = false;
                         btnCancel.Enabled = false;
-                        ((Control)lstItems).Enabled = false;
-                        textFileSize1 = Convert.ToInt32(cmbSplitSize.Text);
+                        lstItems.Enabled = false;
+                        splitSize = Convert.ToInt32(cmbSplitSize.Text);
 
                         lblLoading.Visible = true;
                         loadingCircle.Active = true;
@@ -73,8 +70,8 @@ namespace BRAROVO
                                     {
                                         try
                                         {
-                                            bool decision2 = ContainsNodeByFullName(item.TreeNode.FullPath);
-                                            btnConvert.Invoke(new MethodInvoker(delegate { item.TreeNode.Checked = decision2; }));
+                                            bool isChecked = ContainsNodeByFullName(item.TreeNode.FullPath);
+                                            btnConvert.Invoke(new MethodInvoker(delegate { item.TreeNode.Checked = isChecked; }));
                                         }
                                         catch
                                         { }
@@ -87,16 +84,13 @@ namespace BRAROVO
                                                 AddFolder(path, "");
 
 
-                                                currentPstFolder = CreateFolders(path.ToString());
+                                                currentPstFolder = CreateFolders(path);
 
                                                 try
                                                 {
-                                                    MethodInvoker methodInvoker2 = null;
                                                     if (progressBar.InvokeRequired)
                                                     {
-                                                        ProgressBar sourceControl = progressBar;
-                                                        if (methodInvoker2 == null) { methodInvoker2 = delegate { lblStatus.Text = StringTable.Get(23758); }; }
-                                                        sourceControl.Invoke(methodInvoker2);
+                                                        progressBar.Invoke(new MethodInvoker(delegate { lblStatus.Text = StringTable.Get(23758); }));
                                                     }
                                                     else
                                                     {
@@ -134,12 +128,9 @@ namespace BRAROVO
 
                                                     int x = 0;
 
-                                                    MethodInvoker methodInvoker4 = null;
                                                     if (progressBar.InvokeRequired)
                                                     {
-                                                        ProgressBar sourceControl = progressBar;
-                                                        if (methodInvoker4 == null) { methodInvoker4 = delegate { progressBar.Maximum = fileList.Count + 2; }; }
-                                                        sourceControl.Invoke(methodInvoker4);
+                                                        progressBar.Invoke(new MethodInvoker(delegate { progressBar.Maximum = fileList.Count + 2; }));
                                                     }
                                                     else
                                                     {
@@ -148,7 +139,6 @@ namespace BRAROVO
 
                                                     foreach (var file in fileList)
                                                     {
-                                                        MethodInvoker methodInvoker5 = null;
                                                         MapiMessage currenMsg = olmParser.GetOlmMapiMessage(file, file.FileName);
 
 
@@ -185,18 +175,14 @@ namespace BRAROVO
 
                                                         if (lnkCurrentItem.InvokeRequired)
                                                         {
-                                                            Label sourceControl = lnkCurrentItem;
-                                                            if (methodInvoker5 == null) { methodInvoker5 = delegate { lnkCurrentItem.Text = @file.FileName; progressBar.Value = x; }; }
-                                                            sourceControl.Invoke(methodInvoker5);
+                                                            lnkCurrentItem.Invoke(new MethodInvoker(delegate { lnkCurrentItem.Text = @file.FileName; progressBar.Value = x; }));
                                                         }
                                                         else
                                                         {
                                                             progressBar.Value = x;
                                                             if (currenMsg.Subject != null)
                                                             {
-                                                                Label sourceControl = lnkCurrentItem;
-                                                                object[] objects = { StringTable.Get(24704), x, StringTable.Get(23940), currenMsg.Subject.ToString(), StringTable.Get(23850) };
-                                                                sourceControl.Text = string.Concat(objects);
+                                                                lnkCurrentItem.Text = string.Concat(StringTable.Get(24704), x, StringTable.Get(23940), currenMsg.Subject, StringTable.Get(23850));
                                                             }
                                                         }
 
@@ -338,8 +324,8 @@ namespace BRAROVO
                                 {
                                     try
                                     {
-                                        bool decision2 = ContainsNodeByFullName(item.TreeNode.FullPath);
-                                        btnConvert.Invoke(new MethodInvoker(delegate { item.TreeNode.Checked = decision2; }));
+                                        bool isChecked = ContainsNodeByFullName(item.TreeNode.FullPath);
+                                        btnConvert.Invoke(new MethodInvoker(delegate { item.TreeNode.Checked = isChecked; }));
                                     }
                                     catch
                                     { }
@@ -350,7 +336,7 @@ namespace BRAROVO
                                         {
                                             string path = newFile + StringTable.Get(4968) + item.FolderTreePath;
 
-                                            string strFolder = get_string(path.ToString());
+                                            string strFolder = get_string(path);
 
 
                                             if (strFolder.Substring(0, 1) == StringTable.Get(4968))
@@ -363,12 +349,9 @@ namespace BRAROVO
 
                                             try
                                             {
-                                                MethodInvoker methodInvoker2 = null;
                                                 if (progressBar.InvokeRequired)
                                                 {
-                                                    ProgressBar sourceControl = progressBar;
-                                                    if (methodInvoker2 == null) { methodInvoker2 = delegate { lblStatus.Text = StringTable.Get(23758); }; }
-                                                    sourceControl.Invoke(methodInvoker2);
+                                                    progressBar.Invoke(new MethodInvoker(delegate { lblStatus.Text = StringTable.Get(23758); }));
                                                 }
                                                 else
                                                 {
@@ -406,12 +389,9 @@ namespace BRAROVO
 
                                                 int x = 0;
 
-                                                MethodInvoker methodInvoker4 = null;
                                                 if (progressBar.InvokeRequired)
                                                 {
-                                                    ProgressBar sourceControl = progressBar;
-                                                    if (methodInvoker4 == null) { methodInvoker4 = delegate { progressBar.Maximum = fileList.Count + 2; }; }
-                                                    sourceControl.Invoke(methodInvoker4);
+                                                    progressBar.Invoke(new MethodInvoker(delegate { progressBar.Maximum = fileList.Count + 2; }));
                                                 }
                                                 else
                                                 {
@@ -420,7 +400,6 @@ namespace BRAROVO
 
                                                 foreach (var file in fileList)
                                                 {
-                                                    MethodInvoker methodInvoker5 = null;
                                                     MapiMessage currenMsg = olmParser.GetOlmMapiMessage(file, file.FileName);
 
 
@@ -474,8 +453,8 @@ namespace BRAROVO
 
                                                                 try
                                                                 {
-                                                                    MapiContact CMsg1 = new MapiContact();
-                                                                    CMsg1 = (MapiContact)currenMsg.ToMapiMessageItem();
+                                                                    MapiContact contact = new MapiContact();
+                                                                    contact = (MapiContact)currenMsg.ToMapiMessageItem();
 
                                                                     NotesStream notesStream = session.CreateStream();
                                                                     NotesDocument doc = NewAddressDB.CreateDocument();
@@ -485,10 +464,10 @@ namespace BRAROVO
 
                                                                     notesStream.WriteText(BodyBox, EOL_TYPE.EOL_ANY);
 
-                                                                    MIME_ENCODING mIME_ENCODING = 0;
+                                                                    MIME_ENCODING encoding = 0;
                                                                     if (StrType == StringTable.Get(24880))
                                                                     {
-                                                                        notesMIMEEntity.SetContentFromText(notesStream, StringTable.Get(29528), mIME_ENCODING);
+                                                                        notesMIMEEntity.SetContentFromText(notesStream, StringTable.Get(29528), encoding);
                                                                         session.ConvertMime = true;
                                                                     }
                                                                     else
@@ -501,61 +480,61 @@ namespace BRAROVO
 
 
                                                                     doc.ReplaceItemValue(StringTable.Get(29602), currenMsg.DeliveryTime);
-                                                                    doc.ReplaceItemValue(StringTable.Get(29626), CMsg1.NameInfo.Nickname);
-                                                                    doc.ReplaceItemValue(StringTable.Get(29648), CMsg1.ProfessionalInfo.CompanyName);
-                                                                    doc.ReplaceItemValue(StringTable.Get(29674), CMsg1.ProfessionalInfo.Title);
-                                                                    doc.ReplaceItemValue(StringTable.Get(29694), CMsg1.ProfessionalInfo.DepartmentName);
-                                                                    doc.ReplaceItemValue(StringTable.Get(29718), CMsg1.ProfessionalInfo.OfficeLocation);
-                                                                    doc.ReplaceItemValue(StringTable.Get(29738), CMsg1.Body);
-                                                                    doc.ReplaceItemValue(StringTable.Get(29756), CMsg1.ProfessionalInfo.Assistant);
-                                                                    doc.ReplaceItemValue(StringTable.Get(29778), CMsg1.ProfessionalInfo.ManagerName);
-                                                                    doc.ReplaceItemValue(StringTable.Get(29796), CMsg1.PersonalInfo.SpouseName);
-                                                                    doc.ReplaceItemValue(StringTable.Get(29812), CMsg1.PersonalInfo.Children);
-                                                                    doc.ReplaceItemValue(StringTable.Get(29832), CMsg1.Telephones.OtherTelephoneNumber);
-                                                                    doc.ReplaceItemValue(StringTable.Get(29870), CMsg1.ElectronicAddresses.BusinessFax.FaxNumber);
-                                                                    doc.ReplaceItemValue(StringTable.Get(29914), CMsg1.Telephones.CarTelephoneNumber);
-                                                                    doc.ReplaceItemValue(StringTable.Get(29948), CMsg1.Telephones.CompanyMainTelephoneNumber);
-                                                                    doc.ReplaceItemValue(StringTable.Get(29978), CMsg1.Telephones.DefaultTelephoneNumber);
-                                                                    doc.ReplaceItemValue(StringTable.Get(30004), CMsg1.ElectronicAddresses.HomeFax.FaxNumber);
-                                                                    doc.ReplaceItemValue(StringTable.Get(30044), CMsg1.PersonalInfo.PersonalHomePage);
-                                                                    doc.ReplaceItemValue(StringTable.Get(30062), CMsg1.PhysicalAddresses.WorkAddress.PostalCode);
-                                                                    doc.ReplaceItemValue(StringTable.Get(30084), CMsg1.PhysicalAddresses.WorkAddress.Country);
+                                                                    doc.ReplaceItemValue(StringTable.Get(29626), contact.NameInfo.Nickname);
+                                                                    doc.ReplaceItemValue(StringTable.Get(29648), contact.ProfessionalInfo.CompanyName);
+                                                                    doc.ReplaceItemValue(StringTable.Get(29674), contact.ProfessionalInfo.Title);
+                                                                    doc.ReplaceItemValue(StringTable.Get(29694), contact.ProfessionalInfo.DepartmentName);
+                                                                    doc.ReplaceItemValue(StringTable.Get(29718), contact.ProfessionalInfo.OfficeLocation);
+                                                                    doc.ReplaceItemValue(StringTable.Get(29738), contact.Body);
+                                                                    doc.ReplaceItemValue(StringTable.Get(29756), contact.ProfessionalInfo.Assistant);
+                                                                    doc.ReplaceItemValue(StringTable.Get(29778), contact.ProfessionalInfo.ManagerName);
+                                                                    doc.ReplaceItemValue(StringTable.Get(29796), contact.PersonalInfo.SpouseName);
+                                                                    doc.ReplaceItemValue(StringTable.Get(29812), contact.PersonalInfo.Children);
+                                                                    doc.ReplaceItemValue(StringTable.Get(29832), contact.Telephones.OtherTelephoneNumber);
+                                                                    doc.ReplaceItemValue(StringTable.Get(29870), contact.ElectronicAddresses.BusinessFax.FaxNumber);
+                                                                    doc.ReplaceItemValue(StringTable.Get(29914), contact.Telephones.CarTelephoneNumber);
+                                                                    doc.ReplaceItemValue(StringTable.Get(29948), contact.Telephones.CompanyMainTelephoneNumber);
+                                                                    doc.ReplaceItemValue(StringTable.Get(29978), contact.Telephones.DefaultTelephoneNumber);
+                                                                    doc.ReplaceItemValue(StringTable.Get(30004), contact.ElectronicAddresses.HomeFax.FaxNumber);
+                                                                    doc.ReplaceItemValue(StringTable.Get(30044), contact.PersonalInfo.PersonalHomePage);
+                                                                    doc.ReplaceItemValue(StringTable.Get(30062), contact.PhysicalAddresses.WorkAddress.PostalCode);
+                                                                    doc.ReplaceItemValue(StringTable.Get(30084), contact.PhysicalAddresses.WorkAddress.Country);
 
-                                                                    doc.ReplaceItemValue(StringTable.Get(30114), CMsg1.PhysicalAddresses.HomeAddress.PostalCode);
-                                                                    doc.ReplaceItemValue(StringTable.Get(30124), CMsg1.PhysicalAddresses.HomeAddress.Country);
-                                                                    doc.ReplaceItemValue(StringTable.Get(30142), CMsg1.PhysicalAddresses.HomeAddress.Address);
-                                                                    doc.ReplaceItemValue(StringTable.Get(30168), CMsg1.NameInfo.GivenName);
-                                                                    doc.ReplaceItemValue(StringTable.Get(30188), CMsg1.PhysicalAddresses.HomeAddress.CountryCode);
-                                                                    doc.ReplaceItemValue(StringTable.Get(30222), CMsg1.NameInfo.DisplayName);
-                                                                    doc.ReplaceItemValue(StringTable.Get(30256), CMsg1.NameInfo.Initials);
+                                                                    doc.ReplaceItemValue(StringTable.Get(30114), contact.PhysicalAddresses.HomeAddress.PostalCode);
+                                                                    doc.ReplaceItemValue(StringTable.Get(30124), contact.PhysicalAddresses.HomeAddress.Country);
+                                                                    doc.ReplaceItemValue(StringTable.Get(30142), contact.PhysicalAddresses.HomeAddress.Address);
+                                                                    doc.ReplaceItemValue(StringTable.Get(30168), contact.NameInfo.GivenName);
+                                                                    doc.ReplaceItemValue(StringTable.Get(30188), contact.PhysicalAddresses.HomeAddress.CountryCode);
+                                                                    doc.ReplaceItemValue(StringTable.Get(30222), contact.NameInfo.DisplayName);
+                                                                    doc.ReplaceItemValue(StringTable.Get(30256), contact.NameInfo.Initials);
 
-                                                                    doc.ReplaceItemValue(StringTable.Get(30270), CMsg1.NameInfo.Surname);
-                                                                    doc.ReplaceItemValue(StringTable.Get(30286), CMsg1.PhysicalAddresses.WorkAddress.Street);
-                                                                    doc.ReplaceItemValue(StringTable.Get(30328), CMsg1.PhysicalAddresses.WorkAddress.City);
-                                                                    doc.ReplaceItemValue(StringTable.Get(30352), CMsg1.PhysicalAddresses.WorkAddress.StateOrProvince);
-                                                                    doc.ReplaceItemValue(StringTable.Get(30378), CMsg1.PhysicalAddresses.HomeAddress.Street);
-                                                                    doc.ReplaceItemValue(StringTable.Get(30408), CMsg1.PhysicalAddresses.HomeAddress.City);
-                                                                    doc.ReplaceItemValue(StringTable.Get(30420), CMsg1.PhysicalAddresses.HomeAddress.StateOrProvince);
-                                                                    doc.ReplaceItemValue(StringTable.Get(30434), CMsg1.NameInfo.GivenName);
-                                                                    doc.ReplaceItemValue(StringTable.Get(30456), CMsg1.NameInfo.MiddleName);
-                                                                    doc.ReplaceItemValue(StringTable.Get(30486), CMsg1.NameInfo.Surname);
+                                                                    doc.ReplaceItemValue(StringTable.Get(30270), contact.NameInfo.Surname);
+                                                                    doc.ReplaceItemValue(StringTable.Get(30286), contact.PhysicalAddresses.WorkAddress.Street);
+                                                                    doc.ReplaceItemValue(StringTable.Get(30328), contact.PhysicalAddresses.WorkAddress.City);
+                                                                    doc.ReplaceItemValue(StringTable.Get(30352), contact.PhysicalAddresses.WorkAddress.StateOrProvince);
+                                                                    doc.ReplaceItemValue(StringTable.Get(30378), contact.PhysicalAddresses.HomeAddress.Street);
+                                                                    doc.ReplaceItemValue(StringTable.Get(30408), contact.PhysicalAddresses.HomeAddress.City);
+                                                                    doc.ReplaceItemValue(StringTable.Get(30420), contact.PhysicalAddresses.HomeAddress.StateOrProvince);
+                                                                    doc.ReplaceItemValue(StringTable.Get(30434), contact.NameInfo.GivenName);
+                                                                    doc.ReplaceItemValue(StringTable.Get(30456), contact.NameInfo.MiddleName);
+                                                                    doc.ReplaceItemValue(StringTable.Get(30486), contact.NameInfo.Surname);
 
-                                                                    if (CMsg1.ElectronicAddresses.Email1.EmailAddress != "")
+                                                                    if (contact.ElectronicAddresses.Email1.EmailAddress != "")
                                                                     {
-                                                                        doc.ReplaceItemValue(StringTable.Get(30506), CMsg1.ElectronicAddresses.Email1.EmailAddress);
+                                                                        doc.ReplaceItemValue(StringTable.Get(30506), contact.ElectronicAddresses.Email1.EmailAddress);
                                                                     }
-                                                                    else if (CMsg1.ElectronicAddresses.Email2.EmailAddress != "")
+                                                                    else if (contact.ElectronicAddresses.Email2.EmailAddress != "")
                                                                     {
-                                                                        doc.ReplaceItemValue(StringTable.Get(30506), CMsg1.ElectronicAddresses.Email2.EmailAddress);
+                                                                        doc.ReplaceItemValue(StringTable.Get(30506), contact.ElectronicAddresses.Email2.EmailAddress);
                                                                     }
                                                                     else
                                                                     {
-                                                                        doc.ReplaceItemValue(StringTable.Get(30506), CMsg1.ElectronicAddresses.Email3.EmailAddress);
+                                                                        doc.ReplaceItemValue(StringTable.Get(30506), contact.ElectronicAddresses.Email3.EmailAddress);
                                                                     }
 
-                                                                    doc.ReplaceItemValue(StringTable.Get(30532), CMsg1.NameInfo.DisplayName);
-                                                                    doc.ReplaceItemValue(StringTable.Get(30558), CMsg1.PersonalInfo.PersonalHomePage);
-                                                                    doc.ReplaceItemValue(StringTable.Get(30592), CMsg1.ProfessionalInfo.OfficeLocation);
+                                                                    doc.ReplaceItemValue(StringTable.Get(30532), contact.NameInfo.DisplayName);
+                                                                    doc.ReplaceItemValue(StringTable.Get(30558), contact.PersonalInfo.PersonalHomePage);
+                                                                    doc.ReplaceItemValue(StringTable.Get(30592), contact.ProfessionalInfo.OfficeLocation);
 
 
                                                                     doc.Save(true, true, false);
@@ -576,7 +555,7 @@ namespace BRAROVO
 
                                                                 try
                                                                 {
-                                                                    MapiCalendar CMsg1 = (MapiCalendar)currenMsg.ToMapiMessageItem();
+                                                                    MapiCalendar calendar = (MapiCalendar)currenMsg.ToMapiMessageItem();
 
                                                                     NotesDocument doc = NewTempDB.CreateDocument();
 
@@ -593,7 +572,7 @@ namespace BRAROVO
 
                                                                     try
                                                                     {
-                                                                        DateTime startdate = Convert.ToDateTime(CMsg1.StartDate);
+                                                                        DateTime startdate = Convert.ToDateTime(calendar.StartDate);
                                                                         doc.ReplaceItemValue(StringTable.Get(30660), startdate);
                                                                         doc.ReplaceItemValue(StringTable.Get(30690), startdate);
                                                                         doc.ReplaceItemValue(StringTable.Get(30712), startdate);
@@ -605,7 +584,7 @@ namespace BRAROVO
 
                                                                     try
                                                                     {
-                                                                        DateTime enddate = Convert.ToDateTime(CMsg1.EndDate);
+                                                                        DateTime enddate = Convert.ToDateTime(calendar.EndDate);
                                                                         doc.ReplaceItemValue(StringTable.Get(30748), enddate);
                                                                     }
                                                                     catch
@@ -614,14 +593,14 @@ namespace BRAROVO
 
                                                                     try
                                                                     {
-                                                                        doc.ReplaceItemValue(StringTable.Get(11916), CMsg1.Subject);
+                                                                        doc.ReplaceItemValue(StringTable.Get(11916), calendar.Subject);
                                                                     }
                                                                     catch
                                                                     {
                                                                     }
                                                                     try
                                                                     {
-                                                                        doc.ReplaceItemValue(StringTable.Get(29718), CMsg1.Location);
+                                                                        doc.ReplaceItemValue(StringTable.Get(29718), calendar.Location);
                                                                     }
                                                                     catch
                                                                     {
@@ -649,19 +628,19 @@ namespace BRAROVO
                                                                                 BCC = BCC + recipients.DisplayName + StringTable.Get(11980) + recipients.EmailAddress + StringTable.Get(12134);
                                                                             }
                                                                         }
-                                                                        doc.ReplaceItemValue(StringTable.Get(29516), CMsg1.Body);
+                                                                        doc.ReplaceItemValue(StringTable.Get(29516), calendar.Body);
                                                                         doc.ReplaceItemValue(StringTable.Get(30774), To);
                                                                         doc.ReplaceItemValue(StringTable.Get(17596), currenMsg.SenderEmailAddress);
                                                                         if (string.IsNullOrEmpty(currenMsg.SenderEmailAddress))
                                                                         {
                                                                             doc.ReplaceItemValue(StringTable.Get(17596), StringTable.Get(23642));
                                                                         }
-                                                                        doc.ReplaceItemValue(StringTable.Get(29718), CMsg1.Location);
+                                                                        doc.ReplaceItemValue(StringTable.Get(29718), calendar.Location);
 
                                                                         String UserName = session.UserName;
                                                                         doc.ReplaceItemValue(StringTable.Get(30790), StringTable.Get(30828));
                                                                         doc.AppendItemValue(StringTable.Get(30790), UserName);
-                                                                        doc.ReplaceItemValue(StringTable.Get(29718), CMsg1.Location);
+                                                                        doc.ReplaceItemValue(StringTable.Get(29718), calendar.Location);
                                                                     }
                                                                     catch
                                                                     { }
@@ -739,30 +718,30 @@ namespace BRAROVO
                                                             doc.ReplaceItemValue(StringTable.Get(29458), StringTable.Get(30862));
 
                                                             NotesMIMEEntity notesMIMEEntity = doc.CreateMIMEEntity(StringTable.Get(29516));
-                                                            NotesMIMEHeader mIMEHeader = notesMIMEEntity.CreateHeader(StringTable.Get(11916));
-                                                            mIMEHeader.SetHeaderVal(currenMsg.Subject);
+                                                            NotesMIMEHeader header = notesMIMEEntity.CreateHeader(StringTable.Get(11916));
+                                                            header.SetHeaderVal(currenMsg.Subject);
 
-                                                            mIMEHeader = notesMIMEEntity.CreateHeader(StringTable.Get(30774));
-                                                            mIMEHeader.SetHeaderVal(Togetstr);
+                                                            header = notesMIMEEntity.CreateHeader(StringTable.Get(30774));
+                                                            header.SetHeaderVal(Togetstr);
 
 
-                                                            mIMEHeader = notesMIMEEntity.CreateHeader(StringTable.Get(30880));
-                                                            mIMEHeader.SetHeaderVal(Ccgetstr);
+                                                            header = notesMIMEEntity.CreateHeader(StringTable.Get(30880));
+                                                            header.SetHeaderVal(Ccgetstr);
 
-                                                            mIMEHeader = notesMIMEEntity.CreateHeader(StringTable.Get(30896));
-                                                            mIMEHeader.SetHeaderVal(Bccgetstr);
+                                                            header = notesMIMEEntity.CreateHeader(StringTable.Get(30896));
+                                                            header.SetHeaderVal(Bccgetstr);
 
-                                                            mIMEHeader = notesMIMEEntity.CreateHeader(StringTable.Get(17596));
-                                                            mIMEHeader.SetHeaderVal(GetFrom);
+                                                            header = notesMIMEEntity.CreateHeader(StringTable.Get(17596));
+                                                            header.SetHeaderVal(GetFrom);
 
                                                             doc.ReplaceItemValue(StringTable.Get(29602), currenMsg.DeliveryTime);
 
                                                             notesStream.WriteText(BodyBox, EOL_TYPE.EOL_ANY);
 
-                                                            MIME_ENCODING mIME_ENCODING = 0;
+                                                            MIME_ENCODING encoding = 0;
                                                             if (StrType == StringTable.Get(24880))
                                                             {
-                                                                notesMIMEEntity.SetContentFromText(notesStream, StringTable.Get(29528), mIME_ENCODING);
+                                                                notesMIMEEntity.SetContentFromText(notesStream, StringTable.Get(29528), encoding);
                                                                 session.ConvertMime = true;
                                                             }
                                                             else
@@ -805,18 +784,14 @@ namespace BRAROVO
 
                                                     if (lnkCurrentItem.InvokeRequired)
                                                     {
-                                                        Label sourceControl = lnkCurrentItem;
-                                                        if (methodInvoker5 == null) { methodInvoker5 = delegate { lnkCurrentItem.Text = @file.FileName; progressBar.Value = x; }; }
-                                                        sourceControl.Invoke(methodInvoker5);
+                                                        lnkCurrentItem.Invoke(new MethodInvoker(delegate { lnkCurrentItem.Text = @file.FileName; progressBar.Value = x; }));
                                                     }
                                                     else
                                                     {
                                                         progressBar.Value = x;
                                                         if (currenMsg.Subject != null)
                                                         {
-                                                            Label sourceControl = lnkCurrentItem;
-                                                            object[] objects = { StringTable.Get(24704), x, StringTable.Get(23940), currenMsg.Subject.ToString(), StringTable.Get(23850) };
-                                                            sourceControl.Text = string.Concat(objects);
+                                                            lnkCurrentItem.Text = string.Concat(StringTable.Get(24704), x, StringTable.Get(23940), currenMsg.Subject, StringTable.Get(23850));
                                                         }
                                                     }
 
@@ -858,8 +833,8 @@ namespace BRAROVO
                                 {
                                     try
                                     {
-                                        bool decision2 = ContainsNodeByFullName(item.TreeNode.FullPath);
-                                        btnConvert.Invoke(new MethodInvoker(delegate { item.TreeNode.Checked = decision2; }));
+                                        bool isChecked = ContainsNodeByFullName(item.TreeNode.FullPath);
+                                        btnConvert.Invoke(new MethodInvoker(delegate { item.TreeNode.Checked = isChecked; }));
                                     }
                                     catch
                                     { }
@@ -875,12 +850,9 @@ namespace BRAROVO
 
                                             try
                                             {
-                                                MethodInvoker methodInvoker2 = null;
                                                 if (progressBar.InvokeRequired)
                                                 {
-                                                    ProgressBar sourceControl = progressBar;
-                                                    if (methodInvoker2 == null) { methodInvoker2 = delegate { lblStatus.Text = StringTable.Get(23758); }; }
-                                                    sourceControl.Invoke(methodInvoker2);
+                                                    progressBar.Invoke(new MethodInvoker(delegate { lblStatus.Text = StringTable.Get(23758); }));
                                                 }
                                                 else
                                                 {
@@ -918,12 +890,9 @@ namespace BRAROVO
 
                                                 int x = 0;
 
-                                                MethodInvoker methodInvoker4 = null;
                                                 if (progressBar.InvokeRequired)
                                                 {
-                                                    ProgressBar sourceControl = progressBar;
-                                                    if (methodInvoker4 == null) { methodInvoker4 = delegate { progressBar.Maximum = fileList.Count + 2; }; }
-                                                    sourceControl.Invoke(methodInvoker4);
+                                                    progressBar.Invoke(new MethodInvoker(delegate { progressBar.Maximum = fileList.Count + 2; }));
                                                 }
                                                 else
                                                 {
@@ -932,7 +901,6 @@ namespace BRAROVO
 
                                                 foreach (var file in fileList)
                                                 {
-                                                    MethodInvoker methodInvoker5 = null;
                                                     MapiMessage currenMsg = olmParser.GetOlmMapiMessage(file, file.FileName);
 
                                                     string fileNameNew = System.IO.Path.GetFileName(file.FileName);
@@ -1003,8 +971,8 @@ namespace BRAROVO
                                                         {
                                                             if (currenMsg.MessageClass.ToLower().Contains(StringTable.Get(280)))
                                                             {
-                                                                MapiContact currenMsg1 = (MapiContact)currenMsg.ToMapiMessageItem();
-                                                                currenMsg1.Save(createPath + StringTable.Get(4968) + fileNameNew + StringTable.Get(11562) + x + StringTable.Get(24962), ContactSaveFormat.VCard);
+                                                                MapiContact contact = (MapiContact)currenMsg.ToMapiMessageItem();
+                                                                contact.Save(createPath + StringTable.Get(4968) + fileNameNew + StringTable.Get(11562) + x + StringTable.Get(24962), ContactSaveFormat.VCard);
                                                             }
                                                             x += 1;
                                                         }
@@ -1012,8 +980,8 @@ namespace BRAROVO
                                                         {
                                                             if (currenMsg.MessageClass.ToLower().Contains(StringTable.Get(11598)))
                                                             {
-                                                                MapiCalendar currenMsg1 = (MapiCalendar)currenMsg.ToMapiMessageItem();
-                                                                currenMsg1.Save(createPath + StringTable.Get(4968) + fileNameNew + StringTable.Get(11562) + x + StringTable.Get(24974), AppointmentSaveFormat.Ics);
+                                                                MapiCalendar calendar = (MapiCalendar)currenMsg.ToMapiMessageItem();
+                                                                calendar.Save(createPath + StringTable.Get(4968) + fileNameNew + StringTable.Get(11562) + x + StringTable.Get(24974), AppointmentSaveFormat.Ics);
                                                             }
                                                             x += 1;
                                                         }
@@ -1021,18 +989,14 @@ namespace BRAROVO
 
                                                     if (lnkCurrentItem.InvokeRequired)
                                                     {
-                                                        Label sourceControl = lnkCurrentItem;
-                                                        if (methodInvoker5 == null) { methodInvoker5 = delegate { lnkCurrentItem.Text = @file.FileName; progressBar.Value = x; }; }
-                                                        sourceControl.Invoke(methodInvoker5);
+                                                        lnkCurrentItem.Invoke(new MethodInvoker(delegate { lnkCurrentItem.Text = @file.FileName; progressBar.Value = x; }));
                                                     }
                                                     else
                                                     {
                                                         progressBar.Value = x;
                                                         if (currenMsg.Subject != null)
                                                         {
-                                                            Label sourceControl = lnkCurrentItem;
-                                                            object[] objects = { StringTable.Get(24704), x, StringTable.Get(23940), currenMsg.Subject.ToString(), StringTable.Get(23850) };
-                                                            sourceControl.Text = string.Concat(objects);
+                                                            lnkCurrentItem.Text = string.Concat(StringTable.Get(24704), x, StringTable.Get(23940), currenMsg.Subject, StringTable.Get(23850));
                                                         }
                                                     }
                                                 }
@@ -1073,13 +1037,13 @@ namespace BRAROVO
                     }
                     else if (saveFormat == StringTable.Get(25126)) // MBOX
                     {
-                        string newFile1 = destinationPath + StringTable.Get(30922);
+                        string mboxPath = destinationPath + StringTable.Get(30922);
                         MboxStorageWriter storageWriter = null;
                         try
                         {
                             if (chkSplitOption.Checked)
                             {
-                                storageWriter = new MboxrdStorageWriter(newFile1, false);
+                                storageWriter = new MboxrdStorageWriter(mboxPath, false);
                             }
 
 
@@ -1101,8 +1065,8 @@ namespace BRAROVO
                                 {
                                     try
                                     {
-                                        bool decision2 = ContainsNodeByFullName(item.TreeNode.FullPath);
-                                        btnConvert.Invoke(new MethodInvoker(delegate { item.TreeNode.Checked = decision2; }));
+                                        bool isChecked = ContainsNodeByFullName(item.TreeNode.FullPath);
+                                        btnConvert.Invoke(new MethodInvoker(delegate { item.TreeNode.Checked = isChecked; }));
                                     }
                                     catch
                                     { }
@@ -1117,11 +1081,11 @@ namespace BRAROVO
                                             Directory.CreateDirectory(createPath);
 
                                             string foldname = new DirectoryInfo(createPath).Name;
-                                            newFile1 = createPath + StringTable.Get(4968) + foldname + StringTable.Get(25138);
+                                            mboxPath = createPath + StringTable.Get(4968) + foldname + StringTable.Get(25138);
 
                                             if (!chkSplitOption.Checked)
                                             {
-                                                storageWriter = new MboxrdStorageWriter(newFile1, false);
+                                                storageWriter = new MboxrdStorageWriter(mboxPath, false);
                                             }
 
 
@@ -1129,12 +1093,9 @@ namespace BRAROVO
 
                                             try
                                             {
-                                                MethodInvoker methodInvoker2 = null;
                                                 if (progressBar.InvokeRequired)
                                                 {
-                                                    ProgressBar sourceControl = progressBar;
-                                                    if (methodInvoker2 == null) { methodInvoker2 = delegate { lblStatus.Text = StringTable.Get(23758); }; }
-                                                    sourceControl.Invoke(methodInvoker2);
+                                                    progressBar.Invoke(new MethodInvoker(delegate { lblStatus.Text = StringTable.Get(23758); }));
                                                 }
                                                 else
                                                 {
@@ -1172,12 +1133,9 @@ namespace BRAROVO
 
                                                 int x = 0;
 
-                                                MethodInvoker methodInvoker4 = null;
                                                 if (progressBar.InvokeRequired)
                                                 {
-                                                    ProgressBar sourceControl = progressBar;
-                                                    if (methodInvoker4 == null) { methodInvoker4 = delegate { progressBar.Maximum = fileList.Count + 2; }; }
-                                                    sourceControl.Invoke(methodInvoker4);
+                                                    progressBar.Invoke(new MethodInvoker(delegate { progressBar.Maximum = fileList.Count + 2; }));
                                                 }
                                                 else
                                                 {
@@ -1186,7 +1144,6 @@ namespace BRAROVO
 
                                                 foreach (var file in fileList)
                                                 {
-                                                    MethodInvoker methodInvoker5 = null;
                                                     MapiMessage currenMsg = olmParser.GetOlmMapiMessage(file, file.FileName);
 
 
@@ -1229,18 +1186,14 @@ namespace BRAROVO
 
                                                         if (lnkCurrentItem.InvokeRequired)
                                                         {
-                                                            Label sourceControl = lnkCurrentItem;
-                                                            if (methodInvoker5 == null) { methodInvoker5 = delegate { lnkCurrentItem.Text = @file.FileName; progressBar.Value = x; }; }
-                                                            sourceControl.Invoke(methodInvoker5);
+                                                            lnkCurrentItem.Invoke(new MethodInvoker(delegate { lnkCurrentItem.Text = @file.FileName; progressBar.Value = x; }));
                                                         }
                                                         else
                                                         {
                                                             progressBar.Value = x;
                                                             if (currenMsg.Subject != null)
                                                             {
-                                                                Label sourceControl = lnkCurrentItem;
-                                                                object[] objects = { StringTable.Get(24704), x, StringTable.Get(23940), currenMsg.Subject.ToString(), StringTable.Get(23850) };
-                                                                sourceControl.Text = string.Concat(objects);
+                                                                lnkCurrentItem.Text = string.Concat(StringTable.Get(24704), x, StringTable.Get(23940), currenMsg.Subject, StringTable.Get(23850));
                                                             }
                                                         }
                                                     }
@@ -1282,33 +1235,27 @@ namespace BRAROVO
 
                     #region ProcessEnd
 
-                    MethodInvoker methodInvoker9 = null;
                     if (btnConvert.InvokeRequired)
                     {
-                        Button sourceControl = btnConvert;
-                        if (methodInvoker9 == null)
+                        btnConvert.Invoke(new MethodInvoker(delegate
                         {
-                            methodInvoker9 = delegate
-                            {
-                                btnConvert.Enabled = true;
-                                btnCancel.Enabled = true;
-                                btnBack.Enabled = true;
-                                btnBrowse.Enabled = true;
-                                ((Control)lstItems).Enabled = true;
-                                progressBar.Value = 0;
-                                lblStatus.Text = "";
-                                lblLoading.Visible = false;
-                                loadingCircle.Active = false;
+                            btnConvert.Enabled = true;
+                            btnCancel.Enabled = true;
+                            btnBack.Enabled = true;
+                            btnBrowse.Enabled = true;
+                            lstItems.Enabled = true;
+                            progressBar.Value = 0;
+                            lblStatus.Text = "";
+                            lblLoading.Visible = false;
+                            loadingCircle.Active = false;
 
-                                if (errorfound == false)//If no error found
-                                {
-                                    Process.Start(destinationPath);//show destination directory on particular path
-                                    lnkCurrentItem.Text = StringTable.Get(23952);
-                                    MessageBox.Show(StringTable.Get(23952), pd.pd_title);
-                                }
-                            };
-                        }
-                        sourceControl.Invoke(methodInvoker9);
+                            if (errorfound == false)//If no error found
+                            {
+                                Process.Start(destinationPath);//show destination directory on particular path
+                                lnkCurrentItem.Text = StringTable.Get(23952);
+                                MessageBox.Show(StringTable.Get(23952), pd.pd_title);
+                            }
+                        }));
                     }
                     else
                     {
@@ -1316,7 +1263,7 @@ namespace BRAROVO
                         btnCancel.Enabled = true;
                         btnBack.Enabled = true;
                         btnBrowse.Enabled = true;
-                        ((Control)lstItems).Enabled = true;
+                        lstItems.Enabled = true;
                         progressBar.Value = 0;
                         lblStatus.Text = "";
                         lblLoading.Visible = false;
@@ -1340,7 +1287,7 @@ namespace BRAROVO
                         btnCancel.Enabled = true;
                         btnBack.Enabled = true;
                         btnBrowse.Enabled = true;
-                        ((Control)lstItems).Enabled = true;
+                        lstItems.Enabled = true;
                         lblLoading.Visible = false;
                         loadingCircle.Active = false;
                     }));
