@@ -23,12 +23,12 @@ namespace BRAROVO
         /// <summary>
         /// A null string gives 0 because the exception from reading Length is caught.
         /// </summary>
-        private int getCount(string num)
+        private int getCount(string text)
         {
             int count = 0;
             try
             {
-                count = num.Length;
+                count = text.Length;
             }
             catch
             {
@@ -95,7 +95,7 @@ namespace BRAROVO
             try
             {
                 string[] folders = folderName.Split(Path.DirectorySeparatorChar);
-                FolderInfo inbox = _personalStorage.RootFolder;
+                FolderInfo currentFolder = _personalStorage.RootFolder;
 
                 foreach (string folder in folders)
                 {
@@ -104,21 +104,21 @@ namespace BRAROVO
                         try
                         {
                             //one additional iteration but assure the individual folder existence
-                            var subfolderkk = inbox.EnumerateFolders();
-                            bool flagcol = false;
-                            foreach (Aspose.Email.Storage.Pst.FolderInfo ab in subfolderkk)
+                            var subfolders = currentFolder.EnumerateFolders();
+                            bool found = false;
+                            foreach (Aspose.Email.Storage.Pst.FolderInfo subfolder in subfolders)
                             {
                                 // No break, so when several children share a name the last one
                                 // enumerated is used.
-                                if (ab.DisplayName == folder)
+                                if (subfolder.DisplayName == folder)
                                 {
-                                    flagcol = true;
-                                    inbox = ab;
+                                    found = true;
+                                    currentFolder = subfolder;
                                 }
                             }
-                            if (!flagcol)
+                            if (!found)
                             {
-                                inbox = inbox.AddSubFolder(folder);
+                                currentFolder = currentFolder.AddSubFolder(folder);
                             }
                         }
                         catch
@@ -126,7 +126,7 @@ namespace BRAROVO
                         }
                     }
                 }
-                _folderInfo = inbox;
+                _folderInfo = currentFolder;
             }
             catch
             {
@@ -222,7 +222,7 @@ namespace BRAROVO
             {
                 FolderType = StringTable.Get(228);
             }
-            FolderInfo inbox = _personalStorage.RootFolder;
+            FolderInfo currentFolder = _personalStorage.RootFolder;
 
             foreach (string folder in folders)
             {
@@ -231,17 +231,17 @@ namespace BRAROVO
                     try
                     {
                         //one additional iteration but assure the individual folder existence
-                        var subfolderkk = inbox.EnumerateFolders();
-                        bool flagcol = false;
-                        foreach (FolderInfo ab in subfolderkk)
+                        var subfolders = currentFolder.EnumerateFolders();
+                        bool found = false;
+                        foreach (FolderInfo subfolder in subfolders)
                         {
-                            if (ab.DisplayName == folder)
+                            if (subfolder.DisplayName == folder)
                             {
-                                flagcol = true;
-                                inbox = ab;
+                                found = true;
+                                currentFolder = subfolder;
                             }
                         }
-                        if (!flagcol)
+                        if (!found)
                         {
                             // The default type applies only when a folder must be created, and
                             // once set it stays for the remaining segments of the same path.
@@ -249,7 +249,7 @@ namespace BRAROVO
                             {
                                 FolderType = StringTable.Get(6074);
                             }
-                            inbox = inbox.AddSubFolder(folder, FolderType);
+                            currentFolder = currentFolder.AddSubFolder(folder, FolderType);
                         }
                     }
                     catch
@@ -266,7 +266,7 @@ namespace BRAROVO
         /// built or written. Header fields are filled first, then attachments, then the body, so the
         /// body part always comes after any attachment parts.
         /// </summary>
-        private string WriteEmail(string path, string reserved, string body, string body_type, string files, string from_filenames, string to_filenames, string cc_filenames, string bcc_filenames
+        private string WriteEmail(string path, string reserved, string body, string body_type, string files, string from_list, string to_list, string cc_list, string bcc_list
             , string DateBack, string Subject)
         {
             try
@@ -274,7 +274,7 @@ namespace BRAROVO
                 Mime message_eml = new Mime();
                 MimeEntity message_en = message_eml.MainEntity;
                 string[] addresses;
-                int j;
+                int pieceCount;
                 string name;
                 string email;
                 string FileName = "";
@@ -283,12 +283,12 @@ namespace BRAROVO
                 // exist only when their input string is non-empty.
                 message_en.To = new AddressList();
                
-                to_filenames = to_filenames.Trim();
-                if (to_filenames != "")
+                to_list = to_list.Trim();
+                if (to_list != "")
                 {
                     try
                     {
-                        string[] ToAddresses = Regex.Split(to_filenames, StringTable.Get(26492));
+                        string[] ToAddresses = Regex.Split(to_list, StringTable.Get(26492));
                         foreach (string rAddress in ToAddresses)
                         {
                             if (rAddress != "")
@@ -297,22 +297,20 @@ namespace BRAROVO
                                 // piece is used whole as the mailbox; with more pieces only the
                                 // first two count, and anything after them is dropped.
                                 addresses = Regex.Split(rAddress, StringTable.Get(11980));
-                                j = 0;
                                 name = "";
                                 email = "";
-                                j = addresses.Length;
-                                if (j == 1)
+                                pieceCount = addresses.Length;
+                                if (pieceCount == 1)
                                 {
                                     message_en.To.Add(new MailboxAddress(rAddress));
                                 }
                                 else
                                 {
-                                    if (j > 1)
+                                    if (pieceCount > 1)
                                     {
                                         name = addresses[0];
                                         email = addresses[1];
-                                        string b = email.Replace(StringTable.Get(11986), StringTable.Get(4870));
-                                        email = b;
+                                        email = email.Replace(StringTable.Get(11986), StringTable.Get(4870));
                                     }
                                     // When name and cleaned address are equal, only the one value
                                     // is passed, so the same text is not repeated as both display
@@ -334,21 +332,20 @@ namespace BRAROVO
                     }
                 }
 
-                if (from_filenames != "")
+                if (from_list != "")
                 {
                     try
                     {
                         message_en.From = new AddressList();
-                        from_filenames = from_filenames.Trim();
-                        string[] FromAddresses = Regex.Split(from_filenames, StringTable.Get(26492));
+                        from_list = from_list.Trim();
+                        string[] FromAddresses = Regex.Split(from_list, StringTable.Get(26492));
                         foreach (string rAddress in FromAddresses)
                         {
                             if (rAddress != "")
                             {
                                 addresses = Regex.Split(rAddress, StringTable.Get(11980));
-                                j = 0;
-                                j = addresses.Length;
-                                if (j == 1)
+                                pieceCount = addresses.Length;
+                                if (pieceCount == 1)
                                 {
                                     message_en.From.Add(new MailboxAddress(rAddress));
                                 }
@@ -356,12 +353,11 @@ namespace BRAROVO
                                 {
                                     name = "";
                                     email = "";
-                                    if (j > 1)
+                                    if (pieceCount > 1)
                                     {
                                         name = addresses[0];
                                         email = addresses[1];
-                                        string b = email.Replace(StringTable.Get(11986), StringTable.Get(4870));
-                                        email = b;
+                                        email = email.Replace(StringTable.Get(11986), StringTable.Get(4870));
                                     }
                                     if (name == email)
                                     {
@@ -379,21 +375,20 @@ namespace BRAROVO
                     {
                     }
                 }
-                if (cc_filenames != "")
+                if (cc_list != "")
                 {
                     try
                     {
                         message_en.Cc = new AddressList();
-                        cc_filenames = cc_filenames.Trim();
-                        string[] CcAddresses = Regex.Split(cc_filenames, StringTable.Get(26492));
+                        cc_list = cc_list.Trim();
+                        string[] CcAddresses = Regex.Split(cc_list, StringTable.Get(26492));
                         foreach (string rAddress in CcAddresses)
                         {
                             if (rAddress != "")
                             {
                                 addresses = Regex.Split(rAddress, StringTable.Get(11980));
-                                j = 0;
-                                j = addresses.Length;
-                                if (j == 1)
+                                pieceCount = addresses.Length;
+                                if (pieceCount == 1)
                                 {
                                     message_en.Cc.Add(new MailboxAddress(rAddress));
                                 }
@@ -401,12 +396,11 @@ namespace BRAROVO
                                 {
                                     name = "";
                                     email = "";
-                                    if (j > 1)
+                                    if (pieceCount > 1)
                                     {
                                         name = addresses[0];
                                         email = addresses[1];
-                                        string b = email.Replace(StringTable.Get(11986), StringTable.Get(4870));
-                                        email = b;
+                                        email = email.Replace(StringTable.Get(11986), StringTable.Get(4870));
                                     }
                                     if (name == email)
                                     {
@@ -424,21 +418,20 @@ namespace BRAROVO
                     {
                     }
                 }
-                if (bcc_filenames != "")
+                if (bcc_list != "")
                 {
                     try
                     {
                         message_en.Bcc = new AddressList();
-                        bcc_filenames = bcc_filenames.Trim();
-                        string[] BccAddresses = Regex.Split(bcc_filenames, StringTable.Get(26492));
+                        bcc_list = bcc_list.Trim();
+                        string[] BccAddresses = Regex.Split(bcc_list, StringTable.Get(26492));
                         foreach (string rAddress in BccAddresses)
                         {
                             if (rAddress != "")
                             {
                                 addresses = Regex.Split(rAddress, StringTable.Get(11980));
-                                j = 0;
-                                j = addresses.Length;
-                                if (j == 1)
+                                pieceCount = addresses.Length;
+                                if (pieceCount == 1)
                                 {
                                     message_en.Bcc.Add(new MailboxAddress(rAddress));
                                 }
@@ -446,12 +439,11 @@ namespace BRAROVO
                                 {
                                     name = "";
                                     email = "";
-                                    if (j > 1)
+                                    if (pieceCount > 1)
                                     {
                                         name = addresses[0];
                                         email = addresses[1];
-                                        string b = email.Replace(StringTable.Get(11986), StringTable.Get(4870));
-                                        email = b;
+                                        email = email.Replace(StringTable.Get(11986), StringTable.Get(4870));
                                     }
                                     if (name == email)
                                     {
@@ -523,20 +515,20 @@ namespace BRAROVO
                         // A body part is always added, but it gets a type and text only when
                         // body_type matches one of the two recognised values; any other value
                         // leaves an empty part in the message.
-                        MimeEntity part10 = message_en.ChildEntities.Add();
+                        MimeEntity bodyPart = message_en.ChildEntities.Add();
                         if (body_type == StringTable.Get(29438))
                         {
-                            part10.ContentType = MediaType_enum.Text_plain;
-                            part10.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;
-                            part10.ContentDisposition = ContentDisposition_enum.Inline;
-                            part10.DataText = body;
+                            bodyPart.ContentType = MediaType_enum.Text_plain;
+                            bodyPart.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;
+                            bodyPart.ContentDisposition = ContentDisposition_enum.Inline;
+                            bodyPart.DataText = body;
                         }
                         else if (body_type == StringTable.Get(24880))
                         {
-                            part10.ContentType = MediaType_enum.Text_html;
-                            part10.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;
-                            part10.ContentDisposition = ContentDisposition_enum.Inline;
-                            part10.DataText = body;
+                            bodyPart.ContentType = MediaType_enum.Text_html;
+                            bodyPart.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;
+                            bodyPart.ContentDisposition = ContentDisposition_enum.Inline;
+                            bodyPart.DataText = body;
                         }
                     }
                     catch
@@ -559,22 +551,20 @@ namespace BRAROVO
         /// </summary>
         private static string ConvertToHtml(string path)
         {
-            StreamReader fs;
+            StreamReader reader;
             string html = "";
             char ch;
-            int pp = 0;
-            fs = new StreamReader(path, Encoding.UTF8, true);
-            while (!fs.EndOfStream)
+            reader = new StreamReader(path, Encoding.UTF8, true);
+            while (!reader.EndOfStream)
             {
-                ch = (char)fs.Read();
+                ch = (char)reader.Read();
                 if (Convert.ToInt32(ch) != 0)
                 {
                     html += ch;
                 }
-                pp++;
             }
-            fs.Close();
-            fs.Dispose();
+            reader.Close();
+            reader.Dispose();
             return html;
         }
     }
