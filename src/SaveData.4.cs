@@ -56,18 +56,18 @@ namespace BRAROVO
             text = Regex.Replace(text, StringTable.Get(26336), StringTable.Get(26360), RegexOptions.IgnoreCase);
             text = Regex.Replace(text, StringTable.Get(26368), StringTable.Get(26018), RegexOptions.IgnoreCase);
             text = Regex.Replace(text, StringTable.Get(26392), StringTable.Get(26360), RegexOptions.IgnoreCase);
-            string text2 = StringTable.Get(26410);
-            string value = StringTable.Get(26420);
+            string firstRun = StringTable.Get(26410);
+            string secondRun = StringTable.Get(26420);
             // The bound reads text.Length again on each pass, so as the replacements shrink the
             // text the loop runs fewer times. Empty text skips the loop.
             for (int i = 0; i < text.Length; i++)
             {
-                // text2 and value grow by one fixed piece per pass, so each pass replaces a longer
-                // run than the one before.
-                text = text.Replace(text2, StringTable.Get(26018));
-                text = text.Replace(value, StringTable.Get(26434));
-                text2 += StringTable.Get(25248);
-                value += StringTable.Get(25260);
+                // firstRun and secondRun grow by one fixed piece per pass, so each pass replaces a
+                // longer run than the one before.
+                text = text.Replace(firstRun, StringTable.Get(26018));
+                text = text.Replace(secondRun, StringTable.Get(26434));
+                firstRun += StringTable.Get(25248);
+                secondRun += StringTable.Get(25260);
             }
             return text;
         }
@@ -85,8 +85,7 @@ namespace BRAROVO
         {
             // Input that is not valid Base64 throws FormatException. The decoded bytes are read as
             // UTF-8, and invalid sequences become U+FFFD.
-            byte[] bytes = Convert.FromBase64String(encoded);
-            return Encoding.UTF8.GetString(bytes);
+            return Encoding.UTF8.GetString(Convert.FromBase64String(encoded));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static string GetFirstValue(object values)
@@ -95,7 +94,6 @@ namespace BRAROVO
             {
                 return StringTable.Get(26480);
             }
-            values.GetType();
             return ((object[])values)[0].ToString();
         }
         /// <summary>
@@ -137,13 +135,13 @@ namespace BRAROVO
                 destinationPath = folderBrowserDialog.SelectedPath;
                 // DateTime.Now.ToString() follows the current culture. The replacements below only
                 // act on characters that actually occur in that culture's format.
-                string str = DateTime.Now.ToString();
-                str = str.Replace(StringTable.Get(11556), "");
-                str = str.Replace(StringTable.Get(26492), "");
-                str = str.Replace(StringTable.Get(4968), "");
-                str = str.Replace(StringTable.Get(12024), StringTable.Get(11562));
-                str = str.Replace(StringTable.Get(26498), StringTable.Get(11562));
-                destinationPath = destinationPath + StringTable.Get(26504) + str + StringTable.Get(4968);
+                string timeStamp = DateTime.Now.ToString();
+                timeStamp = timeStamp.Replace(StringTable.Get(11556), "");
+                timeStamp = timeStamp.Replace(StringTable.Get(26492), "");
+                timeStamp = timeStamp.Replace(StringTable.Get(4968), "");
+                timeStamp = timeStamp.Replace(StringTable.Get(12024), StringTable.Get(11562));
+                timeStamp = timeStamp.Replace(StringTable.Get(26498), StringTable.Get(11562));
+                destinationPath = destinationPath + StringTable.Get(26504) + timeStamp + StringTable.Get(4968);
                 // CreateDirectory also creates missing parent folders and does nothing if the
                 // folder already exists.
                 Directory.CreateDirectory(destinationPath);
@@ -170,22 +168,22 @@ namespace BRAROVO
                 // below can tell calls apart.
                 pstFileName = DestinationStoreName;
             }
-            string text = destinationPath + StringTable.Get(4968) + pstFileName + StringTable.Get(26526);
+            string pstPath = destinationPath + StringTable.Get(4968) + pstFileName + StringTable.Get(26526);
             // On a name clash the current time is appended once. The new path is not checked
             // again.
-            if (File.Exists(text))
+            if (File.Exists(pstPath))
             {
-                string str = DateTime.Now.ToString();
-                str = str.Replace(StringTable.Get(11556), "");
-                str = str.Replace(StringTable.Get(4968), "");
-                str = str.Replace(StringTable.Get(12024), "");
-                str = str.Replace(StringTable.Get(25226), "");
-                text = destinationPath + StringTable.Get(4968) + pstFileName + str + StringTable.Get(26526);
+                string timeStamp = DateTime.Now.ToString();
+                timeStamp = timeStamp.Replace(StringTable.Get(11556), "");
+                timeStamp = timeStamp.Replace(StringTable.Get(4968), "");
+                timeStamp = timeStamp.Replace(StringTable.Get(12024), "");
+                timeStamp = timeStamp.Replace(StringTable.Get(25226), "");
+                pstPath = destinationPath + StringTable.Get(4968) + pstFileName + timeStamp + StringTable.Get(26526);
             }
             // The chosen path is kept in path_pst as well as returned, so callers can read
             // either.
-            path_pst = text;
-            return text;
+            path_pst = pstPath;
+            return pstPath;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CancelButton_Click(object sender, EventArgs e)
