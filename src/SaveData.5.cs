@@ -31,8 +31,8 @@ namespace BRAROVO
                 // like every folder node below it.
                 TreeNode treenode = treeFolders.Nodes.Add(item.FilePath, item.FilePath, iconint, iconint);
                 treenode.Checked = true;
-                string SearchPath = @"\";
-                foreach (var item1 in item.FolderList)
+                string PathSeparator = @"\";
+                foreach (var folder in item.FolderList)
                 {
 
                     // This branch applies no type filter, so every folder with a non-null path is
@@ -41,7 +41,7 @@ namespace BRAROVO
                     {
                         string SelectedPath = "";
                         TreeNode TempNode = null;
-                        string Path = item1.FullPath;
+                        string Path = folder.FullPath;
                         if (Path != null)
                         {
                             // Replace removes every occurrence of the source path, not only a
@@ -52,12 +52,12 @@ namespace BRAROVO
                             // "\Inbox\Sub". That splits into "", "Inbox" and "Sub", and the empty
                             // part is skipped, so the keys built are "Inbox\" and then
                             // "Inbox\Sub\".
-                            foreach (var node in Path.Split(SearchPath.ToCharArray()))
+                            foreach (var node in Path.Split(PathSeparator.ToCharArray()))
                             {
                                 if (node != "")
                                 {
-                                    SelectedPath += node + SearchPath;
-                                    iconint = GetFolderType(node, item1.type);
+                                    SelectedPath += node + PathSeparator;
+                                    iconint = GetFolderType(node, folder.type);
                                     // The search is recursive but limited to this source file's
                                     // root. The same folder path under two source files therefore
                                     // gets two separate nodes, while a repeated path under one
@@ -72,17 +72,17 @@ namespace BRAROVO
                                             // root nodes are not.
                                             folderNodes.Add(TempNode);
                                             TempNode.Checked = true;
-                                            // item1.TreeNode ends as the deepest node this folder
+                                            // folder.TreeNode ends as the deepest node this folder
                                             // created. If every segment already existed, it keeps
                                             // whatever value it had before.
-                                            item1.TreeNode = TempNode;
+                                            folder.TreeNode = TempNode;
                                         }
                                         else
                                         {
                                             TempNode = TempNode.Nodes.Add(SelectedPath, node, iconint, iconint);
                                             folderNodes.Add(TempNode);
                                             TempNode.Checked = true;
-                                            item1.TreeNode = TempNode;
+                                            folder.TreeNode = TempNode;
                                         }
                                     }
                                     else
@@ -103,17 +103,17 @@ namespace BRAROVO
                     {
                         string SelectedPath = "";
                         TreeNode TempNode = null;
-                        string Path = item1.FullPath;
+                        string Path = folder.FullPath;
 
-                        if (Path != null && item1.type.ToLower().Contains("exchange"))
+                        if (Path != null && folder.type.ToLower().Contains("exchange"))
                         {
                             Path = Path.Replace(item.FilePath, "");
-                            foreach (var node in Path.Split(SearchPath.ToCharArray()))
+                            foreach (var node in Path.Split(PathSeparator.ToCharArray()))
                             {
                                 if (node != "")
                                 {
-                                    SelectedPath += node + SearchPath;
-                                    iconint = GetFolderType(node, item1.type);
+                                    SelectedPath += node + PathSeparator;
+                                    iconint = GetFolderType(node, folder.type);
                                     var treenodecollection = treenode.Nodes.Find(SelectedPath, true);
                                     if (treenodecollection.Length == 0)
                                     {
@@ -122,14 +122,14 @@ namespace BRAROVO
                                             TempNode = treenode.Nodes.Add(SelectedPath, node, iconint, iconint);
                                             folderNodes.Add(TempNode);
                                             TempNode.Checked = true;
-                                            item1.TreeNode = TempNode;
+                                            folder.TreeNode = TempNode;
                                         }
                                         else
                                         {
                                             TempNode = TempNode.Nodes.Add(SelectedPath, node, iconint, iconint);
                                             folderNodes.Add(TempNode);
                                             TempNode.Checked = true;
-                                            item1.TreeNode = TempNode;
+                                            folder.TreeNode = TempNode;
                                         }
                                     }
                                     else
@@ -146,17 +146,17 @@ namespace BRAROVO
                     {
                         string SelectedPath = "";
                         TreeNode TempNode = null;
-                        string Path = item1.FullPath;
+                        string Path = folder.FullPath;
 
-                        if (Path != null && item1.type.ToLower().Contains("msg gmail"))
+                        if (Path != null && folder.type.ToLower().Contains("msg gmail"))
                         {
                             Path = Path.Replace(item.FilePath, "");
-                            foreach (var node in Path.Split(SearchPath.ToCharArray()))
+                            foreach (var node in Path.Split(PathSeparator.ToCharArray()))
                             {
                                 if (node != "")
                                 {
-                                    SelectedPath += node + SearchPath;
-                                    iconint = GetFolderType(node, item1.type);
+                                    SelectedPath += node + PathSeparator;
+                                    iconint = GetFolderType(node, folder.type);
                                     var treenodecollection = treenode.Nodes.Find(SelectedPath, true);
                                     if (treenodecollection.Length == 0)
                                     {
@@ -165,14 +165,14 @@ namespace BRAROVO
                                             TempNode = treenode.Nodes.Add(SelectedPath, node, iconint, iconint);
                                             folderNodes.Add(TempNode);
                                             TempNode.Checked = true;
-                                            item1.TreeNode = TempNode;
+                                            folder.TreeNode = TempNode;
                                         }
                                         else
                                         {
                                             TempNode = TempNode.Nodes.Add(SelectedPath, node, iconint, iconint);
                                             folderNodes.Add(TempNode);
                                             TempNode.Checked = true;
-                                            item1.TreeNode = TempNode;
+                                            folder.TreeNode = TempNode;
                                         }
                                     }
                                     else
@@ -190,17 +190,17 @@ namespace BRAROVO
                     {
                         string SelectedPath = "";
                         TreeNode TempNode = null;
-                        string Path = item1.FullPath;
+                        string Path = folder.FullPath;
 
-                        if (Path != null && item1.type.ToLower().Contains("msg outlook"))
+                        if (Path != null && folder.type.ToLower().Contains("msg outlook"))
                         {
                             Path = Path.Replace(item.FilePath, "");
-                            foreach (var node in Path.Split(SearchPath.ToCharArray()))
+                            foreach (var node in Path.Split(PathSeparator.ToCharArray()))
                             {
                                 if (node != "")
                                 {
-                                    SelectedPath += node + SearchPath;
-                                    iconint = GetFolderType(node, item1.type);
+                                    SelectedPath += node + PathSeparator;
+                                    iconint = GetFolderType(node, folder.type);
                                     var treenodecollection = treenode.Nodes.Find(SelectedPath, true);
                                     if (treenodecollection.Length == 0)
                                     {
@@ -209,14 +209,14 @@ namespace BRAROVO
                                             TempNode = treenode.Nodes.Add(SelectedPath, node, iconint, iconint);
                                             folderNodes.Add(TempNode);
                                             TempNode.Checked = true;
-                                            item1.TreeNode = TempNode;
+                                            folder.TreeNode = TempNode;
                                         }
                                         else
                                         {
                                             TempNode = TempNode.Nodes.Add(SelectedPath, node, iconint, iconint);
                                             folderNodes.Add(TempNode);
                                             TempNode.Checked = true;
-                                            item1.TreeNode = TempNode;
+                                            folder.TreeNode = TempNode;
                                         }
                                     }
                                     else
@@ -233,19 +233,19 @@ namespace BRAROVO
                     {
                         string SelectedPath = "";
                         TreeNode TempNode = null;
-                        string Path = item1.FullPath;
+                        string Path = folder.FullPath;
 
                         // Contains("gmail") also admits types containing "msg gmail", so those
                         // folders appear under this option as well.
-                        if (Path != null && item1.type.ToLower().Contains("gmail"))
+                        if (Path != null && folder.type.ToLower().Contains("gmail"))
                         {
                             Path = Path.Replace(item.FilePath, "");
-                            foreach (var node in Path.Split(SearchPath.ToCharArray()))
+                            foreach (var node in Path.Split(PathSeparator.ToCharArray()))
                             {
                                 if (node != "")
                                 {
-                                    SelectedPath += node + SearchPath;
-                                    iconint = GetFolderType(node, item1.type);
+                                    SelectedPath += node + PathSeparator;
+                                    iconint = GetFolderType(node, folder.type);
                                     var treenodecollection = treenode.Nodes.Find(SelectedPath, true);
                                     if (treenodecollection.Length == 0)
                                     {
@@ -254,14 +254,14 @@ namespace BRAROVO
                                             TempNode = treenode.Nodes.Add(SelectedPath, node, iconint, iconint);
                                             folderNodes.Add(TempNode);
                                             TempNode.Checked = true;
-                                            item1.TreeNode = TempNode;
+                                            folder.TreeNode = TempNode;
                                         }
                                         else
                                         {
                                             TempNode = TempNode.Nodes.Add(SelectedPath, node, iconint, iconint);
                                             folderNodes.Add(TempNode);
                                             TempNode.Checked = true;
-                                            item1.TreeNode = TempNode;
+                                            folder.TreeNode = TempNode;
                                         }
                                     }
                                     else
@@ -278,18 +278,18 @@ namespace BRAROVO
                     {
                         string SelectedPath = "";
                         TreeNode TempNode = null;
-                        string Path = item1.FullPath;
+                        string Path = folder.FullPath;
 
                         // Contains("outlook") also admits types containing "msg outlook".
-                        if (Path != null && item1.type.ToLower().Contains("outlook"))
+                        if (Path != null && folder.type.ToLower().Contains("outlook"))
                         {
                             Path = Path.Replace(item.FilePath, "");
-                            foreach (var node in Path.Split(SearchPath.ToCharArray()))
+                            foreach (var node in Path.Split(PathSeparator.ToCharArray()))
                             {
                                 if (node != "")
                                 {
-                                    SelectedPath += node + SearchPath;
-                                    iconint = GetFolderType(node, item1.type);
+                                    SelectedPath += node + PathSeparator;
+                                    iconint = GetFolderType(node, folder.type);
                                     var treenodecollection = treenode.Nodes.Find(SelectedPath, true);
                                     if (treenodecollection.Length == 0)
                                     {
@@ -298,14 +298,14 @@ namespace BRAROVO
                                             TempNode = treenode.Nodes.Add(SelectedPath, node, iconint, iconint);
                                             folderNodes.Add(TempNode);
                                             TempNode.Checked = true;
-                                            item1.TreeNode = TempNode;
+                                            folder.TreeNode = TempNode;
                                         }
                                         else
                                         {
                                             TempNode = TempNode.Nodes.Add(SelectedPath, node, iconint, iconint);
                                             folderNodes.Add(TempNode);
                                             TempNode.Checked = true;
-                                            item1.TreeNode = TempNode;
+                                            folder.TreeNode = TempNode;
                                         }
                                     }
                                     else
@@ -397,7 +397,7 @@ namespace BRAROVO
             treeFolders.ExpandAll();
 
             // Disabled at start; only the msg radio handler turns it back on.
-            AwMvv5FKnG.Enabled = false;
+            chkMsgOption.Enabled = false;
             olmParser = new OlmLibrary.OlmExtractor();
             // Setup happens after the lists are filled, so olmParser is created on every
             // load with the current tempPath.
@@ -405,8 +405,7 @@ namespace BRAROVO
             // FindString is a case-insensitive prefix match returning the first hit, so an earlier
             // item such as "100" would win. When nothing matches it returns -1, and assigning -1
             // clears the selection.
-            int index = cmbSplitSize.FindString("10");
-            cmbSplitSize.SelectedIndex = index;
+            cmbSplitSize.SelectedIndex = cmbSplitSize.FindString("10");
         }
 
         void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
@@ -459,15 +458,15 @@ namespace BRAROVO
         {
             saveFormat = "msg";
             grpSplit.Enabled = false;
-            // AwMvv5FKnG follows znOpw1OggR only at the moment "msg" is chosen. A later change to
-            // znOpw1OggR is not reflected here.
-            if (znOpw1OggR.Checked)
+            // chkMsgOption follows chkEnableMsgOption only at the moment "msg" is chosen. A later
+            // change to chkEnableMsgOption is not reflected here.
+            if (chkEnableMsgOption.Checked)
             {
-                AwMvv5FKnG.Enabled = true;
+                chkMsgOption.Enabled = true;
             }
             else
             {
-                AwMvv5FKnG.Enabled = false;
+                chkMsgOption.Enabled = false;
             }
         }
 

@@ -51,8 +51,8 @@ namespace BRAROVO
 		private OLVColumn colName;
 		private OLVColumn colDetails;
 		private System.Windows.Forms.Button btnBack;
-		private System.Windows.Forms.CheckBox AwMvv5FKnG;
-		private System.Windows.Forms.CheckBox znOpw1OggR;
+		private System.Windows.Forms.CheckBox chkMsgOption;
+		private System.Windows.Forms.CheckBox chkEnableMsgOption;
 
 		protected override void Dispose(bool disposing)
 		{
@@ -114,8 +114,8 @@ namespace BRAROVO
 			this.colName = new OLVColumn();
 			this.colDetails = new OLVColumn();
 			this.btnBack = new System.Windows.Forms.Button();
-			this.AwMvv5FKnG = new System.Windows.Forms.CheckBox();
-			this.znOpw1OggR = new System.Windows.Forms.CheckBox();
+			this.chkMsgOption = new System.Windows.Forms.CheckBox();
+			this.chkEnableMsgOption = new System.Windows.Forms.CheckBox();
 			this.chkSaveDataAsEml = new System.Windows.Forms.CheckBox();
 			this.grpFormats.SuspendLayout();
 			this.grpSavePath.SuspendLayout();
