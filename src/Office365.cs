@@ -30,7 +30,7 @@ namespace BRAROVO
         /// "Exchange" builds the URL from the server text. Any other value, including "", matches
         /// neither branch, so the check fails.
         /// </summary>
-        string uri = "Office365";
+        string accountType = "Office365";
         /// <summary>
         /// Empty after CheckAndSet means the connection check passed.
         /// </summary>
@@ -58,12 +58,12 @@ namespace BRAROVO
         /// Target mailbox folder for the current source folder. While it is null, every item of
         /// that folder is skipped.
         /// </summary>
-        Microsoft.Exchange.WebServices.Data.Folder newfolder2;
+        Microsoft.Exchange.WebServices.Data.Folder targetFolder;
         Microsoft.Exchange.WebServices.Data.Folder parentFolder;
         /// <summary>
         /// Created in Office365_Load, so BgwInitialize depends on the form having loaded.
         /// </summary>
-        OlmLibrary.OlmExtractor obj;
+        OlmLibrary.OlmExtractor olmExtractor;
         bool isFinish = false;
 
         /// <summary>
@@ -119,14 +119,13 @@ namespace BRAROVO
             // FindString is a case-insensitive prefix match that returns the first hit, so
             // "Exchange2013" selects index 4 and not "Exchange2013_SP1". It returns -1 when
             // nothing matches, which leaves the box with no selection.
-            int index = cbExchangeVersion.FindString("Exchange2013");
-            cbExchangeVersion.SelectedIndex = index;
+            cbExchangeVersion.SelectedIndex = cbExchangeVersion.FindString("Exchange2013");
             BuildTreeView("All");
             tvFolders.ExpandAll();
             // The extractor needs the temp path before any extraction; BgwInitialize sets it again
             // before each folder.
-            obj = new OlmLibrary.OlmExtractor();
-            obj.SetTempPath(tempPath);
+            olmExtractor = new OlmLibrary.OlmExtractor();
+            olmExtractor.SetTempPath(tempPath);
         }
 
         /// <summary>
@@ -165,7 +164,7 @@ namespace BRAROVO
         private void rbOffice365_CheckedChanged(object sender, EventArgs e)
         {
             // Both states of this button leave the impersonation fields enabled; only the version
-            // fields follow it. This handler never changes uri.
+            // fields follow it. This handler never changes accountType.
             if (rbOffice365.Checked)
             {
                 label1.Enabled = true;
@@ -188,7 +187,7 @@ namespace BRAROVO
         private void rbAzure_CheckedChanged(object sender, EventArgs e)
         {
             // The two radio buttons form one group, so this handler also runs when the other
-            // button is selected. Its else branch then sets uri to "Exchange" and enables the
+            // button is selected. Its else branch then sets accountType to "Exchange" and enables the
             // mailbox fields.
             if (rbAzure.Checked)
             {
@@ -196,7 +195,7 @@ namespace BRAROVO
                 txtMailBox.Enabled = false;
                 lbversion.Enabled = false;
                 cbExchangeVersion.Enabled = false;
-                uri = "Office365";
+                accountType = "Office365";
             }
             else
             {
@@ -204,7 +203,7 @@ namespace BRAROVO
                 txtMailBox.Enabled = true;
                 lbversion.Enabled = true;
                 cbExchangeVersion.Enabled = true;
-                uri = "Exchange";
+                accountType = "Exchange";
             }
         }
 
@@ -309,7 +308,7 @@ namespace BRAROVO
         }
 
         //Get List of All Folders
-        private void BuildTreeView(string newtype)
+        private void BuildTreeView(string typeFilter)
         {
             int imgInd = 10;
             // Clearing first makes repeated calls rebuild from sourceFileListData. File roots and
@@ -320,18 +319,18 @@ namespace BRAROVO
                 // The file path serves as both key and text. Folder keys below are relative to it
                 // and are searched only inside this root, so identical folder paths in two files
                 // stay separate.
-                TreeNode parentnode6 = tvFolders.Nodes.Add(fl.FilePath, fl.FilePath, imgInd, imgInd);
-                parentnode6.Checked = true;
+                TreeNode fileNode = tvFolders.Nodes.Add(fl.FilePath, fl.FilePath, imgInd, imgInd);
+                fileNode.Checked = true;
                 // Folder paths are split on the platform separator, so FullPath values must use
                 // it.
                 char separator = Path.DirectorySeparatorChar;
-                foreach (clsFolderList item7 in fl.FolderList)
+                foreach (clsFolderList folder in fl.FolderList)
                 {
-                    if (newtype == "All")
+                    if (typeFilter == "All")
                     {
-                        string fullPath1 = "";
-                        TreeNode tn6 = null;
-                        string folderfullpath = item7.FullPath;
+                        string nodeKey = "";
+                        TreeNode segmentNode = null;
+                        string folderfullpath = folder.FullPath;
                         if (folderfullpath != null)
                         {
                             // Example: FilePath "C:\m\a.olm" and FullPath "C:\m\a.olm\Inbox\Work"
@@ -343,246 +342,246 @@ namespace BRAROVO
                             {
                                 if (name != "")
                                 {
-                                    fullPath1 += name + separator;
-                                    imgInd = GetImageIndex(name, item7.type);
+                                    nodeKey += name + separator;
+                                    imgInd = GetImageIndex(name, folder.type);
                                     // Find searches all descendants of this file root by key, so
                                     // an existing segment is reused and new segments hang under
-                                    // it. After each segment, tn6 is the node for that segment.
-                                    var src = parentnode6.Nodes.Find(fullPath1, true);
-                                    if (src.Length == 0)
+                                    // it. After each segment, segmentNode is the node for that segment.
+                                    var matches = fileNode.Nodes.Find(nodeKey, true);
+                                    if (matches.Length == 0)
                                     {
-                                        if (tn6 == null)
+                                        if (segmentNode == null)
                                         {
-                                            tn6 = parentnode6.Nodes.Add(fullPath1, name, imgInd, imgInd);
-                                            allocatedNodes.Add(tn6);
-                                            tn6.Checked = true;
-                                            // item7.TreeNode is set only when a node is created.
+                                            segmentNode = fileNode.Nodes.Add(nodeKey, name, imgInd, imgInd);
+                                            allocatedNodes.Add(segmentNode);
+                                            segmentNode.Checked = true;
+                                            // folder.TreeNode is set only when a node is created.
                                             // If the whole path already existed it keeps its
                                             // previous value; for a new multi-level path it ends
                                             // on the deepest node.
-                                            item7.TreeNode = tn6;
+                                            folder.TreeNode = segmentNode;
                                         }
                                         else
                                         {
-                                            tn6 = tn6.Nodes.Add(fullPath1, name, imgInd, imgInd);
-                                            allocatedNodes.Add(tn6);
-                                            tn6.Checked = true;
-                                            item7.TreeNode = tn6;
+                                            segmentNode = segmentNode.Nodes.Add(nodeKey, name, imgInd, imgInd);
+                                            allocatedNodes.Add(segmentNode);
+                                            segmentNode.Checked = true;
+                                            folder.TreeNode = segmentNode;
                                         }
                                     }
                                     else
                                     {
-                                        tn6 = src[0];
+                                        segmentNode = matches[0];
                                     }
-                                    tn6.Expand();
+                                    segmentNode.Expand();
                                 }
                             }
                         }
                     }
-                    else if (newtype == "contact")
+                    else if (typeFilter == "contact")
                     {
-                        string fullPath1 = "";
-                        TreeNode tn6 = null;
-                        string folderfullpath = item7.FullPath;
+                        string nodeKey = "";
+                        TreeNode segmentNode = null;
+                        string folderfullpath = folder.FullPath;
                         // The filtered branches repeat the "All" logic but keep only folders whose
                         // type contains the keyword in lower case. type must be non-null there.
                         // Office365_Load only passes "All".
-                        if (folderfullpath != null && item7.type.ToLower().Contains("contact"))
+                        if (folderfullpath != null && folder.type.ToLower().Contains("contact"))
                         {
                             folderfullpath = folderfullpath.Replace(fl.FilePath, "");
                             foreach (string name in folderfullpath.Split(separator))
                             {
                                 if (name != "")
                                 {
-                                    fullPath1 += name + separator;
-                                    imgInd = GetImageIndex(name, item7.type);
-                                    var src = parentnode6.Nodes.Find(fullPath1 , true);
-                                    if (src.Length == 0)
+                                    nodeKey += name + separator;
+                                    imgInd = GetImageIndex(name, folder.type);
+                                    var matches = fileNode.Nodes.Find(nodeKey , true);
+                                    if (matches.Length == 0)
                                     {
-                                        if (tn6 == null)
+                                        if (segmentNode == null)
                                         {
-                                            tn6 = parentnode6.Nodes.Add(fullPath1, name, imgInd, imgInd);
-                                            allocatedNodes.Add(tn6);
-                                            tn6.Checked = true;
-                                            item7.TreeNode = tn6;
+                                            segmentNode = fileNode.Nodes.Add(nodeKey, name, imgInd, imgInd);
+                                            allocatedNodes.Add(segmentNode);
+                                            segmentNode.Checked = true;
+                                            folder.TreeNode = segmentNode;
                                         }
                                         else
                                         {
-                                            tn6 = tn6.Nodes.Add(fullPath1, name, imgInd, imgInd);
-                                            allocatedNodes.Add(tn6);
-                                            tn6.Checked = true;
-                                            item7.TreeNode = tn6;
+                                            segmentNode = segmentNode.Nodes.Add(nodeKey, name, imgInd, imgInd);
+                                            allocatedNodes.Add(segmentNode);
+                                            segmentNode.Checked = true;
+                                            folder.TreeNode = segmentNode;
                                         }
                                     }
                                     else
                                     {
-                                        tn6 = src[0];
+                                        segmentNode = matches[0];
                                     }
-                                    tn6.Expand();
+                                    segmentNode.Expand();
                                 }
                             }
                         }
                     }
-                    else if (newtype == "Calendar")
+                    else if (typeFilter == "Calendar")
                     {
-                        string fullPath1 = "";
-                        TreeNode tn6 = null;
-                        string folderfullpath = item7.FullPath;
-                        if (folderfullpath != null && item7.type.ToLower().Contains("calendar"))
+                        string nodeKey = "";
+                        TreeNode segmentNode = null;
+                        string folderfullpath = folder.FullPath;
+                        if (folderfullpath != null && folder.type.ToLower().Contains("calendar"))
                         {
                             folderfullpath = folderfullpath.Replace(fl.FilePath, "");
                             foreach (string name in folderfullpath.Split(separator))
                             {
                                 if (name != "")
                                 {
-                                    fullPath1 += name + separator;
-                                    imgInd = GetImageIndex(name, item7.type);
-                                    var src = parentnode6.Nodes.Find(fullPath1, true);
-                                    if (src.Length == 0)
+                                    nodeKey += name + separator;
+                                    imgInd = GetImageIndex(name, folder.type);
+                                    var matches = fileNode.Nodes.Find(nodeKey, true);
+                                    if (matches.Length == 0)
                                     {
-                                        if (tn6 == null)
+                                        if (segmentNode == null)
                                         {
-                                            tn6 = parentnode6.Nodes.Add(fullPath1, name, imgInd, imgInd);
-                                            allocatedNodes.Add(tn6);
-                                            tn6.Checked = true;
-                                            item7.TreeNode = tn6;
+                                            segmentNode = fileNode.Nodes.Add(nodeKey, name, imgInd, imgInd);
+                                            allocatedNodes.Add(segmentNode);
+                                            segmentNode.Checked = true;
+                                            folder.TreeNode = segmentNode;
                                         }
                                         else
                                         {
-                                            tn6 = tn6.Nodes.Add(fullPath1, name, imgInd, imgInd);
-                                            allocatedNodes.Add(tn6);
-                                            tn6.Checked = true;
-                                            item7.TreeNode = tn6;
+                                            segmentNode = segmentNode.Nodes.Add(nodeKey, name, imgInd, imgInd);
+                                            allocatedNodes.Add(segmentNode);
+                                            segmentNode.Checked = true;
+                                            folder.TreeNode = segmentNode;
                                         }
                                     }
                                     else
                                     {
-                                        tn6 = src[0];
+                                        segmentNode = matches[0];
                                     }
-                                    tn6.Expand();
+                                    segmentNode.Expand();
                                 }
                             }
                         }
                     }
-                    else if (newtype == "Notes")
+                    else if (typeFilter == "Notes")
                     {
-                        string fullPath1 = "";
-                        TreeNode tn6 = null;
-                        string folderfullpath = item7.FullPath;
-                        if (folderfullpath != null && item7.type.ToLower().Contains("note"))
+                        string nodeKey = "";
+                        TreeNode segmentNode = null;
+                        string folderfullpath = folder.FullPath;
+                        if (folderfullpath != null && folder.type.ToLower().Contains("note"))
                         {
                             folderfullpath = folderfullpath.Replace(fl.FilePath, "");
                             foreach (string name in folderfullpath.Split(separator))
                             {
                                 if (name != "")
                                 {
-                                    fullPath1 += name + separator;
-                                    imgInd = GetImageIndex(name, item7.type);
-                                    var src = parentnode6.Nodes.Find(fullPath1, true);
-                                    if (src.Length == 0)
+                                    nodeKey += name + separator;
+                                    imgInd = GetImageIndex(name, folder.type);
+                                    var matches = fileNode.Nodes.Find(nodeKey, true);
+                                    if (matches.Length == 0)
                                     {
-                                        if (tn6 == null)
+                                        if (segmentNode == null)
                                         {
-                                            tn6 = parentnode6.Nodes.Add(fullPath1, name, imgInd, imgInd);
-                                            allocatedNodes.Add(tn6);
-                                            tn6.Checked = true;
-                                            item7.TreeNode = tn6;
+                                            segmentNode = fileNode.Nodes.Add(nodeKey, name, imgInd, imgInd);
+                                            allocatedNodes.Add(segmentNode);
+                                            segmentNode.Checked = true;
+                                            folder.TreeNode = segmentNode;
                                         }
                                         else
                                         {
-                                            tn6 = tn6.Nodes.Add(fullPath1, name, imgInd, imgInd);
-                                            allocatedNodes.Add(tn6);
-                                            tn6.Checked = true;
-                                            item7.TreeNode = tn6;
+                                            segmentNode = segmentNode.Nodes.Add(nodeKey, name, imgInd, imgInd);
+                                            allocatedNodes.Add(segmentNode);
+                                            segmentNode.Checked = true;
+                                            folder.TreeNode = segmentNode;
                                         }
                                     }
                                     else
                                     {
-                                        tn6 = src[0];
+                                        segmentNode = matches[0];
                                     }
-                                    tn6.Expand();
+                                    segmentNode.Expand();
                                 }
                             }
                         }
                     }
-                    else if (newtype == "task")
+                    else if (typeFilter == "task")
                     {
-                        string fullPath1 = "";
-                        TreeNode tn6 = null;
-                        string folderfullpath = item7.FullPath;
-                        if (folderfullpath != null && item7.type.ToLower().Contains("task"))
+                        string nodeKey = "";
+                        TreeNode segmentNode = null;
+                        string folderfullpath = folder.FullPath;
+                        if (folderfullpath != null && folder.type.ToLower().Contains("task"))
                         {
                             folderfullpath = folderfullpath.Replace(fl.FilePath, "");
                             foreach (string name in folderfullpath.Split(separator))
                             {
                                 if (name != "")
                                 {
-                                    fullPath1 += name + separator;
-                                    imgInd = GetImageIndex(name, item7.type);
-                                    var src = parentnode6.Nodes.Find(fullPath1, true);
-                                    if (src.Length == 0)
+                                    nodeKey += name + separator;
+                                    imgInd = GetImageIndex(name, folder.type);
+                                    var matches = fileNode.Nodes.Find(nodeKey, true);
+                                    if (matches.Length == 0)
                                     {
-                                        if (tn6 == null)
+                                        if (segmentNode == null)
                                         {
-                                            tn6 = parentnode6.Nodes.Add(fullPath1, name, imgInd, imgInd);
-                                            allocatedNodes.Add(tn6);
-                                            tn6.Checked = true;
-                                            item7.TreeNode = tn6;
+                                            segmentNode = fileNode.Nodes.Add(nodeKey, name, imgInd, imgInd);
+                                            allocatedNodes.Add(segmentNode);
+                                            segmentNode.Checked = true;
+                                            folder.TreeNode = segmentNode;
                                         }
                                         else
                                         {
-                                            tn6 = tn6.Nodes.Add(fullPath1, name, imgInd, imgInd);
-                                            allocatedNodes.Add(tn6);
-                                            tn6.Checked = true;
-                                            item7.TreeNode = tn6;
+                                            segmentNode = segmentNode.Nodes.Add(nodeKey, name, imgInd, imgInd);
+                                            allocatedNodes.Add(segmentNode);
+                                            segmentNode.Checked = true;
+                                            folder.TreeNode = segmentNode;
                                         }
                                     }
                                     else
                                     {
-                                        tn6 = src[0];
+                                        segmentNode = matches[0];
                                     }
-                                    tn6.Expand();
+                                    segmentNode.Expand();
                                 }
                             }
                         }
                     }
-                    else if (newtype == "journal")
+                    else if (typeFilter == "journal")
                     {
-                        string fullPath1 = "";
-                        TreeNode tn6 = null;
-                        string folderfullpath = item7.FullPath;
-                        if (folderfullpath != null && item7.type.ToLower().Contains("journal"))
+                        string nodeKey = "";
+                        TreeNode segmentNode = null;
+                        string folderfullpath = folder.FullPath;
+                        if (folderfullpath != null && folder.type.ToLower().Contains("journal"))
                         {
                             folderfullpath = folderfullpath.Replace(fl.FilePath, "");
                             foreach (string name in folderfullpath.Split(separator))
                             {
                                 if (name != "")
                                 {
-                                    fullPath1 += name + separator;
-                                    imgInd = GetImageIndex(name, item7.type);
-                                    var src = parentnode6.Nodes.Find(fullPath1, true);
-                                    if (src.Length == 0)
+                                    nodeKey += name + separator;
+                                    imgInd = GetImageIndex(name, folder.type);
+                                    var matches = fileNode.Nodes.Find(nodeKey, true);
+                                    if (matches.Length == 0)
                                     {
-                                        if (tn6 == null)
+                                        if (segmentNode == null)
                                         {
-                                            tn6 = parentnode6.Nodes.Add(fullPath1, name, imgInd, imgInd);
-                                            allocatedNodes.Add(tn6);
-                                            tn6.Checked = true;
-                                            item7.TreeNode = tn6;
+                                            segmentNode = fileNode.Nodes.Add(nodeKey, name, imgInd, imgInd);
+                                            allocatedNodes.Add(segmentNode);
+                                            segmentNode.Checked = true;
+                                            folder.TreeNode = segmentNode;
                                         }
                                         else
                                         {
-                                            tn6 = tn6.Nodes.Add(fullPath1, name, imgInd, imgInd);
-                                            allocatedNodes.Add(tn6);
-                                            tn6.Checked = true;
-                                            item7.TreeNode = tn6;
+                                            segmentNode = segmentNode.Nodes.Add(nodeKey, name, imgInd, imgInd);
+                                            allocatedNodes.Add(segmentNode);
+                                            segmentNode.Checked = true;
+                                            folder.TreeNode = segmentNode;
                                         }
                                     }
                                     else
                                     {
-                                        tn6 = src[0];
+                                        segmentNode = matches[0];
                                     }
-                                    tn6.Expand();
+                                    segmentNode.Expand();
                                 }
                             }
                         }
@@ -619,44 +618,43 @@ namespace BRAROVO
                 // saves stay in tempPath.
                 string outfile = tempPath + "\\Test" + GetFormNumber() + ".eml";
                 mmsg.Save(outfile, SaveOptions.DefaultEml);
-                Microsoft.Exchange.WebServices.Data.EmailMessage ms1 = new Microsoft.Exchange.WebServices.Data.EmailMessage(exservices);
+                Microsoft.Exchange.WebServices.Data.EmailMessage message = new Microsoft.Exchange.WebServices.Data.EmailMessage(exservices);
 
                 using (FileStream fs = new FileStream(outfile, FileMode.Open, FileAccess.Read))
                 {
                     byte[] data = new byte[fs.Length];
-                    int br = (int)fs.Length;
+                    int remaining = (int)fs.Length;
                     int offset = 0;
                     // Read may return fewer bytes than requested, so the loop continues until the
                     // whole file is buffered or the stream ends.
-                    while (br > 0)
+                    while (remaining > 0)
                     {
-                        int bytes = fs.Read(data, offset, br);
+                        int bytes = fs.Read(data, offset, remaining);
                         if (bytes == 0)
                             break;
                         offset += bytes;
-                        br -= bytes;
+                        remaining -= bytes;
                     }
                     // Passing the raw MIME bytes lets the server parse headers, body and
                     // attachments itself.
-                    ms1.MimeContent = new MimeContent("UTF-8", data);
+                    message.MimeContent = new MimeContent("UTF-8", data);
                     fs.Close();
                 }
                 // 3591 is 0x0E07, the MAPI message flags property. Setting it to 1, the read flag,
                 // marks every imported message as read and replaces any other flag bits the
                 // message carried.
                 ExtendedPropertyDefinition PidTagMessageFlags = new ExtendedPropertyDefinition(3591, Microsoft.Exchange.WebServices.Data.MapiPropertyType.Integer);
-                ms1.SetExtendedProperty(PidTagMessageFlags, 1);   // readed = 1, unread = 0
+                message.SetExtendedProperty(PidTagMessageFlags, 1);   // readed = 1, unread = 0
                 // Save failures are swallowed per item, so one bad message does not stop the
                 // folder. Errors before this point show a message box instead.
                 try
                 {
-                    ms1.Save(fid);
+                    message.Save(fid);
                     File.Delete(outfile);
                 }
                 catch (Exception)
                 {
                 }
-                ms1 = null;
             }
             catch (Exception ex)
             {
@@ -682,7 +680,7 @@ namespace BRAROVO
             {
                 // A null target folder means CreateFolderPath failed; the item is then dropped
                 // without notice.
-                if (newfolder2 != null)
+                if (targetFolder != null)
                 {
                     try
                     {
@@ -690,23 +688,23 @@ namespace BRAROVO
                         // casing falls through to the MIME path as a message.
                         if (formname == "IPM.Note" || formname == "IPM.NOTE")
                         {
-                            OutlookFormatMessage(newfolder2.Id, mmsg);
+                            OutlookFormatMessage(targetFolder.Id, mmsg);
                         }
                         else if (formname == "IPM.Appointment" || formname == "IPM.APPOINTMENT")
                         {
-                            Convert_Export_Calender(newfolder2.Id, mmsg);
+                            Convert_Export_Calender(targetFolder.Id, mmsg);
                         }
                         else if (formname == "IPM.Task" || formname == "IPM.TASK")
                         {
-                            Convert_Export_Tasks(newfolder2.Id, mmsg);
+                            Convert_Export_Tasks(targetFolder.Id, mmsg);
                         }
                         else if (formname == "IPM.STICKYNOTE" || formname == "IPM.StickyNote")
                         {
-                            Convert_Export_Notes(newfolder2.Id, mmsg);
+                            Convert_Export_Notes(targetFolder.Id, mmsg);
                         }
                         else
                         {
-                            OutlookFormatMessage(newfolder2.Id, mmsg);
+                            OutlookFormatMessage(targetFolder.Id, mmsg);
                         }
                     }
                     catch (Exception)
@@ -725,18 +723,18 @@ namespace BRAROVO
             try
             {
                 Microsoft.Exchange.WebServices.Data.Contact contact = new Microsoft.Exchange.WebServices.Data.Contact(exservices);
-                Aspose.Email.Mapi.MapiContact msgbx = new MapiContact();
-                Microsoft.Exchange.WebServices.Data.PhysicalAddressEntry physical1 = new Microsoft.Exchange.WebServices.Data.PhysicalAddressEntry();
-                Microsoft.Exchange.WebServices.Data.PhysicalAddressEntry physical2 = new Microsoft.Exchange.WebServices.Data.PhysicalAddressEntry();
-                Microsoft.Exchange.WebServices.Data.PhysicalAddressEntry physical3 = new Microsoft.Exchange.WebServices.Data.PhysicalAddressEntry();
+                Aspose.Email.Mapi.MapiContact mapiContact = new MapiContact();
+                Microsoft.Exchange.WebServices.Data.PhysicalAddressEntry homeAddress = new Microsoft.Exchange.WebServices.Data.PhysicalAddressEntry();
+                Microsoft.Exchange.WebServices.Data.PhysicalAddressEntry businessAddress = new Microsoft.Exchange.WebServices.Data.PhysicalAddressEntry();
+                Microsoft.Exchange.WebServices.Data.PhysicalAddressEntry otherAddress = new Microsoft.Exchange.WebServices.Data.PhysicalAddressEntry();
                 Microsoft.Exchange.WebServices.Data.EmailAddress email1 = new Microsoft.Exchange.WebServices.Data.EmailAddress();
                 Microsoft.Exchange.WebServices.Data.EmailAddress email2 = new Microsoft.Exchange.WebServices.Data.EmailAddress();
                 Microsoft.Exchange.WebServices.Data.EmailAddress email3 = new Microsoft.Exchange.WebServices.Data.EmailAddress();
 
-                msgbx = mcnt;
+                mapiContact = mcnt;
 
                 /*NameInfo*/
-                string DisplayName = msgbx.NameInfo.DisplayName;
+                string DisplayName = mapiContact.NameInfo.DisplayName;
                 if (!string.IsNullOrEmpty(DisplayName))
                 {
                     try
@@ -751,9 +749,9 @@ namespace BRAROVO
 
                 try
                 {
-                    contact.GivenName = msgbx.NameInfo.GivenName;
-                    contact.MiddleName = msgbx.NameInfo.MiddleName;
-                    contact.Surname = msgbx.NameInfo.Surname;
+                    contact.GivenName = mapiContact.NameInfo.GivenName;
+                    contact.MiddleName = mapiContact.NameInfo.MiddleName;
+                    contact.Surname = mapiContact.NameInfo.Surname;
                     contact.FileAsMapping = FileAsMapping.SurnameCommaGivenName;
                 }
                 catch
@@ -762,146 +760,140 @@ namespace BRAROVO
                 /*Professional Infos*/
                 try
                 {
-                    string company = msgbx.ProfessionalInfo.CompanyName;
+                    string company = mapiContact.ProfessionalInfo.CompanyName;
                     if (!string.IsNullOrEmpty(company))
                         contact.CompanyName = company;
 
-                    string dept = msgbx.ProfessionalInfo.DepartmentName;
+                    string dept = mapiContact.ProfessionalInfo.DepartmentName;
                     if (!string.IsNullOrEmpty(dept))
                         contact.Department = dept;
 
-                    string manager = msgbx.ProfessionalInfo.ManagerName;
+                    string manager = mapiContact.ProfessionalInfo.ManagerName;
                     if (!string.IsNullOrEmpty(manager))
                         contact.Manager = manager;
 
-                    string office = msgbx.ProfessionalInfo.OfficeLocation;
+                    string office = mapiContact.ProfessionalInfo.OfficeLocation;
                     if (!string.IsNullOrEmpty(office))
                         contact.OfficeLocation = office;
 
-                    string profession = msgbx.ProfessionalInfo.Profession;
+                    string profession = mapiContact.ProfessionalInfo.Profession;
                     if (!string.IsNullOrEmpty(profession))
                         contact.Profession = profession;
 
-                    string title = msgbx.ProfessionalInfo.Title;
+                    string title = mapiContact.ProfessionalInfo.Title;
                     if (!string.IsNullOrEmpty(title))
                         contact.JobTitle = title;
 
-                    string assistant = msgbx.ProfessionalInfo.Assistant;
+                    string assistant = mapiContact.ProfessionalInfo.Assistant;
                     if (!string.IsNullOrEmpty(assistant))
                         contact.AssistantName = assistant;
                     /*Professional Infos Ends*/
                     /*PersonalInfo*/
-                    string hWeb = msgbx.PersonalInfo.PersonalHomePage;
-                    string.IsNullOrEmpty(hWeb);
+                    string hWeb = mapiContact.PersonalInfo.PersonalHomePage;
 
-                    string bWeb = msgbx.PersonalInfo.BusinessHomePage;
+                    string bWeb = mapiContact.PersonalInfo.BusinessHomePage;
                     if (!string.IsNullOrEmpty(bWeb))
                         contact.BusinessHomePage = bWeb;
 
-                    string spouse = msgbx.PersonalInfo.SpouseName;
+                    string spouse = mapiContact.PersonalInfo.SpouseName;
                     if (!string.IsNullOrEmpty(spouse))
                         contact.SpouseName = spouse;
                     /*PersonalInfo Ends*/
                     /*Physical Address starts*/
-                    string hAddr = msgbx.PhysicalAddresses.HomeAddress.Address;
+                    string hAddr = mapiContact.PhysicalAddresses.HomeAddress.Address;
                     // For each address, Address is applied before Street, so Street wins when both
                     // are set.
                     if (!string.IsNullOrEmpty(hAddr))
-                        physical1.Street = hAddr;
+                        homeAddress.Street = hAddr;
 
-                    string hLocale = msgbx.PhysicalAddresses.HomeAddress.City;
+                    string hLocale = mapiContact.PhysicalAddresses.HomeAddress.City;
                     if (!string.IsNullOrEmpty(hLocale))
-                        physical1.City = hLocale;
+                        homeAddress.City = hLocale;
 
-                    string hCountry = msgbx.PhysicalAddresses.HomeAddress.Country;
+                    string hCountry = mapiContact.PhysicalAddresses.HomeAddress.Country;
                     if (!string.IsNullOrEmpty(hCountry))
-                        physical1.CountryOrRegion = hCountry;
+                        homeAddress.CountryOrRegion = hCountry;
 
-                    string hCntryCod = msgbx.PhysicalAddresses.HomeAddress.CountryCode;
+                    string hCntryCod = mapiContact.PhysicalAddresses.HomeAddress.CountryCode;
                     if (!string.IsNullOrEmpty(hCntryCod) && string.IsNullOrEmpty(hCountry))
-                        physical1.CountryOrRegion = hCntryCod;
+                        homeAddress.CountryOrRegion = hCntryCod;
 
-                    string hZip = msgbx.PhysicalAddresses.HomeAddress.PostalCode;
+                    string hZip = mapiContact.PhysicalAddresses.HomeAddress.PostalCode;
                     if (!string.IsNullOrEmpty(hZip))
-                        physical1.PostalCode = hZip;
+                        homeAddress.PostalCode = hZip;
 
-                    string hPOBox = msgbx.PhysicalAddresses.HomeAddress.PostOfficeBox;
-                    string.IsNullOrEmpty(hPOBox);
+                    string hPOBox = mapiContact.PhysicalAddresses.HomeAddress.PostOfficeBox;
 
-                    string hReg = msgbx.PhysicalAddresses.HomeAddress.StateOrProvince;
+                    string hReg = mapiContact.PhysicalAddresses.HomeAddress.StateOrProvince;
                     if (!string.IsNullOrEmpty(hReg))
-                        physical1.State = hReg;
+                        homeAddress.State = hReg;
 
-                    string homeStreet = msgbx.PhysicalAddresses.HomeAddress.Street;
+                    string homeStreet = mapiContact.PhysicalAddresses.HomeAddress.Street;
                     if (!string.IsNullOrEmpty(homeStreet))
-                        physical1.Street = homeStreet;
+                        homeAddress.Street = homeStreet;
 
-                    string wAddr = msgbx.PhysicalAddresses.WorkAddress.Address;
+                    string wAddr = mapiContact.PhysicalAddresses.WorkAddress.Address;
                     if (!string.IsNullOrEmpty(wAddr))
-                        physical2.Street = wAddr;
+                        businessAddress.Street = wAddr;
 
-                    string wLocale = msgbx.PhysicalAddresses.WorkAddress.City;
+                    string wLocale = mapiContact.PhysicalAddresses.WorkAddress.City;
                     if (!string.IsNullOrEmpty(wLocale))
-                        physical2.City = wLocale;
+                        businessAddress.City = wLocale;
 
-                    string wCountry = msgbx.PhysicalAddresses.WorkAddress.Country;
+                    string wCountry = mapiContact.PhysicalAddresses.WorkAddress.Country;
                     if (!string.IsNullOrEmpty(wCountry))
-                        physical2.CountryOrRegion = wCountry;
+                        businessAddress.CountryOrRegion = wCountry;
 
-                    string wCntryCod = msgbx.PhysicalAddresses.WorkAddress.CountryCode;
-                    string.IsNullOrEmpty(wCntryCod);
+                    string wCntryCod = mapiContact.PhysicalAddresses.WorkAddress.CountryCode;
 
-                    string wZip = msgbx.PhysicalAddresses.WorkAddress.PostalCode;
+                    string wZip = mapiContact.PhysicalAddresses.WorkAddress.PostalCode;
                     if (!string.IsNullOrEmpty(wZip))
-                        physical2.PostalCode = wZip;
+                        businessAddress.PostalCode = wZip;
 
-                    string wPOBox = msgbx.PhysicalAddresses.WorkAddress.PostOfficeBox;
-                    string.IsNullOrEmpty(wPOBox);
+                    string wPOBox = mapiContact.PhysicalAddresses.WorkAddress.PostOfficeBox;
 
-                    string wReg = msgbx.PhysicalAddresses.WorkAddress.StateOrProvince;
+                    string wReg = mapiContact.PhysicalAddresses.WorkAddress.StateOrProvince;
                     if (!string.IsNullOrEmpty(wReg))
-                        physical2.State = wReg;
+                        businessAddress.State = wReg;
 
-                    string workStreet = msgbx.PhysicalAddresses.WorkAddress.Street;
+                    string workStreet = mapiContact.PhysicalAddresses.WorkAddress.Street;
                     if (!string.IsNullOrEmpty(workStreet))
-                        physical2.Street = workStreet;
+                        businessAddress.Street = workStreet;
 
-                    string oAddr = msgbx.PhysicalAddresses.OtherAddress.Address;
+                    string oAddr = mapiContact.PhysicalAddresses.OtherAddress.Address;
                     if (!string.IsNullOrEmpty(oAddr))
-                        physical3.Street = oAddr;
+                        otherAddress.Street = oAddr;
 
-                    string oLocale = msgbx.PhysicalAddresses.OtherAddress.City;
+                    string oLocale = mapiContact.PhysicalAddresses.OtherAddress.City;
                     if (!string.IsNullOrEmpty(oLocale))
-                        physical3.City = oLocale;
+                        otherAddress.City = oLocale;
 
-                    string oCountry = msgbx.PhysicalAddresses.OtherAddress.Country;
+                    string oCountry = mapiContact.PhysicalAddresses.OtherAddress.Country;
                     if (!string.IsNullOrEmpty(oCountry))
-                        physical3.CountryOrRegion = oCountry;
+                        otherAddress.CountryOrRegion = oCountry;
 
-                    string oCntryCod = msgbx.PhysicalAddresses.OtherAddress.CountryCode;
-                    string.IsNullOrEmpty(oCntryCod);
+                    string oCntryCod = mapiContact.PhysicalAddresses.OtherAddress.CountryCode;
 
-                    string oZip = msgbx.PhysicalAddresses.OtherAddress.PostalCode;
+                    string oZip = mapiContact.PhysicalAddresses.OtherAddress.PostalCode;
                     if (!string.IsNullOrEmpty(oZip))
-                        physical3.PostalCode = oZip;
+                        otherAddress.PostalCode = oZip;
 
-                    string oPOBox = msgbx.PhysicalAddresses.OtherAddress.PostOfficeBox;
-                    string.IsNullOrEmpty(oPOBox);
+                    string oPOBox = mapiContact.PhysicalAddresses.OtherAddress.PostOfficeBox;
 
-                    string oReg = msgbx.PhysicalAddresses.OtherAddress.StateOrProvince;
+                    string oReg = mapiContact.PhysicalAddresses.OtherAddress.StateOrProvince;
                     if (!string.IsNullOrEmpty(oReg))
-                        physical3.State = oReg;
+                        otherAddress.State = oReg;
 
-                    string oStreet = msgbx.PhysicalAddresses.OtherAddress.Street;
+                    string oStreet = mapiContact.PhysicalAddresses.OtherAddress.Street;
                     if (!string.IsNullOrEmpty(oStreet))
-                        physical3.Street = oStreet;
+                        otherAddress.Street = oStreet;
 
                     /*Copying Physical Address*/
-                    contact.PhysicalAddresses[PhysicalAddressKey.Home] = physical1;
+                    contact.PhysicalAddresses[PhysicalAddressKey.Home] = homeAddress;
                     // Like Home above, the Business and Other entries are stored even when every
                     // part of them is empty.
-                    contact.PhysicalAddresses[PhysicalAddressKey.Business] = physical2;
-                    contact.PhysicalAddresses[PhysicalAddressKey.Other] = physical3;
+                    contact.PhysicalAddresses[PhysicalAddressKey.Business] = businessAddress;
+                    contact.PhysicalAddresses[PhysicalAddressKey.Other] = otherAddress;
                 }
                 catch
                 {
@@ -912,54 +904,54 @@ namespace BRAROVO
                 {
                     // An email slot is written only when it has a display name or an address, so
                     // empty slots are left out of the contact.
-                    bool flag = false;
-                    string address10 = msgbx.ElectronicAddresses.Email1.DisplayName;
-                    if (!string.IsNullOrEmpty(address10))
+                    bool hasEmail1 = false;
+                    string name1 = mapiContact.ElectronicAddresses.Email1.DisplayName;
+                    if (!string.IsNullOrEmpty(name1))
                     {
-                        email1.Name = address10;
-                        flag = true;
+                        email1.Name = name1;
+                        hasEmail1 = true;
                     }
 
-                    string address20 = msgbx.ElectronicAddresses.Email1.EmailAddress;
-                    if (!string.IsNullOrEmpty(address20))
+                    string address1 = mapiContact.ElectronicAddresses.Email1.EmailAddress;
+                    if (!string.IsNullOrEmpty(address1))
                     {
-                        email1.Address = address20;
-                        flag = true;
+                        email1.Address = address1;
+                        hasEmail1 = true;
                     }
-                    bool flag1 = false;
-                    string address11 = msgbx.ElectronicAddresses.Email2.DisplayName;
-                    if (!string.IsNullOrEmpty(address11))
+                    bool hasEmail2 = false;
+                    string name2 = mapiContact.ElectronicAddresses.Email2.DisplayName;
+                    if (!string.IsNullOrEmpty(name2))
                     {
-                        email2.Name = address11;
-                        flag1 = true;
-                    }
-
-                    string address21 = msgbx.ElectronicAddresses.Email2.EmailAddress;
-                    if (!string.IsNullOrEmpty(address21))
-                    {
-                        email2.Address = address21;
-                        flag1 = true;
+                        email2.Name = name2;
+                        hasEmail2 = true;
                     }
 
-                    bool flag2 = false;
-                    string address12 = msgbx.ElectronicAddresses.Email3.DisplayName;
-                    if (!string.IsNullOrEmpty(address12))
+                    string address2 = mapiContact.ElectronicAddresses.Email2.EmailAddress;
+                    if (!string.IsNullOrEmpty(address2))
                     {
-                        email3.Name = address12;
-                        flag2 = true;
+                        email2.Address = address2;
+                        hasEmail2 = true;
                     }
 
-                    string address22 = msgbx.ElectronicAddresses.Email3.EmailAddress;
-                    if (!string.IsNullOrEmpty(address22))
+                    bool hasEmail3 = false;
+                    string name3 = mapiContact.ElectronicAddresses.Email3.DisplayName;
+                    if (!string.IsNullOrEmpty(name3))
                     {
-                        email3.Address = address22;
-                        flag2 = true;
+                        email3.Name = name3;
+                        hasEmail3 = true;
                     }
-                    if (flag)
+
+                    string address3 = mapiContact.ElectronicAddresses.Email3.EmailAddress;
+                    if (!string.IsNullOrEmpty(address3))
+                    {
+                        email3.Address = address3;
+                        hasEmail3 = true;
+                    }
+                    if (hasEmail1)
                         contact.EmailAddresses[EmailAddressKey.EmailAddress1] = email1;
-                    if (flag1)
+                    if (hasEmail2)
                         contact.EmailAddresses[EmailAddressKey.EmailAddress2] = email2;
-                    if (flag2)
+                    if (hasEmail3)
                         contact.EmailAddresses[EmailAddressKey.EmailAddress3] = email3;
                 }
                 catch
@@ -971,83 +963,83 @@ namespace BRAROVO
                 {
                     // Only non-empty numbers are written. The two fax numbers come from the
                     // electronic addresses, not from the telephones.
-                    string tel1 = msgbx.Telephones.AssistantTelephoneNumber;
-                    if (!string.IsNullOrEmpty(tel1))
-                        contact.PhoneNumbers[PhoneNumberKey.AssistantPhone] = tel1;
-                    string tel2 = msgbx.Telephones.Business2TelephoneNumber;
-                    if (!string.IsNullOrEmpty(tel2))
-                        contact.PhoneNumbers[PhoneNumberKey.BusinessPhone2] = tel2;
-                    string tel3 = msgbx.Telephones.BusinessTelephoneNumber;
-                    if (!string.IsNullOrEmpty(tel3))
-                        contact.PhoneNumbers[PhoneNumberKey.BusinessPhone] = tel3;
-                    string tel4 = msgbx.Telephones.CallbackTelephoneNumber;
-                    if (!string.IsNullOrEmpty(tel4))
-                        contact.PhoneNumbers[PhoneNumberKey.Callback] = tel4;
-                    string tel5 = msgbx.ElectronicAddresses.HomeFax.FaxNumber;
-                    if (!string.IsNullOrEmpty(tel5))
+                    string assistantPhone = mapiContact.Telephones.AssistantTelephoneNumber;
+                    if (!string.IsNullOrEmpty(assistantPhone))
+                        contact.PhoneNumbers[PhoneNumberKey.AssistantPhone] = assistantPhone;
+                    string business2Phone = mapiContact.Telephones.Business2TelephoneNumber;
+                    if (!string.IsNullOrEmpty(business2Phone))
+                        contact.PhoneNumbers[PhoneNumberKey.BusinessPhone2] = business2Phone;
+                    string businessPhone = mapiContact.Telephones.BusinessTelephoneNumber;
+                    if (!string.IsNullOrEmpty(businessPhone))
+                        contact.PhoneNumbers[PhoneNumberKey.BusinessPhone] = businessPhone;
+                    string callbackPhone = mapiContact.Telephones.CallbackTelephoneNumber;
+                    if (!string.IsNullOrEmpty(callbackPhone))
+                        contact.PhoneNumbers[PhoneNumberKey.Callback] = callbackPhone;
+                    string homeFax = mapiContact.ElectronicAddresses.HomeFax.FaxNumber;
+                    if (!string.IsNullOrEmpty(homeFax))
                     {
-                        contact.PhoneNumbers[PhoneNumberKey.HomeFax] = tel5;
+                        contact.PhoneNumbers[PhoneNumberKey.HomeFax] = homeFax;
                     }
-                    string tel6 = msgbx.ElectronicAddresses.BusinessFax.FaxNumber;
-                    if (!string.IsNullOrEmpty(tel6))
-                        contact.PhoneNumbers[PhoneNumberKey.BusinessFax] = tel6;
-                    string tel7 = msgbx.Telephones.CarTelephoneNumber;
-                    if (!string.IsNullOrEmpty(tel7))
-                        contact.PhoneNumbers[PhoneNumberKey.CarPhone] = tel7;
-                    string tel8 = msgbx.Telephones.CompanyMainTelephoneNumber;
-                    if (!string.IsNullOrEmpty(tel8))
-                        contact.PhoneNumbers[PhoneNumberKey.CompanyMainPhone] = tel8;
-                    string tel9 = msgbx.Telephones.Home2TelephoneNumber;
-                    if (!string.IsNullOrEmpty(tel9))
-                        contact.PhoneNumbers[PhoneNumberKey.HomePhone2] = tel9;
+                    string businessFax = mapiContact.ElectronicAddresses.BusinessFax.FaxNumber;
+                    if (!string.IsNullOrEmpty(businessFax))
+                        contact.PhoneNumbers[PhoneNumberKey.BusinessFax] = businessFax;
+                    string carPhone = mapiContact.Telephones.CarTelephoneNumber;
+                    if (!string.IsNullOrEmpty(carPhone))
+                        contact.PhoneNumbers[PhoneNumberKey.CarPhone] = carPhone;
+                    string companyMainPhone = mapiContact.Telephones.CompanyMainTelephoneNumber;
+                    if (!string.IsNullOrEmpty(companyMainPhone))
+                        contact.PhoneNumbers[PhoneNumberKey.CompanyMainPhone] = companyMainPhone;
+                    string home2Phone = mapiContact.Telephones.Home2TelephoneNumber;
+                    if (!string.IsNullOrEmpty(home2Phone))
+                        contact.PhoneNumbers[PhoneNumberKey.HomePhone2] = home2Phone;
 
-                    string tel10 = msgbx.Telephones.HomeTelephoneNumber;
-                    if (!string.IsNullOrEmpty(tel10))
-                        contact.PhoneNumbers[PhoneNumberKey.HomePhone] = tel10;
+                    string homePhone = mapiContact.Telephones.HomeTelephoneNumber;
+                    if (!string.IsNullOrEmpty(homePhone))
+                        contact.PhoneNumbers[PhoneNumberKey.HomePhone] = homePhone;
 
-                    string tel11 = msgbx.Telephones.IsdnNumber;
-                    if (!string.IsNullOrEmpty(tel11))
-                        contact.PhoneNumbers[PhoneNumberKey.Isdn] = tel11;
+                    string isdnNumber = mapiContact.Telephones.IsdnNumber;
+                    if (!string.IsNullOrEmpty(isdnNumber))
+                        contact.PhoneNumbers[PhoneNumberKey.Isdn] = isdnNumber;
 
-                    string tel12 = msgbx.Telephones.MobileTelephoneNumber;
-                    if (!string.IsNullOrEmpty(tel12))
-                        contact.PhoneNumbers[PhoneNumberKey.MobilePhone] = tel12;
+                    string mobilePhone = mapiContact.Telephones.MobileTelephoneNumber;
+                    if (!string.IsNullOrEmpty(mobilePhone))
+                        contact.PhoneNumbers[PhoneNumberKey.MobilePhone] = mobilePhone;
 
-                    string tel13 = msgbx.Telephones.OtherTelephoneNumber;
-                    if (!string.IsNullOrEmpty(tel13))
-                        contact.PhoneNumbers[PhoneNumberKey.OtherTelephone] = tel13;
+                    string otherPhone = mapiContact.Telephones.OtherTelephoneNumber;
+                    if (!string.IsNullOrEmpty(otherPhone))
+                        contact.PhoneNumbers[PhoneNumberKey.OtherTelephone] = otherPhone;
 
-                    string tel14 = msgbx.Telephones.PagerTelephoneNumber;
-                    if (!string.IsNullOrEmpty(tel14))
-                        contact.PhoneNumbers[PhoneNumberKey.Pager] = tel14;
+                    string pagerNumber = mapiContact.Telephones.PagerTelephoneNumber;
+                    if (!string.IsNullOrEmpty(pagerNumber))
+                        contact.PhoneNumbers[PhoneNumberKey.Pager] = pagerNumber;
 
-                    string tel15 = msgbx.Telephones.PrimaryTelephoneNumber;
-                    if (!string.IsNullOrEmpty(tel15))
-                        contact.PhoneNumbers[PhoneNumberKey.PrimaryPhone] = tel15;
+                    string primaryPhone = mapiContact.Telephones.PrimaryTelephoneNumber;
+                    if (!string.IsNullOrEmpty(primaryPhone))
+                        contact.PhoneNumbers[PhoneNumberKey.PrimaryPhone] = primaryPhone;
 
-                    string tel16 = msgbx.Telephones.RadioTelephoneNumber;
-                    if (!string.IsNullOrEmpty(tel16))
-                        contact.PhoneNumbers[PhoneNumberKey.RadioPhone] = tel16;
+                    string radioPhone = mapiContact.Telephones.RadioTelephoneNumber;
+                    if (!string.IsNullOrEmpty(radioPhone))
+                        contact.PhoneNumbers[PhoneNumberKey.RadioPhone] = radioPhone;
 
-                    string tel17 = msgbx.Telephones.TelexNumber;
-                    if (!string.IsNullOrEmpty(tel17))
-                        contact.PhoneNumbers[PhoneNumberKey.Telex] = tel17;
-                    string tel18 = msgbx.Telephones.TtyTddPhoneNumber;
-                    if (!string.IsNullOrEmpty(tel18))
-                        contact.PhoneNumbers[PhoneNumberKey.TtyTddPhone] = tel18;
+                    string telexNumber = mapiContact.Telephones.TelexNumber;
+                    if (!string.IsNullOrEmpty(telexNumber))
+                        contact.PhoneNumbers[PhoneNumberKey.Telex] = telexNumber;
+                    string ttyTddPhone = mapiContact.Telephones.TtyTddPhoneNumber;
+                    if (!string.IsNullOrEmpty(ttyTddPhone))
+                        contact.PhoneNumbers[PhoneNumberKey.TtyTddPhone] = ttyTddPhone;
 
                     /*Copying Others*/
-                    string Initials = msgbx.NameInfo.Initials;
+                    string Initials = mapiContact.NameInfo.Initials;
                     if (!string.IsNullOrEmpty(Initials))
                     {
                         contact.Initials = Initials;
                     }
 
-                    string nickName = msgbx.NameInfo.Nickname;
+                    string nickName = mapiContact.NameInfo.Nickname;
                     if (!string.IsNullOrEmpty(nickName))
                         contact.NickName = nickName;
 
-                    string Body = msgbx.Body;
+                    string Body = mapiContact.Body;
                     if (!string.IsNullOrEmpty(Body))
                         contact.Body = Body;
                 }
@@ -1075,14 +1067,14 @@ namespace BRAROVO
         {
             try
             {
-                Microsoft.Exchange.WebServices.Data.Appointment msgbx = new Microsoft.Exchange.WebServices.Data.Appointment(exservices);
+                Microsoft.Exchange.WebServices.Data.Appointment appointment = new Microsoft.Exchange.WebServices.Data.Appointment(exservices);
                 Aspose.Email.Mapi.MapiCalendar cal = new MapiCalendar();
                 try
                 {
                     // This cast throws when the item is not a calendar. The inner catch then lets
                     // the save below run with whatever fields were already set, possibly none.
                     cal = (Aspose.Email.Mapi.MapiCalendar)tmsg.ToMapiMessageItem();
-                    msgbx.Body = cal.Body;
+                    appointment.Body = cal.Body;
                     if (cal.Attachments.Count > 0)
                     {
                         foreach (MapiAttachment item in cal.Attachments)
@@ -1091,24 +1083,24 @@ namespace BRAROVO
                             {
                                 // A failing attachment is skipped on its own, and the rest of the
                                 // appointment still converts.
-                                msgbx.Attachments.AddFileAttachment(item.FileName, item.BinaryData);
+                                appointment.Attachments.AddFileAttachment(item.FileName, item.BinaryData);
                             }
                             catch
                             {
                             }
                         }
                     }
-                    msgbx.Start = cal.StartDate;
-                    msgbx.Subject = cal.Subject;
-                    msgbx.Location = cal.Location;
-                    msgbx.End = cal.EndDate;
+                    appointment.Start = cal.StartDate;
+                    appointment.Subject = cal.Subject;
+                    appointment.Location = cal.Location;
+                    appointment.End = cal.EndDate;
                 }
                 catch
                 {
                 }
                 try
                 {
-                    msgbx.Save(fid);
+                    appointment.Save(fid);
                 }
                 catch (Exception)
                 {
@@ -1124,21 +1116,21 @@ namespace BRAROVO
         {
             try
             {
-                Microsoft.Exchange.WebServices.Data.EmailMessage msgbx = new Microsoft.Exchange.WebServices.Data.EmailMessage(exservices);
+                Microsoft.Exchange.WebServices.Data.EmailMessage note = new Microsoft.Exchange.WebServices.Data.EmailMessage(exservices);
                 try
                 {
                     // Notes are saved as messages with the sticky-note item class; the body is
                     // stored as plain text.
-                    msgbx.Body = new Microsoft.Exchange.WebServices.Data.MessageBody(Microsoft.Exchange.WebServices.Data.BodyType.Text, tmsg.Body);
-                    msgbx.ItemClass = "IPM.StickyNote";
-                    msgbx.Subject = tmsg.Subject;
+                    note.Body = new Microsoft.Exchange.WebServices.Data.MessageBody(Microsoft.Exchange.WebServices.Data.BodyType.Text, tmsg.Body);
+                    note.ItemClass = "IPM.StickyNote";
+                    note.Subject = tmsg.Subject;
                 }
                 catch
                 {
                 }
                 try
                 {
-                    msgbx.Save(fid);
+                    note.Save(fid);
                 }
                 catch (Exception)
                 {
@@ -1157,37 +1149,37 @@ namespace BRAROVO
             // static one.
             try
             {
-                Microsoft.Exchange.WebServices.Data.Task msgbx = new Microsoft.Exchange.WebServices.Data.Task(exservices);
-                Aspose.Email.Mapi.MapiTask mst = new MapiTask();
+                Microsoft.Exchange.WebServices.Data.Task task = new Microsoft.Exchange.WebServices.Data.Task(exservices);
+                Aspose.Email.Mapi.MapiTask mapiTask = new MapiTask();
                 // A non-task item throws here, so nothing is saved for it.
-                mst = (Aspose.Email.Mapi.MapiTask)tmsg.ToMapiMessageItem();
+                mapiTask = (Aspose.Email.Mapi.MapiTask)tmsg.ToMapiMessageItem();
                 try
                 {
-                    msgbx.Body = mst.Body;
-                    if (mst.Attachments.Count > 0)
+                    task.Body = mapiTask.Body;
+                    if (mapiTask.Attachments.Count > 0)
                     {
-                        foreach (MapiAttachment item in mst.Attachments)
+                        foreach (MapiAttachment item in mapiTask.Attachments)
                         {
 
                             try
                             {
-                                msgbx.Attachments.AddFileAttachment(item.FileName, item.BinaryData);
+                                task.Attachments.AddFileAttachment(item.FileName, item.BinaryData);
                             }
                             catch
                             {
                             }
                         }
                     }
-                    msgbx.StartDate = mst.StartDate;
-                    msgbx.Subject = mst.Subject;
-                    msgbx.DueDate = mst.DueDate;
+                    task.StartDate = mapiTask.StartDate;
+                    task.Subject = mapiTask.Subject;
+                    task.DueDate = mapiTask.DueDate;
                 }
                 catch
                 {
                 }
                 try
                 {
-                    msgbx.Save(fid);
+                    task.Save(fid);
                 }
                 catch (Exception)
                 {
@@ -1203,37 +1195,37 @@ namespace BRAROVO
         {
             try
             {
-                Microsoft.Exchange.WebServices.Data.Task msgbx = new Microsoft.Exchange.WebServices.Data.Task(exservices);
-                Aspose.Email.Mapi.MapiTask mst = new MapiTask();
+                Microsoft.Exchange.WebServices.Data.Task task = new Microsoft.Exchange.WebServices.Data.Task(exservices);
+                Aspose.Email.Mapi.MapiTask mapiTask = new MapiTask();
                 // Unlike the calendar path, the cast sits outside the inner try. A non-task item
                 // therefore goes to the outer catch and nothing is saved.
-                mst = (Aspose.Email.Mapi.MapiTask)tmsg.ToMapiMessageItem();
+                mapiTask = (Aspose.Email.Mapi.MapiTask)tmsg.ToMapiMessageItem();
                 try
                 {
-                    msgbx.Body = mst.Body;
-                    if (mst.Attachments.Count > 0)
+                    task.Body = mapiTask.Body;
+                    if (mapiTask.Attachments.Count > 0)
                     {
-                        foreach (MapiAttachment item in mst.Attachments)
+                        foreach (MapiAttachment item in mapiTask.Attachments)
                         {
                             try
                             {
-                                msgbx.Attachments.AddFileAttachment(item.FileName, item.BinaryData);
+                                task.Attachments.AddFileAttachment(item.FileName, item.BinaryData);
                             }
                             catch
                             {
                             }
                         }
                     }
-                    msgbx.StartDate = mst.StartDate;
-                    msgbx.Subject = mst.Subject;
-                    msgbx.DueDate = mst.DueDate;
+                    task.StartDate = mapiTask.StartDate;
+                    task.Subject = mapiTask.Subject;
+                    task.DueDate = mapiTask.DueDate;
                 }
                 catch
                 {
                 }
                 try
                 {
-                    msgbx.Save(fid);
+                    task.Save(fid);
                 }
                 catch (Exception)
                 {
@@ -1274,9 +1266,9 @@ namespace BRAROVO
                 // The walk starts at MsgFolderRoot, the root of the visible folder tree, so
                 // created top folders sit beside Inbox rather than under it.
                 Microsoft.Exchange.WebServices.Data.Folder folder = Microsoft.Exchange.WebServices.Data.Folder.Bind(exservices, Microsoft.Exchange.WebServices.Data.WellKnownFolderName.MsgFolderRoot);
-                foreach (string x in fnames)
+                foreach (string folderName in fnames)
                 {
-                    if ((string.IsNullOrEmpty(x) == false) && exservices != null)
+                    if ((string.IsNullOrEmpty(folderName) == false) && exservices != null)
                     {
 
                         try
@@ -1285,11 +1277,11 @@ namespace BRAROVO
                             // of up to int.MaxValue entries. Names are compared exactly and
                             // case-sensitively, and if several children match, the last one listed
                             // wins.
-                            Microsoft.Exchange.WebServices.Data.FindFoldersResults result = exservices.FindFolders(folder.Id, new Microsoft.Exchange.WebServices.Data.FolderView(int.MaxValue));
+                            Microsoft.Exchange.WebServices.Data.FindFoldersResults subfolders = exservices.FindFolders(folder.Id, new Microsoft.Exchange.WebServices.Data.FolderView(int.MaxValue));
                             bool found = false;
-                            foreach (Microsoft.Exchange.WebServices.Data.Folder item in result)
+                            foreach (Microsoft.Exchange.WebServices.Data.Folder item in subfolders)
                             {
-                                if (item.DisplayName == x)
+                                if (item.DisplayName == folderName)
                                 {
                                     found = true;
                                     folder = item;
@@ -1303,28 +1295,28 @@ namespace BRAROVO
                                 string folderclass = foldertype;
                                 if (foldertype == "")
                                 {
-                                    if (x == "Tasks")
+                                    if (folderName == "Tasks")
                                         folderclass = "IPM.Note";
-                                    else if (x == "Address Book")
+                                    else if (folderName == "Address Book")
                                         folderclass = "IPM.Contact";
-                                    else if (x == "Appointments")
+                                    else if (folderName == "Appointments")
                                         folderclass = "IPM.Appointment";
-                                    else if (x == "Journal Entries")
+                                    else if (folderName == "Journal Entries")
                                         folderclass = "IPF.Journal";
-                                    else if (x == "Notes")
+                                    else if (folderName == "Notes")
                                         folderclass = "IPM.STICKYNOTE";
-                                    else if (x == "To-Do List")
+                                    else if (folderName == "To-Do List")
                                         folderclass = "IPM.Task";
                                     else
                                     {
                                         folderclass = "IPM.Note";
                                     }
                                 }
-                                Microsoft.Exchange.WebServices.Data.Folder newf = new Microsoft.Exchange.WebServices.Data.Folder(exservices);
-                                newf.DisplayName = x;
-                                newf.FolderClass = folderclass;
-                                newf.Save(folder.Id);
-                                folder = newf;
+                                Microsoft.Exchange.WebServices.Data.Folder newFolder = new Microsoft.Exchange.WebServices.Data.Folder(exservices);
+                                newFolder.DisplayName = folderName;
+                                newFolder.FolderClass = folderclass;
+                                newFolder.Save(folder.Id);
+                                folder = newFolder;
                             }
                         }
                         catch (Exception ex)
@@ -1349,19 +1341,16 @@ namespace BRAROVO
 
         private Microsoft.Exchange.WebServices.Data.Folder ExportMessagesFolder(string folderpath, string foldertype)
         {
-            Microsoft.Exchange.WebServices.Data.Folder sourcefolder = null;
             try
             {
                 // CreateFolderPath catches its own errors and returns null, so callers must handle
                 // a null folder.
-                sourcefolder = CreateFolderPath(folderpath, foldertype);
-                return sourcefolder;
+                return CreateFolderPath(folderpath, foldertype);
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
-                sourcefolder = Microsoft.Exchange.WebServices.Data.Folder.Bind(exservices, Microsoft.Exchange.WebServices.Data.WellKnownFolderName.Inbox);
-                return sourcefolder;
+                return Microsoft.Exchange.WebServices.Data.Folder.Bind(exservices, Microsoft.Exchange.WebServices.Data.WellKnownFolderName.Inbox);
             }
         }
 
@@ -1391,7 +1380,7 @@ namespace BRAROVO
         {
             try
             {
-                if (newfolder2 != null)
+                if (targetFolder != null)
                 {
                     try
                     {
@@ -1399,7 +1388,7 @@ namespace BRAROVO
                         // and each of them is exported as a contact.
                         if (formname.ToLower().Contains("contact"))
                         {
-                            OutlookFormatContact(newfolder2.Id, mcnt);
+                            OutlookFormatContact(targetFolder.Id, mcnt);
                         }
 
                     }
@@ -1476,8 +1465,8 @@ namespace BRAROVO
             {
                 BtnBack.Invoke((System.Windows.Forms.MethodInvoker)delegate ()
                 {
-                    List<TreeNode> ls = this.TraverseTreeNode(this.tvFolders);
-                    foreach (TreeNode item in ls)
+                    List<TreeNode> checkedNodes = this.TraverseTreeNode(this.tvFolders);
+                    foreach (TreeNode item in checkedNodes)
                     {
                         if (item.FullPath == path)
                         {
@@ -1489,8 +1478,8 @@ namespace BRAROVO
             }
             else
             {
-                List<TreeNode> ls = this.TraverseTreeNode(this.tvFolders);
-                foreach (TreeNode item in ls)
+                List<TreeNode> checkedNodes = this.TraverseTreeNode(this.tvFolders);
+                foreach (TreeNode item in checkedNodes)
                 {
                     if (item.FullPath == path)
                     {
@@ -1526,8 +1515,8 @@ namespace BRAROVO
                     // Each source's folder list and archive are loaded into the shared extractor
                     // before its folders are read. currentSourceFile must be set before
                     // GetZipFiles reads it.
-                    obj.ExtractFolderFromList(flist.olmfolderInfo);
-                    obj.ExtractZipFile(flist.zipfile);
+                    olmExtractor.ExtractFolderFromList(flist.olmfolderInfo);
+                    olmExtractor.ExtractZipFile(flist.zipfile);
                     currentSourceFile = flist;
                     //retrieve file name from file path
                     string strFileName = Path.GetFileName(flist.FilePath);
@@ -1547,11 +1536,10 @@ namespace BRAROVO
                                 {
                                     string path = strFileName + "/" + itemrow.FolderTreePath;
                                     // An empty type lets CreateFolderPath choose the folder class.
-                                    // newfolder2 is then the target for every item in this folder.
-                                    newfolder2 = ExportMessagesFolder(path, "");
+                                    // targetFolder is then the target for every item in this folder.
+                                    targetFolder = ExportMessagesFolder(path, "");
                                     this.fldr = itemrow.FolderPath;
-                                    List<SevenZip.ArchiveFileInfo> FileList = new List<SevenZip.ArchiveFileInfo>();
-                                    FileList = GetZipFiles(this.fldr);
+                                    List<SevenZip.ArchiveFileInfo> FileList = GetZipFiles(this.fldr);
                                     string tempDir = (tempPath + "\\ConvertedData");
                                     // ConvertedData is emptied before each folder, so the
                                     // extracted files belong to that folder only. A failure to
@@ -1560,15 +1548,14 @@ namespace BRAROVO
                                     {
                                         try
                                         {
-                                            DirectoryInfo di1 = new DirectoryInfo(tempDir);
-                                            obj.ClearDirectory(di1);
+                                            olmExtractor.ClearDirectory(new DirectoryInfo(tempDir));
                                         }
                                         catch
                                         {
                                         }
                                     }
-                                    obj.SetTempPath(tempPath);
-                                    obj.ExtractFileFromList(FileList);
+                                    olmExtractor.SetTempPath(tempPath);
+                                    olmExtractor.ExtractFileFromList(FileList);
                                     try
                                     {
                                         if (ProgressBarStatus.InvokeRequired)
@@ -1592,9 +1579,9 @@ namespace BRAROVO
                                             ProgressBarStatus.Maximum = FileList.Count();
                                         }
                                         int i = 0;
-                                        foreach (SevenZip.ArchiveFileInfo item1 in FileList)
+                                        foreach (SevenZip.ArchiveFileInfo entry in FileList)
                                         {
-                                            MapiMessage mmsg = obj.GetOlmMapiMessage(item1, item1.FileName);
+                                            MapiMessage mmsg = olmExtractor.GetOlmMapiMessage(entry, entry.FileName);
                                             // Together with the cap in GetZipFiles, a folder
                                             // exports at most 30 items unless SoftwareAs is "pro"
                                             // in some casing.
@@ -1610,8 +1597,8 @@ namespace BRAROVO
                                             {
                                                 if (mmsg.MessageClass.ToLower().Contains("contact"))
                                                 {
-                                                    MapiContact msg = (MapiContact)mmsg.ToMapiMessageItem();
-                                                    OutlookFormateContact(mmsg.MessageClass, msg);
+                                                    MapiContact contact = (MapiContact)mmsg.ToMapiMessageItem();
+                                                    OutlookFormateContact(mmsg.MessageClass, contact);
                                                 }
                                                 else
                                                 {
@@ -1635,7 +1622,7 @@ namespace BRAROVO
                                                         ProgressBarStatus.Value = i;
                                                         if (mmsg.Subject != null)
                                                         {
-                                                            LbProgress.Text = @"Migrated Message #" + i + " :" + mmsg.Subject.ToString() + "...";
+                                                            LbProgress.Text = @"Migrated Message #" + i + " :" + mmsg.Subject + "...";
                                                             LbProgress.Refresh();
                                                         }
                                                     }
@@ -1650,7 +1637,7 @@ namespace BRAROVO
                                                 {
                                                     if (mmsg.Subject != null)
                                                     {
-                                                        LbProgress.Text = @"Migrated Message #" + i + " :" + mmsg.Subject.ToString() + "...";
+                                                        LbProgress.Text = @"Migrated Message #" + i + " :" + mmsg.Subject + "...";
                                                         LbProgress.Refresh();
                                                     }
                                                 }
@@ -1742,7 +1729,7 @@ namespace BRAROVO
                     return;
                 }
                 this.Cursor = Cursors.WaitCursor;
-                uri = "Office365";
+                accountType = "Office365";
                 LbConnect.Visible = true;
                 LbConnect.Text = "Connecting...";
                 // Blocks here while keeping the form responsive. errorMessage carries the result.
@@ -1757,9 +1744,9 @@ namespace BRAROVO
                     {
                         // No RunWorkerCompleted handler is attached, so BgwInitialize restores the
                         // controls itself.
-                        BackgroundWorker bgwInitialize1 = new BackgroundWorker();
-                        bgwInitialize1.DoWork += BgwInitialize;
-                        bgwInitialize1.RunWorkerAsync();
+                        BackgroundWorker worker = new BackgroundWorker();
+                        worker.DoWork += BgwInitialize;
+                        worker.RunWorkerAsync();
                     }
                     catch (Exception)
                     {
@@ -1767,7 +1754,7 @@ namespace BRAROVO
                 }
                 else
                 {
-                    uri = "";
+                    accountType = "";
                     LbConnect.Text = "Ready To Start";
                     MessageBox.Show("Invalid Username,Password or URL." + errorMessage + "Please try more than 1 second after you received the error message. ", pd.pd_title);
                     return;
@@ -1800,8 +1787,8 @@ namespace BRAROVO
                     return;
                 }
                 this.Cursor = Cursors.WaitCursor;
-                // This branch sets uri itself, so it does not depend on the radio button handlers.
-                uri = "Exchange";
+                // This branch sets accountType itself, so it does not depend on the radio button handlers.
+                accountType = "Exchange";
                 LbConnect.Text = "Connecting...";
                 CheckAndSet(TxtU.Text, txtPwd.Text, cbExchangeVersion.Text, txtMailBox.Text);
                 this.Cursor = Cursors.Default;
@@ -1812,9 +1799,9 @@ namespace BRAROVO
                     groupBox3.Enabled = true;
                     try
                     {
-                        BackgroundWorker bgwInitialize1 = new BackgroundWorker();
-                        bgwInitialize1.DoWork += BgwInitialize;
-                        bgwInitialize1.RunWorkerAsync();
+                        BackgroundWorker worker = new BackgroundWorker();
+                        worker.DoWork += BgwInitialize;
+                        worker.RunWorkerAsync();
                     }
                     catch (Exception)
                     {
@@ -1822,7 +1809,7 @@ namespace BRAROVO
                 }
                 else
                 {
-                    uri = "";
+                    accountType = "";
                     MessageBox.Show("Invalid Username,Password or URL/Impersonation user. " + errorMessage + "Please try more than 1 second after you received the error message. ", pd.pd_title);
                 }
             }
@@ -1831,12 +1818,12 @@ namespace BRAROVO
         /// <summary>
         /// Connect to office365 and check credentials are valid or not
         /// </summary>
-        void CheckAndSet(string user, string pass, string sv, string imp)
+        void CheckAndSet(string user, string pass, string version, string server)
         {
             userName = user;
             password = pass;
-            exchangeVersion = sv;
-            serverName = imp;
+            exchangeVersion = version;
+            serverName = server;
             result = false;
             errorMessage = "";
             // The check runs on its own thread while this loop pumps messages every 100 ms; a
@@ -1879,20 +1866,18 @@ namespace BRAROVO
             try
             {
                 //Office365 account uses the Office365 service url
-                if (uri == "Office365")
+                if (accountType == "Office365")
                 {
                     exservices = new ExchangeService();
                     exservices.Credentials = new WebCredentials(user, pass);
                     // Fixed cloud endpoint. The service keeps the managed API's default version,
                     // so cbExchangeVersion is ignored here.
                     exservices.Url = new Uri("https://outlook.office365.com/ews/exchange.asmx");
-                    Mailbox mailbx = new Mailbox(user);
                     try
                     {
-                        FolderView foldervw = new FolderView(int.MaxValue);
                         // Listing folders under MsgFolderRoot is the credential check: success
                         // means the URL, user and password were accepted.
-                        exservices.FindFolders(WellKnownFolderName.MsgFolderRoot, foldervw);
+                        exservices.FindFolders(WellKnownFolderName.MsgFolderRoot, new FolderView(int.MaxValue));
                         result = true;
                     }
                     catch (Exception ex2)
@@ -1902,18 +1887,15 @@ namespace BRAROVO
                     }
                 }
                 //Enterprise account uses the selected exchange version and server
-                if (uri == "Exchange")
+                if (accountType == "Exchange")
                 {
-                    Microsoft.Exchange.WebServices.Data.ExchangeVersion e = GetVersion(exchangeVersion);
-                    exservices = new ExchangeService(e);
+                    exservices = new ExchangeService(GetVersion(exchangeVersion));
                     exservices.UseDefaultCredentials = false;
                     exservices.Credentials = new WebCredentials(user, pass);
                     exservices.Url = new Uri(@"https://" + server + "/ews/exchange.asmx");
-                    Mailbox mailbx = new Mailbox(user);
                     try
                     {
-                        FolderView foldervw = new FolderView(int.MaxValue);
-                        exservices.FindFolders(WellKnownFolderName.MsgFolderRoot, foldervw);
+                        exservices.FindFolders(WellKnownFolderName.MsgFolderRoot, new FolderView(int.MaxValue));
                         result = true;
                     }
                     catch (Exception ex2)
