@@ -72,7 +72,7 @@ namespace BRAROVO
             errorMessage = "";
             GMailID = "";
             GMailPassword = "";
-            ImapPort = "SSLTLS";
+            SecurityType = "SSLTLS";
             Servername = "Server Name";
             PortNumber = "993";
             // Replaced by the server's own spelling of the inbox once connected.
@@ -87,11 +87,9 @@ namespace BRAROVO
         /// </summary>
         private void GMailMigration_Load(object sender, EventArgs e)
         {
-            Searchfromtreeview("Destination");
+            FillSourceTreeView("Destination");
             SourceTreeView.ExpandAll();
-            int imgtype = cmbtype.FindString(@"SSLTLS");
-
-            cmbtype.SelectedIndex = imgtype;
+            cmbtype.SelectedIndex = cmbtype.FindString(@"SSLTLS");
             olmReader = new OlmLibrary.OlmExtractor();
             olmReader.SetTempPath(tempPath);
         }
@@ -189,17 +187,17 @@ namespace BRAROVO
         /// path accumulated so far. With FilePath "C:\a.olm" and FullPath "C:\a.olm\Inbox\Work",
         /// the remainder "\Inbox\Work" gives the keys "Inbox\" and "Inbox\Work\".
         /// </summary>
-        private void Searchfromtreeview(string searchtype)
+        private void FillSourceTreeView(string searchtype)
         {
             int imageindex = 10;
             SourceTreeView.Nodes.Clear();
-            foreach (sourceFileList files in sourceFileListData)
+            foreach (sourceFileList sourceFile in sourceFileListData)
             {
                 imageindex = 10;
-                TreeNode rootnode = SourceTreeView.Nodes.Add(files.FilePath, files.FilePath, imageindex, imageindex);
+                TreeNode rootnode = SourceTreeView.Nodes.Add(sourceFile.FilePath, sourceFile.FilePath, imageindex, imageindex);
                 rootnode.Checked = true;
                 char separator = '\\';
-                foreach (clsFolderList folder in files.FolderList)
+                foreach (clsFolderList folder in sourceFile.FolderList)
                 {
                     string typefilter;
                     // "Destination" shows every folder. The other known kinds keep folders whose
@@ -225,7 +223,7 @@ namespace BRAROVO
                         continue;
 
                     // Replace removes every occurrence of the file path, not only the leading one.
-                    folderpath = folderpath.Replace(files.FilePath, "");
+                    folderpath = folderpath.Replace(sourceFile.FilePath, "");
                     string nodekey = "";
                     TreeNode currentnode = null;
                     foreach (string part in folderpath.Split(separator))
@@ -272,7 +270,7 @@ namespace BRAROVO
         /// <summary>
         /// Holds the last values passed to connectGmailreceivemail, which the worker thread reads.
         /// </summary>
-        string GMailID = @"", GMailPassword = @"", Servername = @"", PortNumber = @"", ImapPort = @"";
+        string GMailID = @"", GMailPassword = @"", Servername = @"", PortNumber = @"", SecurityType = @"";
         /// <summary>
         /// Checks the fields in order, stops at the first that fails and focuses it. It stays in
         /// this handler until the connect attempt finishes.
@@ -344,14 +342,14 @@ namespace BRAROVO
             GMailPassword = p_pass;
             Servername = servername;
             PortNumber = p_port;
-            ImapPort = p_authtype;
+            SecurityType = p_authtype;
             // Both results are cleared before the thread starts, so a result left over from an
             // earlier attempt cannot end the wait at once.
             isConnected = false;
             errorMessage = "";
-            Thread thread3 = new Thread(new ThreadStart(Verifyemailsettings));
+            Thread thread = new Thread(new ThreadStart(Verifyemailsettings));
            
-            thread3.Start();
+            thread.Start();
 
             while (!isConnected)
             {
@@ -372,7 +370,7 @@ namespace BRAROVO
             try
             {
                 _imap = null;
-                isConnected = connectimapotherclient(GMailID, GMailPassword, Servername, ImapPort, PortNumber);
+                isConnected = connectimapotherclient(GMailID, GMailPassword, Servername, SecurityType, PortNumber);
             }
             catch (Exception)
             {
@@ -597,7 +595,7 @@ namespace BRAROVO
         /// Messages are not uploaded when no destination folder was resolved. Those and the ones whose
         /// upload fails are counted in failedMessages.
         /// </summary>
-        private void AddFileToSource(string messageclas, MapiMessage message)
+        private void AddMessageToDestination(string messageclas, MapiMessage message)
         {
             try
             {
@@ -607,11 +605,11 @@ namespace BRAROVO
                     {
                         if (messageclas == @"IPM.Appointment" || messageclas == @"IPM.Appointment.EnterpriseVault.Reminder")
                         {
-                            AddToExchangeOnline(message);
+                            AppendToImapFolder(message);
                         }
                         else
                         {
-                            AddToExchangeOnline(message);
+                            AppendToImapFolder(message);
                         }
                     }
                     catch (Exception)
@@ -630,7 +628,7 @@ namespace BRAROVO
             }
         }
         #region MyRegion
-        private void AddToExchangeOnline(MapiMessage message)
+        private void AppendToImapFolder(MapiMessage message)
         {
             try
             {
@@ -683,8 +681,7 @@ namespace BRAROVO
                 destinationfolder = destinationfolder.Replace(@"[""]", @"/");
                 if (destinationfolder.Length > 2)
                 {
-                    string firststr = destinationfolder.Substring(0, 1);
-                    if (firststr == @"/")
+                    if (destinationfolder.Substring(0, 1) == @"/")
                     {
                         destinationfolder = destinationfolder.Substring(1);
                     }
@@ -732,13 +729,13 @@ namespace BRAROVO
         /// Falls back to the folder named exactly "Inbox" (case-sensitive) in the list fetched at
         /// connect. It returns null if that list has no such folder.
         /// </summary>
-        private ImapFolderInfo MakeImapDestinationFolder(string Foldername, string secondttemp)
+        private ImapFolderInfo MakeImapDestinationFolder(string Foldername, string parentfolder)
         {
-            ImapFolderInfo _DestinationfolderInfoExchange = null;
+            ImapFolderInfo folderInfo = null;
             try
             {
-                _DestinationfolderInfoExchange = GetCreateMailFolder(Foldername, secondttemp);
-                if (_DestinationfolderInfoExchange == null)
+                folderInfo = GetCreateMailFolder(Foldername, parentfolder);
+                if (folderInfo == null)
                 {
                     if (IMapFolderCollection != null)
                     {
@@ -746,7 +743,7 @@ namespace BRAROVO
                         {
                             if (folder.Name == @"Inbox")
                             {
-                                _DestinationfolderInfoExchange = folder;
+                                folderInfo = folder;
                                 break;
                             }
                         }
@@ -761,13 +758,13 @@ namespace BRAROVO
                     {
                         if (folder.Name == @"Inbox")
                         {
-                            _DestinationfolderInfoExchange = folder;
+                            folderInfo = folder;
                             break;
                         }
                     }
                 }
             }
-            return _DestinationfolderInfoExchange;
+            return folderInfo;
         }
         #endregion
         #region Utilities
@@ -853,20 +850,20 @@ namespace BRAROVO
                         loadingCircle1.Active = true;
                     }
 
-                    foreach (sourceFileList files in sourceFileListData)
+                    foreach (sourceFileList sourceFile in sourceFileListData)
                     {
-                        olmReader.ExtractFolderFromList(files.olmfolderInfo);
-                        olmReader.ExtractZipFile(files.zipfile);
+                        olmReader.ExtractFolderFromList(sourceFile.olmfolderInfo);
+                        olmReader.ExtractZipFile(sourceFile.zipfile);
 
-                        currentSourceFile = files;
-                        string FileName = Path.GetFileName(files.FilePath);
+                        currentSourceFile = sourceFile;
+                        string FileName = Path.GetFileName(sourceFile.FilePath);
                         // Removes every ".olm" and ".archive" in the name, e.g.
                         // "Backup.archive.olm" becomes "Backup". The result becomes the top server
                         // folder for this archive.
                         FileName = FileName.Replace(@".olm", "");
                         FileName = FileName.Replace(@".archive", "");
 
-                        if (File.Exists(files.FilePath))
+                        if (File.Exists(sourceFile.FilePath))
                         {
                             foreach (OLMFolderInfo folder in currentSourceFile.olmfolderInfo)
                             {
@@ -874,11 +871,11 @@ namespace BRAROVO
                                 {
                                     try
                                     {
-                                        string folderpath1 = FileName + "/" + folder.FolderTreePath;
+                                        string serverFolderPath = FileName + "/" + folder.FolderTreePath;
                                         // If this is null, the select below throws into its empty
-                                        // catch, and AddFileToSource counts every message of the
+                                        // catch, and AddMessageToDestination counts every message of the
                                         // folder as not migrated.
-                                        destinationFolderInfo = MakeImapDestinationFolder(folderpath1, "");
+                                        destinationFolderInfo = MakeImapDestinationFolder(serverFolderPath, "");
 
                                         try
                                         {
@@ -888,10 +885,7 @@ namespace BRAROVO
                                         catch (Exception)
                                         {
                                         }
-                                        string parentpath = folder.FolderPath;
-
-                                        var FileList = new List<SevenZip.ArchiveFileInfo>();
-                                        FileList = GetFileList(parentpath);
+                                        var FileList = GetFileList(folder.FolderPath);
 
                                         // temp1 is cleared before each folder's extraction, and a
                                         // failed delete is ignored.
@@ -900,8 +894,7 @@ namespace BRAROVO
                                         {
                                             try
                                             {
-                                                DirectoryInfo di = new DirectoryInfo(temp1);
-                                                olmReader.ClearDirectory(di);
+                                                olmReader.ClearDirectory(new DirectoryInfo(temp1));
                                             }
                                             catch { }
                                         }
@@ -913,14 +906,14 @@ namespace BRAROVO
                                                 progressBar.Invoke(new MethodInvoker(delegate
                                                 {
                                                     labeltotoalprocess.Text = "Loading...";
-                                                    labeltotoalprocess.Text = "Loading messages from folder path " + folderpath1 + "...";
+                                                    labeltotoalprocess.Text = "Loading messages from folder path " + serverFolderPath + "...";
                                                     labeltotoalprocess.Refresh();
                                                     progressBar.Maximum = FileList.Count();
                                                 }));
                                             else
                                             {
                                                 labeltotoalprocess.Text = "Loading...";
-                                                labeltotoalprocess.Text = "Loading messages from folder path " + folderpath1 + "...";
+                                                labeltotoalprocess.Text = "Loading messages from folder path " + serverFolderPath + "...";
                                                 labeltotoalprocess.Refresh();
                                                 progressBar.Maximum = FileList.Count();
                                             }
@@ -957,7 +950,7 @@ namespace BRAROVO
                                                     }
                                                     if (!isfilted)
                                                     {
-                                                        AddFileToSource(message.MessageClass, message);
+                                                        AddMessageToDestination(message.MessageClass, message);
                                                     }
                                                     read++;
                                                 }
@@ -970,12 +963,12 @@ namespace BRAROVO
                                                         // not updated for it.
                                                         if (message.Subject != null)
                                                         {
-                                                            labeltotoalprocess.Text = "Total messages read: " + read + " out of " + total + " - " + message.Subject.ToString() + "...";
+                                                            labeltotoalprocess.Text = "Total messages read: " + read + " out of " + total + " - " + message.Subject + "...";
                                                         }
                                                     }));
                                                 else if (message.Subject != null)
                                                 {
-                                                    labeltotoalprocess.Text = "Total messages read: " + read + " out of " + total + " - " + message.Subject.ToString() + "...";
+                                                    labeltotoalprocess.Text = "Total messages read: " + read + " out of " + total + " - " + message.Subject + "...";
                                                 }
 
                                                 if (lblemail.InvokeRequired)
@@ -986,7 +979,7 @@ namespace BRAROVO
                                                             progressBar.Value = read;
                                                             if (message.Subject != null)
                                                             {
-                                                                labeltotoalprocess.Text = "Messages processed: " + read + " - " + message.Subject.ToString() + "...";
+                                                                labeltotoalprocess.Text = "Messages processed: " + read + " - " + message.Subject + "...";
                                                                 labeltotoalprocess.Refresh();
                                                             }
                                                         }
@@ -1001,7 +994,7 @@ namespace BRAROVO
                                                     {
                                                         if (message.Subject != null)
                                                         {
-                                                            labeltotoalprocess.Text = "Messages processed: " + read + " - " + message.Subject.ToString() + "...";
+                                                            labeltotoalprocess.Text = "Messages processed: " + read + " - " + message.Subject + "...";
                                                             labeltotoalprocess.Refresh();
                                                         }
                                                     }
