@@ -103,8 +103,7 @@ namespace Aspose.Email.Clients.Imap
 
         public void AppendMessage(string folderName, string emlPath)
         {
-            var folder = Folder(folderName);
-            folder.Append(new AppendRequest(MimeMessage.Load(emlPath)));
+            Folder(folderName).Append(new AppendRequest(MimeMessage.Load(emlPath)));
         }
     }
 }

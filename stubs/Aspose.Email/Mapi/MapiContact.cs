@@ -148,9 +148,9 @@ namespace Aspose.Email.Mapi
 
         private static string Parts(params string[] values) => string.Join(";", values.Select(v => MapiTextWriter.Escape(v ?? "")));
 
-        private static void Address(MapiTextWriter t, string type, MapiContactPhysicalAddress a)
+        private static void Address(MapiTextWriter t, string type, MapiContactPhysicalAddress address)
         {
-            string value = Parts(a.PostOfficeBox, "", a.Street ?? a.Address, a.City, a.StateOrProvince, a.PostalCode, a.Country ?? a.CountryCode);
+            string value = Parts(address.PostOfficeBox, "", address.Street ?? address.Address, address.City, address.StateOrProvince, address.PostalCode, address.Country ?? address.CountryCode);
             if (value.Trim(';').Length > 0)
                 t.Line("ADR;TYPE=" + type, value, false);
         }
