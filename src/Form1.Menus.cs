@@ -4,14 +4,12 @@ using Microsoft.Win32;
 using System.Diagnostics;
 using Aspose.Email.Mapi;
 using System.Management;
-using System.Runtime.CompilerServices;
 using SevenZip;
 
 namespace BRAROVO
 {
     public partial class Form1 : Form
     {
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void menuAbout_Click(object sender, System.EventArgs e)
         {
             // Under .NET Framework, Process.Start with a single string uses the shell, so a URL
@@ -19,7 +17,6 @@ namespace BRAROVO
             System.Diagnostics.Process.Start(pd.pd_about_url);
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void toolStripButton3_Click(object sender, System.EventArgs e)
         {
             SaveData f2 = new SaveData();
@@ -49,19 +46,16 @@ namespace BRAROVO
             f2.ShowDialog();
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void menuBuyOnline_Click(object sender, System.EventArgs e)
         {
             System.Diagnostics.Process.Start(pd.pd_buyurl);
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void menuSupport_Click(object sender, System.EventArgs e)
         {
             System.Diagnostics.Process.Start(pd.pd_support_url);
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void btnImport_Click(object sender, System.EventArgs e)
         {
             // Null sender and event arguments are passed, so the target runs as if it were called
@@ -69,14 +63,12 @@ namespace BRAROVO
             ImportOlmFiles(null, null);
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void btnExport_Click(object sender, System.EventArgs e)
         {
             // Reuses the toolbar export handler, which ignores its sender and arguments.
             toolStripButton3_Click(null, null);
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void menuExit_Click(object sender, System.EventArgs e)
         {
             Close();
@@ -86,23 +78,19 @@ namespace BRAROVO
 
         #region Menu Event handlers
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void infoAbout_Click(object sender, System.EventArgs e)
         {
             System.Diagnostics.Process.Start(pd.pd_about_url);
         }
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void infoBuyOnline_Click(object sender, System.EventArgs e)
         {
             System.Diagnostics.Process.Start(pd.pd_buyurl);
         }
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void infoSupport_Click(object sender, System.EventArgs e)
         {
             System.Diagnostics.Process.Start(pd.pd_helpurl);
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void menuMigrateToOffice365_Click(object sender, System.EventArgs e)
         {
             // An empty tree means nothing has been loaded, so the migration dialog is not opened
@@ -137,7 +125,6 @@ namespace BRAROVO
             om.ShowDialog();
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Answering No cancels the close and keeps the window open; Yes lets it proceed.
@@ -149,13 +136,11 @@ namespace BRAROVO
             }
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void olm1ToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
 
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void rightClickMenu_Opened(object sender, System.EventArgs e)
         {
             // The export dialog opens only when the list holds at least one item. With an empty
@@ -185,7 +170,6 @@ namespace BRAROVO
             rClickExport.ShowDialog();
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void toolStripMenuItem14_Click(object sender, System.EventArgs e)
         {
             // With no nodes in the tree there is nothing to migrate, so the Gmail dialog is not
@@ -220,7 +204,6 @@ namespace BRAROVO
             importGmail.ShowDialog();
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void lblCredit_Click(object sender, System.EventArgs e)
         {
             this.creditClicked = true;
@@ -230,7 +213,6 @@ namespace BRAROVO
 
         #endregion
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             // Owned members are disposed only on the explicit Dispose path, not during

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Aspose.Email;
 using Aspose.Email.Calendar;
@@ -15,7 +14,6 @@ namespace BRAROVO
 {
     public partial class SaveData
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void LoadData(object sender, DoWorkEventArgs doWorkEventArgs)
         {
             bool errorfound = false;

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -14,7 +13,6 @@ namespace BRAROVO
         /// Each step works on the output of the one before it, so reordering the replacements
         /// changes the result. A null source throws NullReferenceException here.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string ConvertHtmlToText(string source)
         {
             // The first three plain replacements run before any regex, so every pattern below sees
@@ -75,19 +73,16 @@ namespace BRAROVO
         /// A null str throws ArgumentNullException. With RegexOptions.Compiled, the static Regex
         /// cache avoids recompiling the pattern on repeated calls.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public string RemoveSpecialCharacters(string str)
         {
             return Regex.Replace(str, StringTable.Get(26446), StringTable.Get(4870), RegexOptions.Compiled);
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string DecodeBase64(string encoded)
         {
             // Input that is not valid Base64 throws FormatException. The decoded bytes are read as
             // UTF-8, and invalid sequences become U+FFFD.
             return Encoding.UTF8.GetString(Convert.FromBase64String(encoded));
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static string GetFirstValue(object values)
         {
             if (values == null)
@@ -101,7 +96,6 @@ namespace BRAROVO
         /// ordinal, case-sensitive comparison. FullPath uses the tree's PathSeparator, so path must
         /// use the same separator. Returns null when nothing matches.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public TreeNode GetNodeFromPath(TreeNodeCollection nodes, string path)
         {
             TreeNode treeNode = null;
@@ -124,7 +118,6 @@ namespace BRAROVO
             }
             return null;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void BrowseButton_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
@@ -148,7 +141,6 @@ namespace BRAROVO
                 txtSavePath.Text = destinationPath;
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public string getPSTPath(string SelectedFolder)
         {
             if (chkSplitFile.Checked)
@@ -185,7 +177,6 @@ namespace BRAROVO
             path_pst = pstPath;
             return pstPath;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void CancelButton_Click(object sender, EventArgs e)
         {
             DialogResult dialogResult = MessageBox.Show(StringTable.Get(26538), pd.pd_title, MessageBoxButtons.YesNo);
@@ -214,7 +205,6 @@ namespace BRAROVO
                 Close();
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SaveData_FormClosing(object sender, FormClosingEventArgs e)
         {
             // This also runs when the window is closed without using the cancel button, so a
@@ -231,7 +221,6 @@ namespace BRAROVO
             {
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private int GetFolderType(string folderName, string folderPath)
         {
             int result = 0;

@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 namespace BRAROVO
 {
 	#region AppointmentInfoData Class
@@ -12,59 +11,43 @@ namespace BRAROVO
 		private string invitationsHaveBeenSent;
 		public string InvitationsHaveBeenSent
 		{
-			// NoInlining keeps every accessor in this file a separate call that the JIT will not
-			// fold into its caller. Treat it as part of the pattern when adding properties.
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return invitationsHaveBeenSent; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { invitationsHaveBeenSent = value; }
 		}
 		private string allowNewTimeProposal;
 		public string OPFCalendarEventAllowNewTimeProposal
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return allowNewTimeProposal; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { allowNewTimeProposal = value; }
 		}
 		private string dismissTime;
 		public string OPFCalendarEventCopyDismissTime
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return dismissTime; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { dismissTime = value; }
 		}
 		private string endTime;
 		public string OPFCalendarEventCopyEndTime
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return endTime; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { endTime = value; }
 		}
 		private string endTimeZone;
 		public string OPFCalendarEventCopyEndTimeZone
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return endTimeZone; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { endTimeZone = value; }
 		}
 		private string freeBusyStatus;
 		public string OPFCalendarEventCopyFreeBusyStatus
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return freeBusyStatus; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { freeBusyStatus = value; }
 		}
 		private string modDate;
 		public string OPFCalendarEventCopyModDate
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return modDate; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { modDate = value; }
 		}
 		/// <summary>
@@ -74,9 +57,7 @@ namespace BRAROVO
 		private string reminderDelta;
 		public string OPFCalendarEventCopyReminderDelta
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return reminderDelta; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { reminderDelta = value; }
 		}
 		/// <summary>
@@ -86,49 +67,37 @@ namespace BRAROVO
 		private string startTime;
 		public string OPFCalendarEventCopyStartTime
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return startTime; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { startTime = value; }
 		}
 		private string reminderTime;
 		public string OPFCalendarEventCopyReminderTime
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return reminderTime; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { reminderTime = value; }
 		}
 		private string summary;
 		public string OPFCalendarEventCopySummary
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return summary; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { summary = value; }
 		}
 		private string travelTime;
 		public string OPFCalendarEventCopyTravelTime
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return travelTime; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { travelTime = value; }
 		}
 		private string uuid;
 		public string OPFCalendarEventCopyUUID
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return uuid; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { uuid = value; }
 		}
 		private string acceptStatus;
 		public string OPFCalendarEventGetAcceptStatus
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return acceptStatus; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { acceptStatus = value; }
 		}
 		/// <summary>
@@ -138,17 +107,13 @@ namespace BRAROVO
 		private string endTimeZoneSetToDefault;
 		public string OPFCalendarEventGetEndTimeZoneSetToDefault
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return endTimeZoneSetToDefault; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { endTimeZoneSetToDefault = value; }
 		}
 		private string hasReminder;
 		public string OPFCalendarEventGetHasReminder
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return hasReminder; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { hasReminder = value; }
 		}
 		/// <summary>
@@ -158,41 +123,31 @@ namespace BRAROVO
 		private string isAllDayEvent;
 		public string OPFCalendarEventGetIsAllDayEvent
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return isAllDayEvent; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { isAllDayEvent = value; }
 		}
 		private string isPrivate;
 		public string OPFCalendarEventGetIsPrivate
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return isPrivate; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { isPrivate = value; }
 		}
 		private string startTimeZoneICSData;
 		public string OPFCalendarEventGetStartTimeZoneICSData
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return startTimeZoneICSData; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { startTimeZoneICSData = value; }
 		}
 		private string startTimeZoneSetToDefault;
 		public string OPFCalendarEventGetStartTimeZoneSetToDefault
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return startTimeZoneSetToDefault; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { startTimeZoneSetToDefault = value; }
 		}
 		private string isRecurring;
 		public string OPFCalendarEventIsRecurring
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return isRecurring; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { isRecurring = value; }
 		}
 		/// <summary>
@@ -202,33 +157,25 @@ namespace BRAROVO
 		private string isOwner;
 		public string OPFCalendarEventSetIsOwner
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return isOwner; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { isOwner = value; }
 		}
 		private string location;
 		public string OPFCalendarEventCopyLocation
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return location; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { location = value; }
 		}
 		private string startTimeZone;
 		public string OPFCalendarEventCopyStartTimeZone
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return startTimeZone; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { startTimeZone = value; }
 		}
 		private string originalReminderTime;
 		public string OPFCalendarEventCopyOriginalReminderTime
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return originalReminderTime; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { originalReminderTime = value; }
 		}
 		/// <summary>
@@ -237,9 +184,7 @@ namespace BRAROVO
 		private string recurrence;
 		public string OPFCalendarEventCopyRecurrence
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return recurrence; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { recurrence = value; }
 		}
 		#endregion
@@ -248,7 +193,6 @@ namespace BRAROVO
 		/// Leaves every field unassigned, so each property reads null until it is set. Callers must
 		/// treat null and empty text as distinct unless they check for both.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public AppointmentInfoData()
 		{
 		}
@@ -266,41 +210,31 @@ namespace BRAROVO
 		private string reminderTime;
 		public string OPFTaskCopyReminderTime
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return reminderTime; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { reminderTime = value; }
 		}
 		private string completedDateTime;
 		public string OPFTaskCopyCompletedDateTime
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return completedDateTime; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { completedDateTime = value; }
 		}
 		private string modDate;
 		public string OPFTaskCopyModDate
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return modDate; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { modDate = value; }
 		}
 		private string name;
 		public string OPFTaskCopyName
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return name; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { name = value; }
 		}
 		private string note;
 		public string OPFTaskCopyNote
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return note; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { note = value; }
 		}
 		/// <summary>
@@ -310,9 +244,7 @@ namespace BRAROVO
 		private string notePlain;
 		public string OPFTaskCopyNotePlain
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return notePlain; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { notePlain = value; }
 		}
 		private string priority;
@@ -321,22 +253,17 @@ namespace BRAROVO
 		/// </summary>
 		public string OPFTaskGetPriority
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return priority; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { priority = value; }
 		}
 		private string dueDateTime;
 		public string OPFTaskCopyDueDateTime
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return dueDateTime; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { dueDateTime = value; }
 		}
 		#endregion
 		#region Constructor
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public TaskInfoData()
 		{
 		}
@@ -354,38 +281,29 @@ namespace BRAROVO
 		private string creationDate;
 		public string OPFNoteCopyCreationDate
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return creationDate; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { creationDate = value; }
 		}
 		private string modDate;
 		public string OPFNoteCopyModDate
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return modDate; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { modDate = value; }
 		}
 		private string text;
 		public string OPFNoteCopyText
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return text; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { text = value; }
 		}
 		private string title;
 		public string OPFNoteCopyTitle
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return title; }
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set { title = value; }
 		}
 		#endregion
 		#region Constructor
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public NoteInfoData()
 		{
 		}
