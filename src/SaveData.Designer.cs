@@ -364,7 +364,7 @@ namespace BRAROVO
 			this.treeFolders.SelectedImageIndex = 0;
 			this.treeFolders.Size = new System.Drawing.Size(198, 585);
 			this.treeFolders.TabIndex = 20;
-			this.treeFolders.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.ZtreeView_AfterCheck);
+			this.treeFolders.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.treeFolders_AfterCheck);
 			// 
 			// imageListFolders
 			// 

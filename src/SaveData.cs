@@ -320,7 +320,7 @@ namespace BRAROVO
             return false;
         }
 
-        private void ZtreeView_AfterCheck(object sender, TreeViewEventArgs e)
+        private void treeFolders_AfterCheck(object sender, TreeViewEventArgs e)
         {
 
             // Setting Checked on each descendant raises AfterCheck again for that node, so the
@@ -342,12 +342,12 @@ namespace BRAROVO
 
         private void RemoveAfterCheckHandler()
         {
-            treeFolders.AfterCheck -= ZtreeView_AfterCheck;
+            treeFolders.AfterCheck -= treeFolders_AfterCheck;
         }
 
         private void AddAfterCheckHandler()
         {
-            treeFolders.AfterCheck += ZtreeView_AfterCheck;
+            treeFolders.AfterCheck += treeFolders_AfterCheck;
         }
 
         private void grpFormats_Enter(object sender, EventArgs e)
