@@ -62,7 +62,7 @@ namespace BRAROVO
         #region Code Events
 
         /// <summary>
-        /// "Server Name" matches the default text of PortNumTxt and is compared again in
+        /// "Server Name" matches the default text of ServerNameTxt and is compared again in
         /// GetCreateMailFolder. The connect step replaces these defaults.
         /// </summary>
         public GMailMigration()
@@ -312,9 +312,9 @@ namespace BRAROVO
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
             connectinfo.Visible = true;
             connectinfo.Text = @"Connecting.... Please wait.";
-            // PortNumTxt is the box under the "Server Name" label and defaults to "Server Name",
+            // ServerNameTxt is the box under the "Server Name" label and defaults to "Server Name",
             // so its text goes in as the host. imapport defaults to "993" and carries the port.
-            connectGmailreceivemail(Email_txt.Text, Password_txt.Text, cmbtype.Text, PortNumTxt.Text, imapport.Text);
+            connectGmailreceivemail(Email_txt.Text, Password_txt.Text, cmbtype.Text, ServerNameTxt.Text, imapport.Text);
             this.Cursor = System.Windows.Forms.Cursors.Default;
             if (isConnected)
             {
@@ -1081,7 +1081,7 @@ namespace BRAROVO
             this.imapport = new System.Windows.Forms.TextBox();
             this.lblsecurity = new System.Windows.Forms.Label();
             this.cmbtype = new System.Windows.Forms.ComboBox();
-            this.PortNumTxt = new System.Windows.Forms.TextBox();
+            this.ServerNameTxt = new System.Windows.Forms.TextBox();
             this.lblserver = new System.Windows.Forms.Label();
             this.Password_txt = new System.Windows.Forms.TextBox();
             this.Email_txt = new System.Windows.Forms.TextBox();
@@ -1126,7 +1126,7 @@ namespace BRAROVO
             this.groupBox1.Controls.Add(this.imapport);
             this.groupBox1.Controls.Add(this.lblsecurity);
             this.groupBox1.Controls.Add(this.cmbtype);
-            this.groupBox1.Controls.Add(this.PortNumTxt);
+            this.groupBox1.Controls.Add(this.ServerNameTxt);
             this.groupBox1.Controls.Add(this.lblserver);
             this.groupBox1.Controls.Add(this.Password_txt);
             this.groupBox1.Controls.Add(this.Email_txt);
@@ -1182,13 +1182,13 @@ namespace BRAROVO
             this.cmbtype.Size = new System.Drawing.Size(314, 21);
             this.cmbtype.TabIndex = 11;
             // 
-            // PortNumTxt
+            // ServerNameTxt
             // 
-            this.PortNumTxt.Location = new System.Drawing.Point(151, 29);
-            this.PortNumTxt.Name = "PortNumTxt";
-            this.PortNumTxt.Size = new System.Drawing.Size(314, 20);
-            this.PortNumTxt.TabIndex = 10;
-            this.PortNumTxt.Text = "Server Name";
+            this.ServerNameTxt.Location = new System.Drawing.Point(151, 29);
+            this.ServerNameTxt.Name = "ServerNameTxt";
+            this.ServerNameTxt.Size = new System.Drawing.Size(314, 20);
+            this.ServerNameTxt.TabIndex = 10;
+            this.ServerNameTxt.Text = "Server Name";
             // 
             // lblserver
             // 
@@ -1555,7 +1555,7 @@ namespace BRAROVO
         private System.Windows.Forms.Label lblfrom;
         private System.Windows.Forms.DateTimePicker dateTimePickerConvertDateTo;
         private System.Windows.Forms.DateTimePicker dateTimePickerConvertDateFrom;
-        private System.Windows.Forms.TextBox PortNumTxt;
+        private System.Windows.Forms.TextBox ServerNameTxt;
         private System.Windows.Forms.Label lblsecurity;
         private System.Windows.Forms.ComboBox cmbtype;
         private System.Windows.Forms.Panel panel2;

@@ -99,7 +99,7 @@ namespace BRAROVO.Tests
 
         static void TypeAccount(Form dialog, string password, string user = Dovecot.User)
         {
-            Private.Get<TextBox>(dialog, "PortNumTxt").Text = Dovecot.Host;
+            Private.Get<TextBox>(dialog, "ServerNameTxt").Text = Dovecot.Host;
             Private.Get<TextBox>(dialog, "Email_txt").Text = user;
             Private.Get<TextBox>(dialog, "Password_txt").Text = password;
             Private.Get<TextBox>(dialog, "imapport").Text = Dovecot.Port;
